@@ -1,0 +1,9 @@
+namespace Zallavo
+{
+    /// <summary>
+    /// Has no fields, properties or methods.
+    /// </summary>
+    class EnumEventMode
+    {
+    }
+}

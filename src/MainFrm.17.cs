@@ -1,0 +1,159 @@
+using System;
+using System.Windows.Forms;
+using System.Web.Services;
+using System.Web.Services.Protocols;
+using System.Xml.Serialization;
+using GeoScene.Data;
+using GeoScene.Data.Collections;
+using GeoScene.Common.GPData.Geometry;
+using DevComponents.DotNetBar;
+using GeoScene.Globe;
+using ZedGraph;
+using Zallavo.Forms;
+using System.Drawing.Drawing2D;
+using Zallavo.FileUpload;
+using System.Data.OracleClient;
+using GeoScene.Production.Globe;
+using Zallavo.HFS_Forms;
+
+namespace Zallavo
+{
+    /// <summary>
+    /// 主界面类
+    /// </summary>
+    public partial class MainFrm : DevComponents.DotNetBar.Office2007Form
+    {
+        #region 声明
+        private delegate void LoadDataForGlobalControl();
+
+        /// <summary>
+        /// Row data for one line layer. All fields are strings, so the length arrives as text and
+        /// must be parsed by whoever sums or compares it.
+        /// </summary>
+        public struct LineStruct
+        {
+            /// <summary>
+            /// 图层名
+            /// </summary>
+            public string layerName;
+            /// <summary>
+            /// 图层编码
+            /// </summary>
+            public string layerCode;
+            /// <summary>
+            /// 图层长度
+            /// </summary>
+            public string lineLength;
+            public string hxName;
+        }
+        #endregion
+
+        #region 显示结果窗体并隐藏相关面板与图层
+        private sealed partial class aa
+        {
+            /// <summary>
+            /// The result window is shown and the wait form closed before the try block, so a
+            /// failure in the later map changes still leaves the result visible. Such failures are
+            /// only reported in a message box.
+            /// </summary>
+            public void dw(object sender, System.EventArgs e)
+            {
+                this.frmShResult.Show();
+                this.dv.frmWait.Close();
+                this.dv.ribbonTabItem11.Checked = true;
+                try
+                {
+                    // Resets the globe to no action so no interactive tool stays armed while the
+                    // result window is in front.
+                    this.dv.globeControl1.Globe.Action = EnumAction3D.ActionNull;
+                    this.dv.splitContainer1.Panel2Collapsed = true;
+
+                    //设置表格面板及图例的可见性
+                    this.dv.panelOfTable.Visible = false;
+                    this.dv.legendSC.Visible = false;
+                    this.dv.legendSG.Visible = false;
+
+                    // The layer is found by exact caption, so it can be absent. The null check
+                    // keeps that case silent.
+                    GSOLayer layer = dv.globeControl1.Globe.Layers.GetLayerByCaption("红线");
+                    if (layer != null)
+                    {
+                        layer.Visible = false;
+                    }
+                }
+                catch (Exception expt)
+                {
+                    MessageBox.Show("系统运行错误:" + expt.ToString(), "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }
+            }
+        }
+        #endregion
+    }
+
+    /// <summary>
+    /// 位置
+    /// </summary>
+    public class Location
+    {
+        /// <summary>
+        /// 名称
+        /// </summary>
+        private string name;
+        /// <summary>
+        /// x
+        /// </summary>
+        private double x;
+        /// <summary>
+        /// y
+        /// </summary>
+        private double y;
+        /// <summary>
+        /// z
+        /// </summary>
+        private double z;
+
+        /// <summary>
+        /// 初始化位置对象
+        /// </summary>
+        /// <param name="name">名称</param>
+        /// <param name="x">X坐标值</param>
+        /// <param name="y">Y坐标值</param>
+        /// <param name="z">Z坐标值</param>
+        public Location(string name, string x, string y, string z)
+        {
+            // Null or empty coordinate text leaves that axis at 0. Other text is parsed under the
+            // current culture and throws FormatException if it is not numeric. For example, "12.5"
+            // gives 12.5 where the decimal separator is a dot.
+            this.name = name;
+            if (!string.IsNullOrEmpty(x))
+            {
+                this.x = Convert.ToDouble(x);
+            }
+            if (!string.IsNullOrEmpty(y))
+            {
+                this.y = Convert.ToDouble(y);
+            }
+            if (!string.IsNullOrEmpty(z))
+            {
+                this.z = Convert.ToDouble(z);
+            }
+        }
+
+        public string NAME
+        {
+            get { return this.name; }
+        }
+        public double X
+        {
+            get { return this.x; }
+        }
+        public double Y
+        {
+            get { return this.y; }
+        }
+        public double Z
+        {
+            get { return this.z; }
+        }
+    }
+}
