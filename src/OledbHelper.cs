@@ -128,12 +128,14 @@ namespace Zallavo
                 DataSet ds = new DataSet();
                 adapter.Fill(ds);
                 conn.Close();
-                // Returns the first table of the filled DataSet. Any exception gives null, and the
-                // connection then stays open.
+                // Returns the first table of the filled DataSet. Any exception gives null.
                 return ds.Tables[0];
             }
             catch (Exception)
             {
+                // Closed here too: QueryTable opens the held connection again.
+                if (conn.State == ConnectionState.Open)
+                    conn.Close();
                 return null;
             }
         }
