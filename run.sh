@@ -22,6 +22,8 @@ setup() {
     apt-get update
     DEBIAN_FRONTEND=noninteractive apt-get install -y mono-complete xvfb xauth libgdiplus fonts-wqy-microhei mariadb-server
   fi
+  # stand-in for the two user32 calls of the full-screen command (src/App.config maps user32.dll to it)
+  cc -shared -fPIC -o stubs/user32/libuser32.so stubs/user32/user32.c
   # the code spells one table in upper and lower case
   printf '[mysqld]\nlower_case_table_names=1\ncharacter-set-server=utf8mb4\ncollation-server=utf8mb4_general_ci\n' \
     > /etc/mysql/mariadb.conf.d/99-zallavo.cnf
@@ -66,8 +68,17 @@ run_tests() {
   [ "$rc" -eq 0 ] && [ "$failed" -eq 0 ]
 }
 
+start_services() {
+  # the stand-in SOAP services (stubs/FileService) in the background, at the addresses Config.xml names
+  local urls=$(sed -n 's:.*<udserviceurl>\(.*\)</udserviceurl>.*:\1:p' src/Config.xml)
+  dotnet build stubs/FileService/FileService.csproj -nologo -v q
+  mkdir -p build/files
+  (nohup mono stubs/FileService/bin/Debug/net48/FileService.exe build/files $urls >build/FileService.log 2>&1 &)
+}
+
 start() {
   start_mariadb
+  start_services
   if ! grep -q '<OutputType>WinExe' src/Zallavo.csproj; then
     echo "The main window is not in the build yet (see README: not yet in the build); nothing to start."
     exit 0
