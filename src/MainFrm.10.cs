@@ -680,13 +680,13 @@ namespace Zallavo
 
         private void buttonItem127_Click(object sender, EventArgs e)
         {
-            FrmUserAdd frmUserAdd = new FrmUserAdd(-1);
+            FrmSysUserInfoEdit frmUserAdd = new FrmSysUserInfoEdit(-1);
             frmUserAdd.ShowDialog();
         }
 
         private void buttonItem128_Click_1(object sender, EventArgs e)
         {
-            FrmUserManager frmUserManager = new FrmUserManager();
+            FrmSysUserInfoManger frmUserManager = new FrmSysUserInfoManger();
             frmUserManager.ShowDialog();
         }
 
@@ -717,7 +717,7 @@ namespace Zallavo
 
         private void buttonItem135_Click(object sender, EventArgs e)
         {
-            FrmLogManager frmlogmgr = new FrmLogManager();
+            FrmLogOper frmlogmgr = new FrmLogOper();
             frmlogmgr.ShowDialog();
         }
 

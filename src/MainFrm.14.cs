@@ -181,7 +181,7 @@ namespace Zallavo
         private void buttonItemXT1_Click(object sender, EventArgs e)
         {
             LogManager.saveLog(Utility.userName, buttonItemXT1.Text);
-            FrmUserRoleMgr frmLogMgr = new FrmUserRoleMgr();
+            FrmUserRole frmLogMgr = new FrmUserRole();
             frmLogMgr.ShowDialog();
         }
 
@@ -198,7 +198,7 @@ namespace Zallavo
         private void buttonItemXT3_1_Click(object sender, EventArgs e)
         {
             LogManager.saveLog(Utility.userName, buttonItemXT3_1.Text);
-            FrmUserManager frm = new FrmUserManager();
+            FrmSysUserInfoManger frm = new FrmSysUserInfoManger();
             frm.ShowDialog();
         }
 
@@ -206,7 +206,7 @@ namespace Zallavo
         private void buttonItemXT3_2_Click(object sender, EventArgs e)
         {
             LogManager.saveLog(Utility.userName, buttonItemXT3_2.Text);
-            FrmUserAdd frmLogMgr = new FrmUserAdd(-1);
+            FrmSysUserInfoEdit frmLogMgr = new FrmSysUserInfoEdit(-1);
             frmLogMgr.ShowDialog();
         }
 
