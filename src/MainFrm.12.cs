@@ -10,9 +10,6 @@ using DevComponents.DotNetBar;
 using System.Collections;
 using WHC.Pager.Entity;
 using Zallavo.Forms;
-using Zallavo.Common;
-using Zallavo.MyForms;
-using Zallavo.WebReference;
 using Zallavo.Properties;
 using DevComponents.DotNetBar.Controls;
 using GlobeTrans;
@@ -890,7 +887,7 @@ namespace Zallavo
         private void buttonItemSearch3_Click(object sender, EventArgs e)
         {
             LogManager.saveLog(Utility.userName, buttonItemSearch3.Text);
-            FrmSetLatLonPos.ShowForm(this.globeControl1);
+            FrmFlyToPosition.ShowForm(this.globeControl1);
         }
 
         private void buttonItemSearch10_Click(object sender, EventArgs e)

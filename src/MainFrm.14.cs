@@ -100,7 +100,7 @@ namespace Zallavo
         private void buttonItemFXGJ1_Click(object sender, EventArgs e)
         {
             LogManager.saveLog(Utility.userName, buttonItemFXGJ1.Text);
-            FrmSetFlytoPos.ShowForm(globeControl1);
+            FrmFlyToPosition.ShowForm(globeControl1);
         }
         //线路导航
         private void buttonItemFXGJ2_Click(object sender, EventArgs e)
