@@ -5,8 +5,6 @@ using System.Windows.Forms;
 using System.IO;
 
 
-using Zallavo.DB_Operate;
-using Zallavo.ComTool;
 using Zallavo.PATM_logicfile;
 using Zallavo.udfiles;
 using System.Data.OleDb;

@@ -1,0 +1,83 @@
+namespace Zallavo.HFS_Forms
+{
+    partial class Frm_HFSProjedits
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.LB_名称 = new System.Windows.Forms.Label();
+            this.TB_名称 = new System.Windows.Forms.TextBox();
+            this.OK = new System.Windows.Forms.Button();
+            this.Cancel = new System.Windows.Forms.Button();
+            this.SuspendLayout();
+            // 
+            // LB_名称
+            // 
+            this.LB_名称.AutoSize = true;
+            this.LB_名称.Location = new System.Drawing.Point(41, 41);
+            this.LB_名称.Name = "LB_名称";
+            this.LB_名称.Size = new System.Drawing.Size(65, 12);
+            this.LB_名称.TabIndex = 0;
+            this.LB_名称.Text = "项目名称：";
+            // 
+            // TB_名称
+            // 
+            this.TB_名称.Location = new System.Drawing.Point(134, 38);
+            this.TB_名称.Name = "TB_名称";
+            this.TB_名称.Size = new System.Drawing.Size(136, 21);
+            this.TB_名称.TabIndex = 1;
+            this.TB_名称.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.TB_名称_KeyPress);
+            // 
+            // OK
+            // 
+            this.OK.Location = new System.Drawing.Point(43, 87);
+            this.OK.Name = "OK";
+            this.OK.Size = new System.Drawing.Size(75, 23);
+            this.OK.TabIndex = 2;
+            this.OK.Text = "确定";
+            this.OK.UseVisualStyleBackColor = true;
+            this.OK.Click += new System.EventHandler(this.OK_Click);
+            // 
+            // Cancel
+            // 
+            this.Cancel.Location = new System.Drawing.Point(195, 87);
+            this.Cancel.Name = "Cancel";
+            this.Cancel.Size = new System.Drawing.Size(75, 23);
+            this.Cancel.TabIndex = 3;
+            this.Cancel.Text = "取消";
+            this.Cancel.UseVisualStyleBackColor = true;
+            this.Cancel.Click += new System.EventHandler(this.Cancel_Click);
+            // 
+            // Frm_HFSProjedits
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(311, 122);
+            this.Controls.Add(this.Cancel);
+            this.Controls.Add(this.OK);
+            this.Controls.Add(this.TB_名称);
+            this.Controls.Add(this.LB_名称);
+            this.MaximizeBox = false;
+            this.Name = "Frm_HFSProjedits";
+            this.Text = "添加项目";
+            this.Load += new System.EventHandler(this.Frm_HFSProjedits_Load);
+            this.ResumeLayout(false);
+            this.PerformLayout();
+        }
+
+        private System.Windows.Forms.Label LB_名称;
+        private System.Windows.Forms.TextBox TB_名称;
+        private System.Windows.Forms.Button OK;
+        private System.Windows.Forms.Button Cancel;
+    }
+}
