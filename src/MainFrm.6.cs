@@ -534,8 +534,8 @@ namespace Zallavo
 
                                 }
                             }
-                            FrmValveStatistics frm = new FrmValveStatistics(workWellLen, featuresList,
-                                                                        dataGridViewX1, toolStripNumbers, globeControl1, panelOfTable);
+                            FrmAllWorkWellStatis frm = new FrmAllWorkWellStatis(workWellLen, featuresList,
+                                                                        dataGridViewX1, toolStripNumbers, globeControl1, panelOfTable, "阀门");
                             frm.Show(this);
                             toolStripFeatureLength.Text = "";
                             globeControl1.Globe.Action = EnumAction3D.none;

@@ -1,0 +1,121 @@
+namespace Zallavo
+{
+    partial class FrmCodingQuery
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.labelX1 = new DevComponents.DotNetBar.LabelX();
+            this.labelX2 = new DevComponents.DotNetBar.LabelX();
+            this.comboBoxEx1 = new DevComponents.DotNetBar.Controls.ComboBoxEx();
+            this.textBoxX1 = new DevComponents.DotNetBar.Controls.TextBoxX();
+            this.checkBoxX1 = new DevComponents.DotNetBar.Controls.CheckBoxX();
+            this.buttonX1 = new DevComponents.DotNetBar.ButtonX();
+            this.buttonX2 = new DevComponents.DotNetBar.ButtonX();
+            this.SuspendLayout();
+            // 
+            // labelX1
+            // 
+            this.labelX1.Location = new System.Drawing.Point(20, 20);
+            this.labelX1.Name = "labelX1";
+            this.labelX1.Size = new System.Drawing.Size(80, 23);
+            this.labelX1.TabIndex = 0;
+            this.labelX1.Text = "管线图层：";
+            // 
+            // comboBoxEx1
+            // 
+            this.comboBoxEx1.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.comboBoxEx1.Location = new System.Drawing.Point(105, 20);
+            this.comboBoxEx1.Name = "comboBoxEx1";
+            this.comboBoxEx1.Size = new System.Drawing.Size(230, 21);
+            this.comboBoxEx1.Style = DevComponents.DotNetBar.eDotNetBarStyle.Office2007;
+            this.comboBoxEx1.TabIndex = 1;
+            // 
+            // labelX2
+            // 
+            this.labelX2.Location = new System.Drawing.Point(20, 55);
+            this.labelX2.Name = "labelX2";
+            this.labelX2.Size = new System.Drawing.Size(80, 23);
+            this.labelX2.TabIndex = 2;
+            this.labelX2.Text = "编号：";
+            // 
+            // textBoxX1
+            // 
+            this.textBoxX1.Border.Class = "TextBoxBorder";
+            this.textBoxX1.Location = new System.Drawing.Point(105, 55);
+            this.textBoxX1.Name = "textBoxX1";
+            this.textBoxX1.Size = new System.Drawing.Size(230, 21);
+            this.textBoxX1.TabIndex = 3;
+            // 
+            // checkBoxX1
+            // 
+            this.checkBoxX1.Location = new System.Drawing.Point(105, 85);
+            this.checkBoxX1.Name = "checkBoxX1";
+            this.checkBoxX1.Size = new System.Drawing.Size(120, 23);
+            this.checkBoxX1.TabIndex = 4;
+            this.checkBoxX1.Text = "模糊查询";
+            // 
+            // buttonX1
+            // 
+            this.buttonX1.AccessibleRole = System.Windows.Forms.AccessibleRole.PushButton;
+            this.buttonX1.ColorTable = DevComponents.DotNetBar.eButtonColor.OrangeWithBackground;
+            this.buttonX1.Location = new System.Drawing.Point(105, 125);
+            this.buttonX1.Name = "buttonX1";
+            this.buttonX1.Size = new System.Drawing.Size(75, 23);
+            this.buttonX1.TabIndex = 5;
+            this.buttonX1.Text = "查询";
+            this.buttonX1.Click += new System.EventHandler(this.buttonX1_Click);
+            // 
+            // buttonX2
+            // 
+            this.buttonX2.AccessibleRole = System.Windows.Forms.AccessibleRole.PushButton;
+            this.buttonX2.ColorTable = DevComponents.DotNetBar.eButtonColor.OrangeWithBackground;
+            this.buttonX2.Location = new System.Drawing.Point(260, 125);
+            this.buttonX2.Name = "buttonX2";
+            this.buttonX2.Size = new System.Drawing.Size(75, 23);
+            this.buttonX2.TabIndex = 6;
+            this.buttonX2.Text = "取消";
+            this.buttonX2.Click += new System.EventHandler(this.buttonX2_Click);
+            // 
+            // FrmCodingQuery
+            // 
+            this.AcceptButton = this.buttonX1;
+            this.ClientSize = new System.Drawing.Size(360, 165);
+            this.Controls.Add(this.labelX1);
+            this.Controls.Add(this.comboBoxEx1);
+            this.Controls.Add(this.labelX2);
+            this.Controls.Add(this.textBoxX1);
+            this.Controls.Add(this.checkBoxX1);
+            this.Controls.Add(this.buttonX1);
+            this.Controls.Add(this.buttonX2);
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedToolWindow;
+            this.MaximizeBox = false;
+            this.Name = "FrmCodingQuery";
+            this.ShowIcon = false;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
+            this.Text = "编号查询";
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FrmCodingQuery_FormClosing);
+            this.Load += new System.EventHandler(this.FrmCodingQuery_Load);
+            this.ResumeLayout(false);
+
+        }
+
+        private DevComponents.DotNetBar.LabelX labelX1;
+        private DevComponents.DotNetBar.LabelX labelX2;
+        private DevComponents.DotNetBar.Controls.ComboBoxEx comboBoxEx1;
+        private DevComponents.DotNetBar.Controls.TextBoxX textBoxX1;
+        private DevComponents.DotNetBar.Controls.CheckBoxX checkBoxX1;
+        private DevComponents.DotNetBar.ButtonX buttonX1;
+        private DevComponents.DotNetBar.ButtonX buttonX2;
+    }
+}
