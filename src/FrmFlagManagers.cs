@@ -360,14 +360,14 @@ namespace Zallavo
             // Later clicks skip the picker.
             if (ds == null && null!=globeControl1)
             {
-                FrmFlagDatabase frm = new FrmFlagDatabase(globeControl1);
+                FrmDatabaseParaSetting frm = new FrmDatabaseParaSetting(globeControl1);
                 if (frm.ShowDialog() == System.Windows.Forms.DialogResult.OK)
-                    FrmFlagManagers.ds = FrmFlagDatabase.ds;
+                    FrmFlagManagers.ds = FrmDatabaseParaSetting.ds;
             }
             
             if (FrmFlagManagers.ds != null && null!=globeControl1)
             {
-                FrmAddWellShp frm = new FrmAddWellShp(globeControl1, FrmFlagManagers.ds, true);
+                FrmAddFlagBatch frm = new FrmAddFlagBatch(globeControl1, FrmFlagManagers.ds);
                 if (frm.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                     addNodeToLayerManagerNode(frm.rukuLayer);
             }

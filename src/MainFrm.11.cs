@@ -7,9 +7,6 @@ using System.Web;
 using System.Threading;
 using System.Drawing;
 
-using Zallavo.Frame;
-using Zallavo.App;
-using Zallavo.Analysis;
 using Zallavo.Forms;
 
 using DevComponents.DotNetBar;
@@ -17,8 +14,6 @@ using GeoScene;
 using GeoScene.Data;
 using GeoScene.Globe;
 using GeoScene.Control;
-using Zallavo.Frame.Panels;
-using Zallavo.Frame.Forms;
 using GeoScene.Engine;
 using GeoScene.System;
 using GSBalloonEx;
@@ -826,12 +821,12 @@ namespace Zallavo
         private void buttonItem129_Click(object sender, EventArgs e)
         {
             LogManager.saveLog(Utility.userName, buttonItemSJGL4_1.Text);
-            FrmDatabaseParaSetting2 pp = new FrmDatabaseParaSetting2(globeControl1);
+            FrmDatabaseParaSetting pp = new FrmDatabaseParaSetting(globeControl1);
             if (pp.ShowDialog() == DialogResult.OK)
             {
                 // The data source is taken from a static field of the settings form, only after it
                 // closes with OK.
-                ds = FrmDatabaseParaSetting2.ds;
+                ds = FrmDatabaseParaSetting.ds;
                 if (ds != null)
                 {
                     ds.IsCloseSaved = false;

@@ -10,11 +10,7 @@ using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.SuperGrid;
 using DevComponents.DotNetBar.SuperGrid.Style;
 
-using Zallavo.UTIL.GEO;
 
-using Zallavo.Client;//System.Web.Services.dll
-using Zallavo.Client.BLL;
-using Zallavo.Client.Model;
 
 using WHC.Pager.Entity;
 using WHC.OrderWater.Commons.Config;
@@ -591,7 +587,7 @@ namespace Zallavo
                 this.ConnectDB(null, null);
                 if (ds == null) return;
             }
-            FrmMultiPipelineModelDB frmDB = new FrmMultiPipelineModelDB(globeControl1, ds);
+            Zallavo.Forms.FrmPipelineModelDB frmDB = new Zallavo.Forms.FrmPipelineModelDB(globeControl1, ds, EnumBuildMode.Depth, true);
 
             if (frmDB.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
@@ -628,7 +624,7 @@ namespace Zallavo
                 this.ConnectDB(null, null);
                 if (ds == null) return;
             }
-            Zallavo.Form_RK.FrmPipelineModelDB frmDB = new Zallavo.Form_RK.FrmPipelineModelDB(globeControl1, ds);
+            Zallavo.Forms.FrmPipelineModelDB frmDB = new Zallavo.Forms.FrmPipelineModelDB(globeControl1, ds, EnumBuildMode.Alititude, false);
             if (frmDB.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
                 addNodeToLayerManagerNode(frmDB.rukuLayer);
@@ -842,7 +838,7 @@ namespace Zallavo
                 this.ConnectDB(null, null);
                 if (ds == null) return;
             }
-            Zallavo.Form_RK.FrmAddYuBiZiShp frmDB = new Zallavo.Form_RK.FrmAddYuBiZiShp(globeControl1, ds);
+            Zallavo.FrmAddYuBiZiShp frmDB = new Zallavo.FrmAddYuBiZiShp(globeControl1, ds, EnumBuildMode.Alititude);
             if (frmDB.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
                 addNodeToLayerManagerNode(frmDB.rukuLayer);
