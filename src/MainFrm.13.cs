@@ -11,10 +11,8 @@ using GSTooltipDotNet;
 using WHC.Pager.Entity;
 using System.Data.OracleClient;
 using DevComponents.DotNetBar;
-using Zallavo.BLL;
 using WHC.Pager.BLL;
 using WHC.Pager.WinControl;
-using Zallavo.Model;
 using System.Data.Common;
 using ZedGraph;
 using System.Web.Services;
@@ -748,11 +746,11 @@ private void buttonItemBZ7_Click(object sender, EventArgs e)
 {
 Data.GSOFeature pipeLineFF = globeControl1.Globe.SelectedObject;
 GSOLayer layerTemp = globeControl1.Globe.SelectedObjectLayer;
-FrmMarker frm = new FrmMarker();
+FrmCustomLabel frm = new FrmCustomLabel(globeControl1, layerTemp, pipeLineFF);
 if (frm.ShowDialog() == System.Windows.Forms.DialogResult.OK)
 {
 MarkTools markerTools = MarkTools.getInstance();
-markerTools.showMarker(pipeLineFF, globeControl1, EnumMarkLayer.Mark_Custom, frm.markerContent);
+markerTools.showMarker(pipeLineFF, globeControl1, EnumMarkLayer.Mark_Flag, frm.labelText);
 }
 }
 private void buttonItemBZ8_Click(object sender, EventArgs e)

@@ -216,7 +216,7 @@ namespace Zallavo
         private void buttonItemXT4_2_Click(object sender, EventArgs e)
         {
             LogManager.saveLog(Utility.userName, buttonItemXT4_2.Text);
-            FrmAppUSER frmLogMgr = new FrmAppUSER();
+            FrmPatrolerManager frmLogMgr = new FrmPatrolerManager(globeControl1);
             frmLogMgr.ShowDialog();
         }
 
@@ -224,7 +224,7 @@ namespace Zallavo
         private void buttonItemXT4_1_Click(object sender, EventArgs e)
         {
             LogManager.saveLog(Utility.userName, buttonItemXT4_1.Text);
-            FrmAppUSERRESET frmLogMgr = new FrmAppUSERRESET();
+            FrmPatrolerEdit frmLogMgr = new FrmPatrolerEdit();
             frmLogMgr.ShowDialog();
         }
 
@@ -769,7 +769,7 @@ namespace Zallavo
                 {
                     return;
                 }
-                FrmAddPipeFitting frm = new FrmAddPipeFitting(globeControl1, destLayer);
+                FrmAddInstrument frm = new FrmAddInstrument(globeControl1, destLayer);
                 frm.Show(this);
             }
         }
