@@ -89,16 +89,13 @@ namespace GeoScene.Data
 
     public struct GSOPoint2d
     {
-        public GSOPoint2d(double x, double y) : this() { X = x; Y = y; }
-        public double X { get; set; }
-        public double Y { get; set; }
+        public double X, Y;
+        public GSOPoint2d(double x, double y) { X = x; Y = y; }
     }
     public struct GSOPoint3d
     {
-        public GSOPoint3d(double x, double y, double z) : this() { X = x; Y = y; Z = z; }
-        public double X { get; set; }
-        public double Y { get; set; }
-        public double Z { get; set; }
+        public double X, Y, Z;
+        public GSOPoint3d(double x, double y, double z) { X = x; Y = y; Z = z; }
     }
     public struct GSORect2d
     {

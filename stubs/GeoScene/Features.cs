@@ -81,9 +81,10 @@ namespace GeoScene.Data
             GSOFieldAttr d = Def(name);
             if (d == null)
             {
-                if (member && ds != null && !ds.OpenSchema) return;
+                bool shared = ds != null && defs == ds.Fields;   // a member of ds or made by its CreateFeature
+                if (shared && !ds.OpenSchema) return;            // a table's fields stay as they are
                 d = new GSOFieldAttr { Name = name, Type = TypeOf(value) };
-                if (member && ds != null) ds.AddField(d); else defs.Add(d);
+                if (shared) ds.AddField(d); else defs.Add(d);
             }
             vals[d.Name] = Coerce(value, d.Type);
         }

@@ -122,7 +122,7 @@ namespace GeoScene.Globe
         internal GSOGlobe globe;
         string caption;
         public string Caption { get { return caption ?? (ds == null ? null : ds.Caption); } set { caption = value; } }
-        public string Name { get { return ds == null ? caption : ds.Name; } set { if (ds != null) ds.Name = value; } }
+        public string Name { get { return ds == null ? caption : ds.Path ?? ds.Name; } set { if (ds != null) ds.Name = value; } }   // a file layer: its full path
         public GSODataset Dataset { get { return ds; } set { ds = value as GSOFeatureDataset; } }
         public bool Visible { get; set; } = true;
         public bool Editable { get; set; }
