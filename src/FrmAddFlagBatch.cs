@@ -26,6 +26,7 @@ namespace Zallavo
         GSOLayer layer;
         private string selectLayerName = "";
         public GSOLayer flags = null;
+        public GSOLayer rukuLayer = null;
         private Hashtable fm_types = new Hashtable();
         private Hashtable fm_cns = new Hashtable();
         public FrmAddFlagBatch(GSOGlobeControl _globeControl1, GSODataSource _ds)
@@ -116,8 +117,8 @@ namespace Zallavo
                 //名称不能以数字开头
                 String ss = this.txt_layer_name.Text.Trim();
                 Regex r = new Regex(@"^[0-9]");
-                Match m = r.Match(ss);
-                if (m.Success)
+                Match mt = r.Match(ss);
+                if (mt.Success)
                 {
                     MessageBox.Show("图层名称不能以数字开头！", "警告", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return;
@@ -242,6 +243,7 @@ namespace Zallavo
 
                 GSOLayer tlayer = globeControl1.Globe.Layers.Add(des);
                 layer = tlayer;
+                rukuLayer = tlayer;
                 this.DialogResult = DialogResult.OK;
                 this.Close();
             }

@@ -9,7 +9,7 @@ namespace Zallavo
         /// <summary>
         /// 查询传感器数据库
         /// </summary>
-        public static DataTable queryDataTable(string sql)
+        public static DataTable queryDataTable(string sql, params MySqlParameter[] parameters)
         {
             string connectString = Utility.sensorConnectString;
             DataTable table = new DataTable();
@@ -19,6 +19,7 @@ namespace Zallavo
             {
                 conn = new MySqlConnection(connectString);
                 MySqlCommand cmd = new MySqlCommand(sql, conn);
+                cmd.Parameters.AddRange(parameters);
                 conn.Open();
                 reader = cmd.ExecuteReader();
                 table.Load(reader);
