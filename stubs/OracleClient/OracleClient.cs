@@ -207,6 +207,8 @@ namespace System.Data.OracleClient
         static readonly Regex InsertAlias = new Regex(@"^(\s*insert\s+into\s+[^\s(]+)\s+(?!values\b|select\b)(\w+)\s*\(([^)]*)\)", RegexOptions.IgnoreCase);
         static readonly Regex Parameter = new Regex(@"(?<![\w:@]):([A-Za-z_]\w*)");
         static readonly Regex GluedAndOr = new Regex(@"(?<![\w.])(\d+(?:\.\d+)?)(and|or)(?!\w)", RegexOptions.IgnoreCase);
+        // a column that Oracle allows bare and MariaDB reserves
+        static readonly Regex ReservedColumn = new Regex(@"(?<=[\s,.(])DESCRIBE(?![\w""])", RegexOptions.IgnoreCase);
 
         internal static string Mend(string sql)
         {
@@ -216,7 +218,7 @@ namespace System.Data.OracleClient
             // insert into T t (t.a, t.b) ...  ->  insert into T (a, b) ...
             sql = InsertAlias.Replace(sql, m => m.Groups[1].Value + " (" +
                 Regex.Replace(m.Groups[3].Value, @"\b" + Regex.Escape(m.Groups[2].Value) + @"\s*\.\s*", "", RegexOptions.IgnoreCase) + ")", 1);
-            // Outside quoted text: :name -> @name, and 1=1and -> 1=1 and.
+            // Outside quoted text: :name -> @name, 1=1and -> 1=1 and, and the reserved column quoted.
             StringBuilder sb = new StringBuilder(sql.Length + 8);
             int i = 0;
             while (i < sql.Length)
@@ -244,6 +246,7 @@ namespace System.Data.OracleClient
                 string plain = sql.Substring(i, next - i);
                 plain = Parameter.Replace(plain, "@$1");
                 plain = GluedAndOr.Replace(plain, "$1 $2");
+                plain = ReservedColumn.Replace(plain, "\"DESCRIBE\"");
                 sb.Append(plain);
                 i = next;
             }
