@@ -584,7 +584,7 @@ FrmBufferAnalysis.Show(this);
 else
 {
 // Any selected feature that is not a 3D polyline goes to the BSQ buffer form together with bsqPT.
-FrmBufferAnalysisBSQ FrmBufferAnalysisBSQ = new FrmBufferAnalysisBSQ(globeControl1, this.layerTemp, bsqPT);
+FrmBufferAnalysis FrmBufferAnalysisBSQ = new FrmBufferAnalysis(globeControl1, this.layerTemp, bsqPT);
 FrmBufferAnalysisBSQ.Show(this);
 }
 }

@@ -627,10 +627,10 @@ namespace Zallavo
                         }
                         break;
                     case "pit":
-                        FrmTackPolygonDlg frmTackPolygonDlg = new FrmTackPolygonDlg();
+                        FrmDigPitSetting frmTackPolygonDlg = new FrmDigPitSetting();
                         if (frmTackPolygonDlg.ShowDialog() == DialogResult.OK)
                         {
-                            double dDepth = frmTackPolygonDlg.depth;
+                            double dDepth = frmTackPolygonDlg.m_dDigPitValue;
 
                             GSOGeoPit geoPit = new GSOGeoPit();
                             geoPit.PitPolygon = polygon3D;
