@@ -8,7 +8,6 @@ using GeoScene.Data;
 using GeoScene.Globe;
 using GeoScene.Util;
 using DevComponents.DotNetBar;
-using Zallavo.Controls;
 using DevComponents.Editors;
 using System.Threading;
 
@@ -28,7 +27,7 @@ namespace Zallavo
         /// </summary>
         private System.Drawing.Rectangle m_rcOld = new Rectangle(0, 0, 0, 0); // 记录全屏之前窗口大小
         private FrmShResult frmShResult = null;
-        private FrmRedlineResult frmredResult = null;
+        private FrmAnalysisGuiHuaResult frmredResult = null;
         private Zallavo.Forms.FrmMnModify frmModify = null;
         public bool frmRedlineResult = false;
         public bool boolfrmShResult = false;
@@ -86,7 +85,7 @@ namespace Zallavo
         private int rowIndex = 0;
         private Dictionary<string, double> pipeLineDis = new Dictionary<string, double>();
         private Dictionary<string, int> workWellLen = new Dictionary<string, int>();
-        private FrmBoosterValvers frmbooster = null;
+        private FrmCloseValves frmbooster = null;
         private GSOFeatures feats_vertical = new GSOFeatures();
         private Dictionary<string, int> featCount = new Dictionary<string, int>();
         private Dictionary<string, double> featLenth = new Dictionary<string, double>();

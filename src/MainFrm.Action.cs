@@ -564,7 +564,7 @@ namespace Zallavo
                 AffectedPipeLine(false);
                 // The form is handed the valve features, the valve list and the affected pipes
                 // found just above.
-                frmbooster = FrmBoosterValvers.getForm(globeControl1, m_BoosterValvesAnalyResFeatures, m_BoosterValvesList, m_AffectedPipeLines);
+                frmbooster = FrmCloseValves.getForm(globeControl1, m_BoosterValvesAnalyResFeatures, m_BoosterValvesList, m_AffectedPipeLines);
                 frmbooster.setLstValvesName();
                 // Show is called only when the form is hidden, so an open form stays where it is.
                 if (!frmbooster.Visible)
