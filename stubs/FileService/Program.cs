@@ -1,6 +1,7 @@
 // Stand-in for the program's outside SOAP services (UpDownFile.asmx, the file store behind
-// Zallavo.udfiles.UpDownFile): a small SOAP 1.1 server on HttpListener, one process for all of
-// them, a request going to the service named by its path.
+// Zallavo.udfiles.UpDownFile; GSOBackOracle.asmx, the database backup behind
+// Zallavo.BackUpDB.GSOBackOracle): a small SOAP 1.1 server on HttpListener, one process for all
+// of them, a request going to the service named by its path.
 // Usage: mono FileService.exe <folder> <service url> [<service url> ...]
 //   e.g. mono FileService.exe files http://127.0.0.1:3535/UpDownFile.asmx
 // Every url's http://host:port/ is listened on; files are kept under <folder>.
@@ -44,6 +45,7 @@ namespace FileService
             string root = Path.GetFullPath(args[0]);
             Directory.CreateDirectory(root);
             Routes["/updownfile.asmx"] = new UpDownFile(root).Call;
+            Routes["/gsobackoracle.asmx"] = new GSOBackOracle(root).Call;
 
             HttpListener listener = new HttpListener();
             for (int i = 1; i < args.Length; i++)
