@@ -31,7 +31,7 @@ namespace Zallavo.Tests
 
         private static T Field<T>(object form, string name)
         {
-            FieldInfo field = null;
+            System.Reflection.FieldInfo field = null;
             for (Type type = form.GetType(); field == null; type = type.BaseType)
                 field = type.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic);
             return (T)field.GetValue(form);
