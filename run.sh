@@ -70,7 +70,7 @@ run_tests() {
 
 start_services() {
   # the stand-in SOAP services (stubs/FileService) in the background, at the addresses Config.xml names
-  local urls=$(sed -n 's:.*<udserviceurl>\(.*\)</udserviceurl>.*:\1:p' src/Config.xml)
+  local urls=$(sed -n 's:.*<\(udserviceurl\|backupserverurl\)>\(.*\)</\1>.*:\2:p' src/Config.xml)
   dotnet build stubs/FileService/FileService.csproj -nologo -v q
   mkdir -p build/files
   (nohup mono stubs/FileService/bin/Debug/net48/FileService.exe build/files $urls >build/FileService.log 2>&1 &)

@@ -28,12 +28,12 @@ namespace Zallavo
 
             if (filedObject == "")
             {
-                selectSql = "select " + getpipeLineFields.getFields(layerName, m_globeControl) + " from " + layerName;
+                selectSql = "select " + GetpipeLineFields.GetFields(layerName, m_globeControl) + " from " + layerName;
             }
             else
             {
                 string safeValue = filedValue == null ? null : filedValue.Replace("'", "''");
-                selectSql = "select " + getpipeLineFields.getFields(layerName, m_globeControl) + " from " + layerName + " where " + filedObject + " like '%" + safeValue + "%'";
+                selectSql = "select " + GetpipeLineFields.GetFields(layerName, m_globeControl) + " from " + layerName + " where " + filedObject + " like '%" + safeValue + "%'";
             }
 
             dt = OledbHelper.QueryTable(selectSql);
@@ -58,9 +58,9 @@ namespace Zallavo
             string selectSql = "";
 
             if (mathT == "区间")
-            { selectSql = "select " + getpipeLineFields.getFields(layerName, m_globeControl) + " from " + layerName + " where " + filedObject + ">" + ToSqlLiteral(leftFiledValue) + " and " + filedObject + "<" + ToSqlLiteral(rightFiledValue); }
+            { selectSql = "select " + GetpipeLineFields.GetFields(layerName, m_globeControl) + " from " + layerName + " where " + filedObject + ">" + ToSqlLiteral(leftFiledValue) + " and " + filedObject + "<" + ToSqlLiteral(rightFiledValue); }
             else
-            { selectSql = "select " + getpipeLineFields.getFields(layerName, m_globeControl) + " from " + layerName + " where " + filedObject + mathT + ToSqlLiteral(rightFiledValue); }
+            { selectSql = "select " + GetpipeLineFields.GetFields(layerName, m_globeControl) + " from " + layerName + " where " + filedObject + mathT + ToSqlLiteral(rightFiledValue); }
             dt = OledbHelper.QueryTable(selectSql);
 
             return dt;

@@ -31,7 +31,7 @@ namespace Zallavo
                 if (selectedFeatureDatasetCaption == _pipelineLayerNames[i] || layer == null) continue;
 
                 // The required spacing depends on the pair of layers, not on the individual lines.
-                double distance = ClassYJSHModel.GetDistance(selectedFeature.Dataset.Caption, _pipelineLayerNames[i]);
+                double distance = ClassYJSHModel.CalculateDistance(selectedFeature.Dataset.Caption, _pipelineLayerNames[i]);
                 // The buffer radius is the required spacing, so only lines already inside the
                 // minimum are measured at all.
                 GSOGeoPolygon3D targetPolygon = selectedGSOGeoPolyline3D.CreateBuffer(distance, true, 5, true, false);

@@ -14,16 +14,11 @@ namespace Zallavo
 
     public delegate void AddNodeToLayerManagerNode(GSOLayer layer);
 
-    public interface IModelBuilder
-    {
-        /// <summary>
-        /// Writes the given features into the dataset named datasetName in ds.
-        /// </summary>
-        void batchInsert(GSODataSource ds, string datasetName, GSOFeatures features);
-    }
-
     public delegate void ChangeCursor();
 
+    /// <summary>
+    /// Members take values 0 to 9 in declared order, so inserting one shifts every later value.
+    /// </summary>
     public enum EnumMarkLayer
     {
         Mark_Altitude, Mark_Diameter, Mark_Depth,

@@ -137,7 +137,7 @@ namespace Zallavo
                 if (layer == null) return;
                 if(_currentFeatures.Length>0)
                 {
-                   strSql = "select " + getpipeLineFields.getFields(strKey, globeControl1) + " from " + layer.Name;
+                   strSql = "select " + GetpipeLineFields.GetFields(strKey, globeControl1) + " from " + layer.Name;
 
                     strSql = strSql + " where ";
                     for (int i = 0; i < _currentFeatures.Length; i++)

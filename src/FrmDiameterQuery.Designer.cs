@@ -450,7 +450,7 @@ namespace Zallavo
                     return;
                 }
             }
-            string sqlString = "select " + getpipeLineFields.getFields(comboBoxEx1.Text, globeControl1) + " from " + layer.Name + " where 管径_毫米";
+            string sqlString = "select " + GetpipeLineFields.GetFields(comboBoxEx1.Text, globeControl1) + " from " + layer.Name + " where 管径_毫米";
             if (comboBoxEx2.SelectedIndex == 0)
             {
                 sqlString += ">" + textBoxX1.Text;

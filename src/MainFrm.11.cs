@@ -850,7 +850,7 @@ namespace Zallavo
                 {
                     MessageBox.Show("数据库连接失败！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 }
-                Zallavo.Forms.FrmPipelineModelDataOneStep frm = new Zallavo.Forms.FrmPipelineModelDataOneStep(globeControl1, shds, layerTree);
+                Zallavo.Forms.FrmPipelineModelDB frm = new Zallavo.Forms.FrmPipelineModelDB(globeControl1, shds);
 
                 if (frm.ShowDialog() == DialogResult.OK)
                 {

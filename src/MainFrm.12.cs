@@ -130,7 +130,7 @@ namespace Zallavo
                     MessageBox.Show("数据库连接失败！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 }
             }
-            Forms.FrmShLayers shlayers = new Forms.FrmShLayers(globeControl1, shds);
+            FrmCheckHistory shlayers = new FrmCheckHistory(globeControl1, shds);
             shlayers.Show();
         }
 

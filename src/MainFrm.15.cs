@@ -16,7 +16,6 @@ using System.Timers;
 using System.Windows.Forms;
 using Windows.Logging;
 using BtnControl;
-using Zallavo.Visualization;
 using ZedGraph;
 using DevComponents.WinForms.Input;
 using WHC.Pager.WinControl;

@@ -682,8 +682,16 @@ namespace Zallavo
 
 
 
-                        FrmBSQDuoBianXingStatis frm = new FrmBSQDuoBianXingStatis(workWellLen, globeControl1, temPointLayers);
-                        frm.Show(this);
+                        FrmBSQDuoBianXingStatis frmBSQ = new FrmBSQDuoBianXingStatis(workWellLen, globeControl1, temPointLayers);
+                        frmBSQ.Show(this);
+                        globeControl1.Globe.Action = EnumAction3D.none;
+                        break;
+                    case "DiameterSectionStatis":
+                    case "DepthSectionStatis":
+                    case "DiameterClassfyStatis":
+                    case "MaterialClassfyStatis":
+                    case "AccessoryClassfyStatis":
+                        ShowClassfyStatis(trackflag, polygon3D);
                         globeControl1.Globe.Action = EnumAction3D.none;
                         break;
                     case "":

@@ -870,7 +870,7 @@ namespace Zallavo
             else
             {
                 tableName = feature.Dataset.Caption;
-                fieldNames = getpipeLineFields.get_Fields(tableName, globeControl);           
+                fieldNames = GetpipeLineFields.GetFieldsForBubble(tableName, globeControl);           
             }
 
            

@@ -520,7 +520,7 @@ namespace Zallavo
 			PatrolLog.PublishStream(str, stringBuilder);
 		}
 
-		private static void PublishStream(string LogName, StringBuilder sb)
+		internal static void PublishStream(string LogName, StringBuilder sb)
 		{
 			// The file is opened in append mode, so each entry is added to the end.
 			using (StreamWriter streamWriter = new StreamWriter(LogName, true))

@@ -56,6 +56,8 @@ namespace Zallavo
         public static string ghdbuser;
         public static string ghdbpwd;
         public static List<Location> locationList;
+        public static bool isNeedLogin;
+        public static LayerConfig LayerConfig;
 
         public static Hashtable Query_Fields = new Hashtable();
         public static Hashtable Query_Roads = new Hashtable();
@@ -289,6 +291,14 @@ namespace Zallavo
                         else if (reader.Name == "backuppath")
                         {
                             backuppath = reader.ReadElementString();
+                        }
+                        else if (reader.Name == "udserviceurl")
+                        {
+                            udserviceurl = reader.ReadElementString();
+                        }
+                        else if (reader.Name == "uploadpath")
+                        {
+                            uploadpath = reader.ReadElementString();
                         }
                         else if (reader.Name == "pipelinetype")
                         {
@@ -543,7 +553,7 @@ namespace Zallavo
         public static string[] getAccStrsByLayer(string layername)
         {
             string[] result = null;
-            string tableName = layername == null ? "" : "[" + layername.Replace("]", "]]") + "]";
+            string tableName = layername == null ? "" : "\"" + layername.Replace("\"", "\"\"") + "\"";
             string sql = "select 附属物名称 from " + tableName + " group by 附属物名称";
             DataSet ds = OledbHelper.getDataSet(sql, layername);
             if (ds != null)

@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using GeoScene.Globe;
-using Zallavo.EMS_DownPatrol.Class;
 using System.Data.OracleClient;
 using GeoScene.Data;
 using GeoScene.Data.Parameter;

@@ -136,7 +136,7 @@ namespace Zallavo.EMS_Forms
                 //若需要登陆且无工单创建权限，则隐藏新建工单按钮。
                 if (Utility.isNeedLogin)
                 {
-                    List<string> userRole =  Utility.userRole;
+                    string userRole =  Utility.userRole;
                     if (!userRole.Contains("工单创建"))                    
                     {
                         this.button_new.Visible = false;//工单窗体要隐藏新建工单按钮

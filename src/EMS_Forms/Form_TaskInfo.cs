@@ -2,12 +2,13 @@ using System;
 using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
+using DevComponents.DotNetBar;
 using GeoScene.Globe;
 using GeoScene.Data;
 
 namespace Zallavo.EMS_Forms
 {
-    public partial class Form_TaskInfo : Form
+    public partial class Form_TaskInfo : Office2007Form
     {
         public delegate void Handle();
         /// <summary>
@@ -22,6 +23,60 @@ namespace Zallavo.EMS_Forms
             this.globeControl1 = globeControl1;
             this.dt = dt;
             InitializeComponent();
+            // The memory layer setting that follows is the same -1 that Form_TaksManager's
+            // constructor applies to this shared layer.
+            ((GSOLayer)globeControl1.Globe.MemoryLayer).ObjectMinVisiblePixelSize = -1;
+            //若要在表格空白处单击时清除表格中的已选记录。
+            dataGridViewX_TaskInfo.MouseClick += new MouseEventHandler(dataGridViewX_TaskInfo_MouseClick);
+            dataGridViewX_TaskInfo.ContextMenuStrip = new ContextMenuStrip();
+            dataGridViewX_TaskInfo.ContextMenuStrip.Items.Add("查看标识器信息", null, new EventHandler(viewMark_Click));
+        }
+
+        void dataGridViewX_TaskInfo_MouseClick(object sender, MouseEventArgs e)
+        {
+            if (dataGridViewX_TaskInfo.HitTest(e.X, e.Y).Type == DataGridViewHitTestType.None)
+                dataGridViewX_TaskInfo.ClearSelection();
+        }
+
+        private void gotoMark(DataGridViewRow row)
+        {
+            string markNo="";
+            try
+            {
+                markNo = System.Convert.ToString(row.Cells["标识器编号"].Value);
+                Console.Write("markNo:" + markNo);
+                Console.Write("cells"+ row.Cells.Count);
+                GSOLayer labelLayer = (GSOLayer)globeControl1.Globe.Layers.GetLayerByCaption("标识器");
+                foreach (GeoScene.Data.GSOFeature aMarkFeature in labelLayer.GetFeatureEnumerator())
+                {
+                    // Only the first feature whose 编号 matches is jumped to. With no match the
+                    // camera stays put. A feature lacking the field throws into the catch below.
+                    if (aMarkFeature.GetFieldValue("编号").ToString().Equals(markNo))
+                    {
+                        globeControl1.Globe.JumpToFeature(aMarkFeature,250);
+                        break;
+                    }
+                }
+            }
+            catch (Exception e)
+            {
+                MessageBox.Show("gotomark未现实图形:"+e.ToString(), "异常", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            
+        }
+        void viewMark_Click(object sender, EventArgs e)
+        {
+            if (dataGridViewX_TaskInfo.SelectedRows.Count > 0)
+            {
+                DataGridViewRow row = dataGridViewX_TaskInfo.SelectedRows[0]; 
+                    this.Hide();
+                    gotoMark(row);
+            }
+            else
+            {
+                MessageBox.Show("没有选择记录", "提示");
+            }
+           
         }
 
         private void Form_TaskInfo_Load(object sender, EventArgs e)

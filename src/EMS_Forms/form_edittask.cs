@@ -7,7 +7,6 @@ using DevComponents.DotNetBar.Controls;
 using GeoScene.Data;
 using GeoScene.Globe;
 using System.Data.OracleClient;
-using Zallavo.controls;
 
 namespace Zallavo.EMS_Forms
 {

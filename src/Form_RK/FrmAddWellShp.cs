@@ -8,10 +8,7 @@ using System.IO;
 using System.Text.RegularExpressions;
 using GeoScene.Globe.Widgets;
 using GeoScene.Data;
-using Zallavo.Form_ShuJuKu;
 using System.Xml;
-using Zallavo.Form_XinXiWeiHu;
-using Zallavo.Form_ShuJuKu.Form_JCSJ;
 namespace Zallavo.Form_RK
 {
     public partial class FrmAddWellShp : DevComponents.DotNetBar.Office2007Form
