@@ -1,0 +1,291 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.OracleClient;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DevComponents.DotNetBar;
+using GeoScene.Data;
+using GeoScene.Globe;
+using Xunit;
+using ZedGraph;
+using Chart = System.Windows.Forms.DataVisualization.Charting.Chart;
+using DataPoint = System.Windows.Forms.DataVisualization.Charting.DataPoint;
+
+namespace Zallavo.Tests
+{
+    /// <summary>
+    /// The main window's commands of 清除分析, 分析 (净距, 横断面), 查询 and 统计, made as Program makes it after
+    /// the administrator's login, on three pipes of 给水管线 and three accessories of 给水管线附属物 that the
+    /// test puts into the spatial tables (编号 starting with its tag) at a spot of their own.
+    /// </summary>
+    public class MainWindowTests : IDisposable
+    {
+        private readonly string tag = "mw" + Guid.NewGuid().ToString("N").Substring(0, 8);
+        private readonly MainFrm main;
+        private readonly GSOGlobeControl globe;
+        // the area around the test's features, as a traced polygon
+        private static readonly double[][] area = { new[] { 121.7995, 31.4995 }, new[] { 121.8045, 31.4995 }, new[] { 121.8045, 31.5015 }, new[] { 121.7995, 31.5015 } };
+
+        public MainWindowTests()
+        {
+            string dir = AppDomain.CurrentDomain.BaseDirectory;
+            Utility.filename = Path.Combine(dir, "Config.xml");
+            Utility.filenameSensor = Path.Combine(dir, "sensorConfig.xml");
+            Utility.filenamePipelineType = Path.Combine(dir, "PipelineType.xml");
+            Utility.filenameDbconfig = Path.Combine(dir, "databaseConfig.xml");
+            Utility.filenameLocation = Path.Combine(dir, "Location.xml");
+            Utility.Query_Fields.Clear();
+            Utility.Query_Roads.Clear();
+            Utility.Pipe_Code.Clear();
+            using (FrmLogin login = new FrmLogin())
+            {
+                login.Show();
+                login.Controls.Find("txt_username", true)[0].Text = "admin";
+                login.Controls.Find("txt_password", true)[0].Text = "admin";
+                ((Button)login.Controls.Find("btn_ok", true)[0]).PerformClick();
+                Assert.Equal(DialogResult.OK, login.DialogResult);
+            }
+            AddPipe(1, 100, "PE" + tag, 0.5);
+            AddPipe(2, 300, "PE" + tag, 1.5);
+            AddPipe(3, 600, "铸铁" + tag, 1.5);
+            AddAccessory(1, "阀门井");
+            AddAccessory(2, "阀门井");
+            AddAccessory(3, "检查井");
+
+            main = new MainFrm();
+            main.Show();
+            globe = Field<GSOGlobeControl>("globeControl1");
+            // the layers come from a loader thread; 红线 is hidden after the main source's layers
+            DateTime until = DateTime.Now.AddSeconds(30);
+            GSOLayer redline;
+            while (((redline = globe.Globe.Layers.GetLayerByCaption("红线")) == null || redline.Visible) && DateTime.Now < until)
+                Application.DoEvents();
+            Assert.NotNull(globe.Globe.Layers.GetLayerByCaption("给水管线附属物"));
+        }
+
+        public void Dispose()
+        {
+            foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != main).ToList())
+                f.Close();
+            // MainFrm asks before it closes: dispose it without the question
+            main.Dispose();
+            OledbHelper.ExecuteDataTable("delete from 给水管线 where 编号 like :t", new OracleParameter("t", tag + "%"));
+            OledbHelper.ExecuteDataTable("delete from 给水管线附属物 where 编号 like :t", new OracleParameter("t", tag + "%"));
+        }
+
+        private void AddPipe(int n, double diameter, string material, double depth)
+        {
+            double x = 121.8 + n * 0.001;
+            OledbHelper.ExecuteDataTable("insert into 给水管线 (编号,管径_毫米,材质,起始埋深,GEOMETRY) values (:c,:d,:m,:h,:g)",
+                new OracleParameter("c", tag + "-" + n), new OracleParameter("d", diameter), new OracleParameter("m", material),
+                new OracleParameter("h", depth), new OracleParameter("g", "LINESTRING Z (" + x + " 31.5 -1, " + x + " 31.501 -1)"));
+        }
+
+        private void AddAccessory(int n, string kind)
+        {
+            OledbHelper.ExecuteDataTable("insert into 给水管线附属物 (编号,附属物名称,GEOMETRY) values (:c,:k,:g)",
+                new OracleParameter("c", tag + "-" + n), new OracleParameter("k", kind), new OracleParameter("g", "POINT Z (" + (121.8 + n * 0.001) + " 31.5 0)"));
+        }
+
+        private T Field<T>(string name)
+        {
+            return (T)typeof(MainFrm).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Static).GetValue(main);
+        }
+
+        /// <summary>
+        /// Clicks a ribbon item (its Click, as its button raises it) or a right-click menu item.
+        /// </summary>
+        private void Click(string item)
+        {
+            object o = Field<object>(item);
+            if (o is ToolStripItem)
+                ((ToolStripItem)o).PerformClick();
+            else
+                typeof(BaseItem).GetMethod("RaiseClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(o, null);
+        }
+
+        private void EndTrack(string handler, object args)
+        {
+            typeof(MainFrm).GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(main, new[] { globe, args });
+        }
+
+        private static GSOGeoPolygon3D Area()
+        {
+            GSOPoint3ds part = new GSOPoint3ds();
+            foreach (double[] p in area)
+                part.Add(new GSOPoint3d(p[0], p[1], 0));
+            GSOGeoPolygon3D polygon = new GSOGeoPolygon3D();
+            polygon.AddPart(part);
+            return polygon;
+        }
+
+        private GSOFeature Mine(string layer, int n)
+        {
+            GSOFeatures all = globe.Globe.Layers.GetLayerByCaption(layer).GetAllFeatures();
+            return Enumerable.Range(0, all.Length).Select(i => all[i]).Single(f => f.GetFieldAsString("编号") == tag + "-" + n);
+        }
+
+        private static Form Opened(string text)
+        {
+            return Application.OpenForms.Cast<Form>().Single(f => f.Text == text);
+        }
+
+        private static T Find<T>(Form frm, string name) where T : Control
+        {
+            return (T)frm.Controls.Find(name, true)[0];
+        }
+
+        /// <summary>
+        /// Runs a statistics command over the whole area (the 全区域统计 item) or over the test's
+        /// area (the 绘制区域统计 item, then the traced polygon).
+        /// </summary>
+        private void Statistics(string item, bool draw)
+        {
+            Click(draw ? item + "1" : item);
+            if (draw)
+            {
+                Assert.Equal(EnumAction3D.trackPolygon, globe.Globe.Action);
+                EndTrack("globeControl1_TrackPolygonEndEvent", new TrackPolygonEndEventArgs { Polygon = Area() });
+                Assert.Equal(EnumAction3D.none, globe.Globe.Action);
+            }
+        }
+
+        [Fact]
+        public void ClearAnalysisEmptiesTheResultLayerAndEndsTheTool()
+        {
+            GSOLayer layerTemp = Field<GSOLayer>("layerTemp");
+            layerTemp.AddFeature(new GSOFeature { Geometry = Area() });
+            GSOFeature pipe = Mine("给水管线", 1);
+            pipe.HighLight = true;
+            Click("buttonItemTJ2_DRAW");
+            Assert.Equal("valvequery", Field<string>("trackflag"));
+
+            Click("清除分析ToolStripMenuItem");
+            Assert.Equal(0, layerTemp.GetAllFeatures().Length);
+            Assert.False(pipe.HighLight);
+            Assert.Equal("", Field<string>("trackflag"));
+            Assert.Equal(EnumAction3D.none, globe.Globe.Action);
+        }
+
+        [Theory]
+        [InlineData("buttonItemFX1_1", "碰撞审查", "collision", "panel2")]
+        [InlineData("buttonItemFX1_2", "覆土审查", "ftAnalysis", "panel4")]
+        [InlineData("buttonItemFX1_3", "间距分析", "", "panel1")]
+        [InlineData("buttonItemFX1_4", "垂直净距审查", "vertical", "panel1")]
+        [InlineData("buttonItemFX1_5", "水平净距审查", "horizontal", "panel5")]
+        public void ClearanceAnalysesOpenTheirPanelInTheSideBar(string item, string title, string flag, string panel)
+        {
+            Click(item);
+            Assert.Equal(title, Field<SideBarPanelItem>("sideBarPanelItem4").Text);
+            Assert.Same(Field<Panel>(panel), Field<ControlContainerItem>("controlContainerItem5").Control);
+            Assert.True(Field<Panel>(panel).Visible);
+            Assert.Equal(flag, Field<string>("trackflag"));
+            // the spacing panel lies over panel1's own controls only for 间距分析
+            Assert.Equal(item == "buttonItemFX1_3", Field<Panel>("panelSpacingAnalysis").Visible);
+        }
+
+        [Fact]
+        public void CrossSectionTracksALineAndShowsThePipesItCrosses()
+        {
+            Click("横断面分析ToolStripMenuItem");
+            Assert.True(Field<ButtonItem>("buttonItemFX2_1").Checked);
+            Assert.Equal(EnumAction3D.atTrackPolyline, globe.Globe.Action);
+
+            GSOPoint3ds part = new GSOPoint3ds();
+            part.Add(new GSOPoint3d(121.8005, 31.5005, 0));
+            part.Add(new GSOPoint3d(121.8025, 31.5005, 0));
+            GSOGeoPolyline3D line = new GSOGeoPolyline3D();
+            line.AddPart(part);
+            EndTrack("globeControl1_TrackPolylineEndEvent", new TrackPolylineEndEventArgs { Polyline = line });
+            DataTable pipes = (DataTable)Find<DataGridView>(Opened("横断面分析"), "dataGridViewX1").DataSource;
+            Assert.Equal(new[] { tag + "-1", tag + "-2" }, pipes.Rows.Cast<DataRow>().Select(r => r["编号"].ToString()).Where(c => c.StartsWith(tag)));
+            Assert.False(Field<ButtonItem>("buttonItemFX2_1").Checked);
+
+            // a second click before tracing turns the tool off again
+            Click("横断面分析ToolStripMenuItem");
+            Click("横断面分析ToolStripMenuItem");
+            Assert.False(Field<ButtonItem>("buttonItemFX2_1").Checked);
+            Assert.Equal(EnumAction3D.none, globe.Globe.Action);
+        }
+
+        [Theory]
+        [InlineData("基本查询ToolStripMenuItem", "关键字查询")]
+        [InlineData("复合查询ToolStripMenuItem", "复合查询")]
+        public void QueriesOfferThePipelineLayers(string item, string form)
+        {
+            Click(item);
+            ComboBox layers = Find<ComboBox>(Opened(form), "comboBoxEx1");
+            Assert.Equal(Field<List<string>>("m_PipelineLayerNames"), layers.Items.Cast<object>().Select(o => o.ToString()));
+        }
+
+        [Fact]
+        public void RelationQueryHighlightsTheAccessoriesAtThePipesEnds()
+        {
+            GSOFeature pipe = Mine("给水管线", 1);
+            typeof(GSOGlobe).GetMethod("Select", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(globe.Globe, new object[] { pipe, globe.Globe.Layers.GetLayerByCaption("给水管线"), false });
+            // answer the tolerance question with its 1 米
+            Timer answer = new Timer { Interval = 100 };
+            answer.Tick += delegate
+            {
+                Form ask = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Text == "关联查询");
+                if (ask != null) { answer.Stop(); ((Button)ask.AcceptButton).PerformClick(); }
+            };
+            answer.Start();
+            Click("关联查询ToolStripMenuItem");
+            Assert.True(Mine("给水管线附属物", 1).HighLight);
+            Assert.False(Mine("给水管线附属物", 2).HighLight);
+        }
+
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void PipeLengthStatisticsChartsTheLengthPerLayer(bool draw)
+        {
+            Statistics("管线长度统计ToolStripMenuItem", draw);
+            Chart chart = Find<Chart>(Opened("管线距离统计"), "chartAllAreaPipeline");
+            DataPoint water = chart.Series["管线"].Points.Cast<DataPoint>().Single(p => p.AxisLabel == "给水");
+            // three pipes of 0.001 degree of latitude (111 m each), cut to whole metres
+            Assert.Equal(333, water.YValues[0], 0);
+        }
+
+        [Theory]
+        [InlineData("阀门数量统计ToolStripMenuItem", false, "阀门数量统计", "给水阀门=2")]
+        [InlineData("阀门数量统计ToolStripMenuItem", true, "阀门数量统计", "给水阀门=2")]
+        [InlineData("井盖数量统计ToolStripMenuItem", false, "井盖数量统计", "给水检查井=1,给水阀门井=2")]
+        [InlineData("井盖数量统计ToolStripMenuItem", true, "井盖数量统计", "给水检查井=1,给水阀门井=2")]
+        public void WellAndValveStatisticsCountTheKinds(string item, bool draw, string form, string expected)
+        {
+            Statistics(item, draw);
+            GraphPane pane = Find<ZedGraphControl>(Opened(form), "zedGraph").GraphPane;
+            IEnumerable<string> counts = pane.XAxis.Scale.TextLabels.Select((k, i) => k + "=" + pane.CurveList[0].Points[i].Y)
+                .Where(c => c.StartsWith("给水")).OrderBy(c => c);
+            Assert.Equal(expected, string.Join(",", counts));
+        }
+
+        [Theory]
+        [InlineData("管径分段统计ToolStripMenuItem", false, "给水管线|0-100|1,给水管线|101-300|1,给水管线|501-1000|1")]
+        [InlineData("管径分段统计ToolStripMenuItem", true, "给水管线|0-100|1,给水管线|101-300|1,给水管线|501-1000|1")]
+        [InlineData("埋深分段统计ToolStripMenuItem", false, "给水管线|0-0.99|1,给水管线|1-1.99|2")]
+        [InlineData("埋深分段统计ToolStripMenuItem", true, "给水管线|0-0.99|1,给水管线|1-1.99|2")]
+        [InlineData("管径分类统计ToolStripMenuItem", false, "给水管线|100|1,给水管线|300|1,给水管线|600|1")]
+        [InlineData("管径分类统计ToolStripMenuItem", true, "给水管线|100|1,给水管线|300|1,给水管线|600|1")]
+        [InlineData("材质分类统计ToolStripMenuItem", false, "给水管线|PE#|2,给水管线|铸铁#|1")]
+        [InlineData("材质分类统计ToolStripMenuItem", true, "给水管线|PE#|2,给水管线|铸铁#|1")]
+        [InlineData("附属物分类统计ToolStripMenuItem", false, "给水检查井|1,给水阀门井|2")]
+        [InlineData("附属物分类统计ToolStripMenuItem", true, "给水检查井|1,给水阀门井|2")]
+        public void ClassifyStatisticsListTheGroupsWithFeatures(string item, bool draw, string expected)
+        {
+            Statistics(item, draw);
+            string title = ((ToolStripMenuItem)Field<object>(item)).Text;
+            DataTable dt = (DataTable)Find<DataGridView>(Opened(title), "dataGridViewX1").DataSource;
+            IEnumerable<string> rows = dt.Rows.Cast<DataRow>()
+                .Select(r => string.Join("|", dt.Columns.Cast<DataColumn>().Where(c => c.ColumnName != "长度(米)").Select(c => r[c].ToString())))
+                .Where(r => r.StartsWith("给水")).OrderBy(r => r);
+            Assert.Equal(expected.Replace("#", tag), string.Join(",", rows));
+        }
+    }
+}
