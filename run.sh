@@ -79,10 +79,6 @@ start_services() {
 start() {
   start_mariadb
   start_services
-  if ! grep -q '<OutputType>WinExe' src/Zallavo.csproj; then
-    echo "The main window is not in the build yet (see README: not yet in the build); nothing to start."
-    exit 0
-  fi
   dotnet build src/Zallavo.csproj -nologo -v q
   cd src/bin/Debug/net48
   if [ -z "${DISPLAY:-}" ]; then exec xvfb-run -a mono Zallavo.exe; else exec mono Zallavo.exe; fi
