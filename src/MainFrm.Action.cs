@@ -140,7 +140,7 @@ namespace Zallavo
         {
             // Each block clears the buttons whose tool needs a different globe action than the
             // current one, so only the active tool stays checked.
-            if (globeControl1.Globe.Action != EnumAction3D.TrackPolygon)
+            if (globeControl1.Globe.Action != EnumAction3D.TrackPolyline)
             {
                 //垂直间距，垂直净距，水平间距
                 buttonItemFX2_1.Checked = false;

@@ -126,10 +126,6 @@ namespace Zallavo
             {
                 globeControl1.Globe.Action = EnumAction3D.atTrackPolyline;
                 globeControl1.Globe.TrackPolylineTool.VerticalLineVisible = true;
-                // ActionToolMenuChecked unchecks the line tools whenever the action is not
-                // TrackPolygon, so it runs before this button is checked: the traced line's
-                // completion looks at buttonItemFX2_1.Checked.
-                ActionToolMenuChecked();
                 buttonItemFX2_1.Checked = true;
                 buttonItemFX2_3.Checked = false;
                 buttonItemFX2_4.Checked = false;
@@ -139,8 +135,8 @@ namespace Zallavo
                 globeControl1.Globe.Action = EnumAction3D.atNull;
                 buttonItemFX2_1.Checked = false;
                 globeControl1.Globe.TrackPolylineTool.VerticalLineVisible = false;
-                ActionToolMenuChecked();
             }
+            ActionToolMenuChecked();
         }
 
         #region 查询

@@ -187,11 +187,13 @@ namespace Zallavo.Tests
             Assert.Equal(item == "buttonItemFX1_3", Field<Panel>("panelSpacingAnalysis").Visible);
         }
 
-        [Fact]
-        public void CrossSectionTracksALineAndShowsThePipesItCrosses()
+        [Theory]
+        [InlineData("横断面分析ToolStripMenuItem", "buttonItemFX2_1", "横断面分析")]
+        [InlineData("道路断面分析ToolStripMenuItem", "buttonItemFX2_3", "道路断面分析")]
+        public void CrossSectionTracksALineAndShowsThePipesItCrosses(string item, string button, string form)
         {
-            Click("横断面分析ToolStripMenuItem");
-            Assert.True(Field<ButtonItem>("buttonItemFX2_1").Checked);
+            Click(item);
+            Assert.True(Field<ButtonItem>(button).Checked);
             Assert.Equal(EnumAction3D.atTrackPolyline, globe.Globe.Action);
 
             GSOPoint3ds part = new GSOPoint3ds();
@@ -200,14 +202,15 @@ namespace Zallavo.Tests
             GSOGeoPolyline3D line = new GSOGeoPolyline3D();
             line.AddPart(part);
             EndTrack("globeControl1_TrackPolylineEndEvent", new TrackPolylineEndEventArgs { Polyline = line });
-            DataTable pipes = (DataTable)Find<DataGridView>(Opened("横断面分析"), "dataGridViewX1").DataSource;
+            DataTable pipes = (DataTable)Find<DataGridView>(Opened(form), "dataGridViewX1").DataSource;
             Assert.Equal(new[] { tag + "-1", tag + "-2" }, pipes.Rows.Cast<DataRow>().Select(r => r["编号"].ToString()).Where(c => c.StartsWith(tag)));
-            Assert.False(Field<ButtonItem>("buttonItemFX2_1").Checked);
+
+            Assert.False(Field<ButtonItem>(button).Checked);
 
             // a second click before tracing turns the tool off again
-            Click("横断面分析ToolStripMenuItem");
-            Click("横断面分析ToolStripMenuItem");
-            Assert.False(Field<ButtonItem>("buttonItemFX2_1").Checked);
+            Click(item);
+            Click(item);
+            Assert.False(Field<ButtonItem>(button).Checked);
             Assert.Equal(EnumAction3D.none, globe.Globe.Action);
         }
 
