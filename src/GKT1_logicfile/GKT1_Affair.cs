@@ -698,6 +698,7 @@ namespace Zallavo.GKT1_logicfile
             // n 0 returns the name with extension, e.g. "D:\lib\a.txt" gives "a.txt", and needs a
             // dot after the last backslash. n above 0 returns the last segment; negative n returns
             // "".
+            dir = dir.Replace('/', '\\'); // a path from Mono's file dialogs
             string AName = "";
 
             if (n == 0)

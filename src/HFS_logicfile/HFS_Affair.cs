@@ -707,6 +707,7 @@ namespace Zallavo.HFS_logicfile
         /// <returns></returns>
         public string Files_Name(string dir, int n)
         {
+            dir = dir.Replace('/', '\\'); // a path from Mono's file dialogs
             string ReturnName = "";
             if (n == 0)
             {

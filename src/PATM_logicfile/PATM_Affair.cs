@@ -780,6 +780,7 @@ namespace Zallavo.PATM_logicfile
         /// <returns>名称</returns>
         public string Files_Name(string dir, int n)
         {
+            dir = dir.Replace('/', '\\'); // a path from Mono's file dialogs
             string name = "";
             if (n == 0)
             {

@@ -213,7 +213,7 @@ namespace Zallavo.Tests
             {
                 form.Tag = 0;
                 form.Show();
-                Field<ListView>(form, "listView_Dir").Items.Add(file.Replace('/', '\\')); // as picked on Windows; MONO_IOMAP reads it
+                Field<ListView>(form, "listView_Dir").Items.Add(file); // as Mono's file dialog gives it
                 Call(form, "BT_OK_Click");
                 Assert.Equal(DialogResult.OK, form.DialogResult);
             }
