@@ -27,6 +27,10 @@ setup() {
   # the code spells one table in upper and lower case
   printf '[mysqld]\nlower_case_table_names=1\ncharacter-set-server=utf8mb4\ncollation-server=utf8mb4_general_ci\n' \
     > /etc/mysql/mariadb.conf.d/99-zallavo.cnf
+  # a server that the package started before this setting was written is restarted with it
+  if mysqladmin ping >/dev/null 2>&1 && [ "$(mysql -N -e 'select @@lower_case_table_names')" != 1 ]; then
+    mysqladmin shutdown; sleep 2
+  fi
   start_mariadb
   for db in $DATABASES; do
     mysql -e "CREATE DATABASE IF NOT EXISTS \`$db\` CHARACTER SET utf8mb4 COLLATE utf8mb4_general_ci"
