@@ -154,6 +154,43 @@ namespace Zallavo.Tests
         }
 
         [Fact]
+        public void TheRolesGrantsDecideWhichRibbonTabsAndItemsShow()
+        {
+            // a user whose role grants the 基础工具 tab with 地上模式 only
+            string user = "u" + tag;
+            OledbHelper.ExecuteDataTable("insert into raldeza_userroletest (NT,GID,SYSNAME) values (:n,'基础工具,地上模式','GHFX')", new OracleParameter("n", user));
+            string role = OledbHelper.ExecuteDataTable("select ROLE from raldeza_userroletest where NT=:n", new OracleParameter("n", user)).Rows[0][0].ToString();
+            OledbHelper.ExecuteDataTable("insert into raldeza_userinfotest (USERNAME,PASSWORD,RID,SYSNAME) values (:u,:p,:r,'GHFX')",
+                new OracleParameter("u", user), new OracleParameter("p", Utility.MD5Encrypt2("pw")), new OracleParameter("r", role));
+            try
+            {
+                using (FrmLogin login = new FrmLogin())
+                {
+                    login.Show();
+                    login.Controls.Find("txt_username", true)[0].Text = user;
+                    login.Controls.Find("txt_password", true)[0].Text = "pw";
+                    ((Button)login.Controls.Find("btn_ok", true)[0]).PerformClick();
+                    Assert.Equal(DialogResult.OK, login.DialogResult);
+                }
+                using (MainFrm limited = new MainFrm())
+                {
+                    limited.Show();
+                    Func<string, object> field = name => typeof(MainFrm).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(limited);
+                    List<object> tabs = ((RibbonControl)field("ribbonControl1")).Items.Cast<object>().ToList();
+                    Assert.Contains(field("ribbonTabItem1"), tabs);
+                    Assert.DoesNotContain(field("ribbonTabItem2"), tabs);
+                    Assert.True(((ButtonItem)field("buttonItem87")).Visible);
+                    Assert.False(((ButtonItem)field("buttonItem88")).Visible);
+                }
+            }
+            finally
+            {
+                OledbHelper.ExecuteDataTable("delete from raldeza_userinfotest where USERNAME=:u", new OracleParameter("u", user));
+                OledbHelper.ExecuteDataTable("delete from raldeza_userroletest where NT=:n", new OracleParameter("n", user));
+            }
+        }
+
+        [Fact]
         public void ClearAnalysisEmptiesTheResultLayerAndEndsTheTool()
         {
             GSOLayer layerTemp = Field<GSOLayer>("layerTemp");
