@@ -21,15 +21,7 @@ namespace Zallavo
         /// </summary>
         public static void ShowForm(GSOGlobeControl _ctl, List<string> _list, DataGridViewX _datagridview, PanelEx p, ToolStripStatusLabel t1, ToolStripStatusLabel t2)
         {
-            if (frm == null)
-            {
-                frm = new FrmCodingQuery(_ctl, _list, _datagridview, p, t1, t2);
-                frm.Show(_ctl.Parent);
-            }
-            else if (frm.WindowState == FormWindowState.Minimized)
-            {
-                frm.WindowState = FormWindowState.Normal;
-            }
+            ShowSingle(ref frm, () => new FrmCodingQuery(_ctl, _list, _datagridview, p, t1, t2));
         }
 
         public FrmCodingQuery(GSOGlobeControl _ctl, List<string> _list, DataGridViewX _datagridview, PanelEx p, ToolStripStatusLabel t1, ToolStripStatusLabel t2)
@@ -40,8 +32,7 @@ namespace Zallavo
 
         private void FrmCodingQuery_Load(object sender, EventArgs e)
         {
-            foreach (string name in layerNames)
-                comboBoxEx1.Items.Add(name);
+            AddLayerNames(comboBoxEx1);
         }
 
         /// <summary>

@@ -23,15 +23,7 @@ namespace Zallavo
         /// </summary>
         public static void ShowForm(GSOGlobeControl _ctl, List<string> _list, DataGridViewX _datagridview, PanelEx p, ToolStripStatusLabel t1, ToolStripStatusLabel t2)
         {
-            if (frm == null)
-            {
-                frm = new FrmFittingQuery(_ctl, _list, _datagridview, p, t1, t2);
-                frm.Show(_ctl.Parent);
-            }
-            else if (frm.WindowState == FormWindowState.Minimized)
-            {
-                frm.WindowState = FormWindowState.Normal;
-            }
+            ShowSingle(ref frm, () => new FrmFittingQuery(_ctl, _list, _datagridview, p, t1, t2));
         }
 
         public FrmFittingQuery(GSOGlobeControl _ctl, List<string> _list, DataGridViewX _datagridview, PanelEx p, ToolStripStatusLabel t1, ToolStripStatusLabel t2)
@@ -42,8 +34,7 @@ namespace Zallavo
 
         private void FrmFittingQuery_Load(object sender, EventArgs e)
         {
-            foreach (string name in layerNames)
-                comboBoxEx1.Items.Add(name);
+            AddLayerNames(comboBoxEx1);
         }
 
         /// <summary>
@@ -51,11 +42,7 @@ namespace Zallavo
         /// </summary>
         private void comboBoxEx1_SelectedIndexChanged(object sender, EventArgs e)
         {
-            comboBoxEx2.Items.Clear();
-            comboBoxEx2.Items.Add(allKinds);
-            foreach (string kind in GetDistinctValues(comboBoxEx1.Text, "附属物名称"))
-                comboBoxEx2.Items.Add(kind);
-            comboBoxEx2.SelectedIndex = 0;
+            SetChoices(comboBoxEx2, allKinds, GetDistinctValues(comboBoxEx1.Text, "附属物名称"));
         }
 
         /// <summary>

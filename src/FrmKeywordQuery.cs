@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.OracleClient;
+using System.Linq;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
@@ -24,15 +25,7 @@ namespace Zallavo
         /// </summary>
         public static void ShowForm(GSOGlobeControl _ctl, List<string> _list, DataGridViewX _datagridview, PanelEx p, ToolStripStatusLabel t1, ToolStripStatusLabel t2)
         {
-            if (frm == null)
-            {
-                frm = new FrmKeywordQuery(_ctl, _list, _datagridview, p, t1, t2);
-                frm.Show(_ctl.Parent);
-            }
-            else if (frm.WindowState == FormWindowState.Minimized)
-            {
-                frm.WindowState = FormWindowState.Normal;
-            }
+            ShowSingle(ref frm, () => new FrmKeywordQuery(_ctl, _list, _datagridview, p, t1, t2));
         }
 
         public FrmKeywordQuery(GSOGlobeControl _ctl, List<string> _list, DataGridViewX _datagridview, PanelEx p, ToolStripStatusLabel t1, ToolStripStatusLabel t2)
@@ -43,8 +36,7 @@ namespace Zallavo
 
         private void FrmKeywordQuery_Load(object sender, EventArgs e)
         {
-            foreach (string name in layerNames)
-                comboBoxEx1.Items.Add(name);
+            AddLayerNames(comboBoxEx1);
         }
 
         /// <summary>
@@ -52,11 +44,7 @@ namespace Zallavo
         /// </summary>
         private void comboBoxEx1_SelectedIndexChanged(object sender, EventArgs e)
         {
-            comboBoxEx2.Items.Clear();
-            comboBoxEx2.Items.Add(allFields);
-            foreach (GSOFieldAttr field in GetLayerFields(comboBoxEx1.Text))
-                comboBoxEx2.Items.Add(field.Name);
-            comboBoxEx2.SelectedIndex = 0;
+            SetChoices(comboBoxEx2, allFields, GetLayerFields(comboBoxEx1.Text).Select(field => field.Name));
         }
 
         /// <summary>

@@ -21,15 +21,7 @@ namespace Zallavo
         /// </summary>
         public static void ShowForm(GSOGlobeControl _ctl, List<string> _list, DataGridViewX _datagridview, PanelEx p, ToolStripStatusLabel t1, ToolStripStatusLabel t2)
         {
-            if (frm == null)
-            {
-                frm = new FrmMaterialSel(_ctl, _list, _datagridview, p, t1, t2);
-                frm.Show(_ctl.Parent);
-            }
-            else if (frm.WindowState == FormWindowState.Minimized)
-            {
-                frm.WindowState = FormWindowState.Normal;
-            }
+            ShowSingle(ref frm, () => new FrmMaterialSel(_ctl, _list, _datagridview, p, t1, t2));
         }
 
         public FrmMaterialSel(GSOGlobeControl _ctl, List<string> _list, DataGridViewX _datagridview, PanelEx p, ToolStripStatusLabel t1, ToolStripStatusLabel t2)
@@ -40,8 +32,7 @@ namespace Zallavo
 
         private void FrmMaterialSel_Load(object sender, EventArgs e)
         {
-            foreach (string name in layerNames)
-                comboBoxEx1.Items.Add(name);
+            AddLayerNames(comboBoxEx1);
         }
 
         /// <summary>
@@ -49,11 +40,7 @@ namespace Zallavo
         /// </summary>
         private void comboBoxEx1_SelectedIndexChanged(object sender, EventArgs e)
         {
-            comboBoxEx2.Items.Clear();
-            foreach (string material in GetDistinctValues(comboBoxEx1.Text, "材质"))
-                comboBoxEx2.Items.Add(material);
-            if (comboBoxEx2.Items.Count > 0)
-                comboBoxEx2.SelectedIndex = 0;
+            SetChoices(comboBoxEx2, null, GetDistinctValues(comboBoxEx1.Text, "材质"));
         }
 
         /// <summary>

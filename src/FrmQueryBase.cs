@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
@@ -31,6 +32,45 @@ namespace Zallavo
             panel = p;
             toolStripNumbers = t1;
             toolStripFeatureLength = t2;
+        }
+
+        /// <summary>
+        /// 显示查询窗体，同时只有一个：frm 为空时新建（窗体关闭时把它置空），最小化时还原
+        /// </summary>
+        protected static void ShowSingle<T>(ref T frm, Func<T> create) where T : FrmQueryBase
+        {
+            if (frm == null)
+            {
+                frm = create();
+                frm.Show(frm.globeControl1.Parent);
+            }
+            else if (frm.WindowState == FormWindowState.Minimized)
+            {
+                frm.WindowState = FormWindowState.Normal;
+            }
+        }
+
+        /// <summary>
+        /// 可查询的图层列入下拉框
+        /// </summary>
+        protected void AddLayerNames(ComboBox combo)
+        {
+            foreach (string name in layerNames)
+                combo.Items.Add(name);
+        }
+
+        /// <summary>
+        /// 下拉框的选项换成 first（为 null 时不加）和 values，并选中第一项
+        /// </summary>
+        protected static void SetChoices(ComboBox combo, string first, IEnumerable<string> values)
+        {
+            combo.Items.Clear();
+            if (first != null)
+                combo.Items.Add(first);
+            foreach (string value in values)
+                combo.Items.Add(value);
+            if (combo.Items.Count > 0)
+                combo.SelectedIndex = 0;
         }
 
         /// <summary>
