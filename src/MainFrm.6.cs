@@ -504,6 +504,93 @@ namespace Zallavo
             return features;
         }
 
+        /// <summary>
+        /// 阀门数量统计 in the polygon, or over the whole area when it is null.
+        /// </summary>
+        private void ShowValveStatis(GSOGeoPolygon3D polygon3D)
+        {
+            workWellLen.Clear();
+            List<GSOFeatures> featuresList = new List<GSOFeatures>();
+            if (Utility.LayerNamesList != null)
+            {
+                ArrayList LayerNames = Utility.LayerNamesList;
+                for (int i = 0; i < LayerNames.Count; i++)
+                {
+                    string LayerName = LayerNames[i] as string;
+                    // Valves are counted only in these three layers; other layer
+                    // names are skipped.
+                    if (LayerName == "给水" || LayerName == "天然气" || LayerName == "热力")
+                    {
+                        GSOFeatures features = Intersect_PointLayerByType(polygon3D, LayerName, "阀门");
+                        featuresList.Add(features);
+                    }
+
+                }
+            }
+            FrmAllWorkWellStatis frm = new FrmAllWorkWellStatis(workWellLen, featuresList,
+                                                        dataGridViewX1, toolStripNumbers, globeControl1, panelOfTable, "阀门");
+            frm.Show(this);
+            toolStripFeatureLength.Text = "";
+        }
+
+        /// <summary>
+        /// 管线长度统计 in the polygon, or over the whole area when it is null.
+        /// </summary>
+        private void ShowPipelineDistanceStatis(GSOGeoPolygon3D polygon3D)
+        {
+            pipeLineDis.Clear();
+            List<GSOFeatures> featuresList = new List<GSOFeatures>();
+            for (int i = 0; i < m_PipelineLayerNames.Count; i++)
+            {
+                GSOFeatures features = Intersects_Pipeline(polygon3D, m_PipelineLayerNames[i]);
+                featuresList.Add(features);
+            }
+            FrmAllPipelineStatis frm = new FrmAllPipelineStatis(0, pipeLineDis, featuresList, dataGridViewX1, toolStripNumbers,
+                                                                toolStripFeatureLength, globeControl1, panelOfTable);
+            frm.Show(this);
+        }
+
+        /// <summary>
+        /// 井盖数量统计 in the polygon, or over the whole area when it is null.
+        /// </summary>
+        private void ShowWorkWellStatis(GSOGeoPolygon3D polygon3D)
+        {
+            workWellLen.Clear();
+            List<GSOFeatures> featuresList = new List<GSOFeatures>();
+            if (Utility.LayerNamesList != null)
+            {
+                ArrayList LayerNames = Utility.LayerNamesList;
+                for (int i = 0; i < LayerNames.Count; i++)
+                {
+                    string LayerName = LayerNames[i] as string;
+
+                    // The table name is the layer name with 管线附属物 appended, and
+                    // the grouping gives one row per kind of attachment.
+                    string sql = "select 附属物名称 from " + LayerName + "管线附属物 group by 附属物名称";
+
+                    DataSet data = OledbHelper.getDataSet(sql, LayerName + "管线附属物");
+                    if (data != null)
+                    {
+                        for (int j = 0; j < data.Tables[0].Rows.Count; j++)
+                        {
+                            string tableString = data.Tables[0].Rows[j][0].ToString();
+                            // IndexOf must be greater than zero, so a name that
+                            // starts with 井, 孔 or 篦 is not counted; the character
+                            // has to appear after the first position.
+                            if (tableString.IndexOf("井") > 0 || tableString.IndexOf("孔") > 0 || tableString.IndexOf("篦") > 0)
+                            {
+                                GSOFeatures features = Intersect_PointLayerByType(polygon3D, LayerName, data.Tables[0].Rows[j][0].ToString());
+                                featuresList.Add(features);
+                            }
+                        }
+                    }
+                }
+            }
+            FrmAllWorkWellStatis frm = new FrmAllWorkWellStatis(workWellLen, featuresList,
+                                                        dataGridViewX1, toolStripNumbers, globeControl1, panelOfTable);
+            frm.Show(this);
+        }
+
         private void globeControl1_TrackPolygonEndEvent(object sender, TrackPolygonEndEventArgs e)
         {
 
@@ -515,46 +602,12 @@ namespace Zallavo
                 switch (trackflag)
                 {
                     case "valvequery":
-                        {
-                            workWellLen.Clear();
-                            List<GSOFeatures> featuresList = new List<GSOFeatures>();
-                            if (Utility.LayerNamesList != null)
-                            {
-                                ArrayList LayerNames = Utility.LayerNamesList;
-                                for (int i = 0; i < LayerNames.Count; i++)
-                                {
-                                    string LayerName = LayerNames[i] as string;
-                                    // Valves are counted only in these three layers; other layer
-                                    // names are skipped.
-                                    if (LayerName == "给水" || LayerName == "天然气" || LayerName == "热力")
-                                    {
-                                        GSOFeatures features = Intersect_PointLayerByType(polygon3D, LayerName, "阀门");
-                                        featuresList.Add(features);
-                                    }
-
-                                }
-                            }
-                            FrmAllWorkWellStatis frm = new FrmAllWorkWellStatis(workWellLen, featuresList,
-                                                                        dataGridViewX1, toolStripNumbers, globeControl1, panelOfTable, "阀门");
-                            frm.Show(this);
-                            toolStripFeatureLength.Text = "";
-                            globeControl1.Globe.Action = EnumAction3D.none;
-                        }
+                        ShowValveStatis(polygon3D);
+                        globeControl1.Globe.Action = EnumAction3D.none;
                         break;
                     case "PipelineDistanceStatistics":
-                        {
-                            pipeLineDis.Clear();
-                            List<GSOFeatures> featuresList = new List<GSOFeatures>();
-                            for (int i = 0; i < m_PipelineLayerNames.Count; i++)
-                            {
-                                GSOFeatures features = Intersects_Pipeline(polygon3D, m_PipelineLayerNames[i]);
-                                featuresList.Add(features);
-                            }
-                            FrmAllPipelineStatis frm = new FrmAllPipelineStatis(0, pipeLineDis, featuresList, dataGridViewX1, toolStripNumbers,
-                                                                                toolStripFeatureLength, globeControl1, panelOfTable);
-                            frm.Show(this);
-                            globeControl1.Globe.Action = EnumAction3D.none;
-                        }
+                        ShowPipelineDistanceStatis(polygon3D);
+                        globeControl1.Globe.Action = EnumAction3D.none;
                         break;
                     case "PipelineSpatialQuery":
                         {
@@ -588,43 +641,8 @@ namespace Zallavo
                         }
                         break;
                     case "workwellquery":
-                        {
-                            workWellLen.Clear();
-                            List<GSOFeatures> featuresList = new List<GSOFeatures>();
-                            if (Utility.LayerNamesList != null)
-                            {
-                                ArrayList LayerNames = Utility.LayerNamesList;
-                                for (int i = 0; i < LayerNames.Count; i++)
-                                {
-                                    string LayerName = LayerNames[i] as string;
-
-                                    // The table name is the layer name with 管线附属物 appended, and
-                                    // the grouping gives one row per kind of attachment.
-                                    string sql = "select 附属物名称 from " + LayerName + "管线附属物 group by 附属物名称";
-
-                                    DataSet data = OledbHelper.getDataSet(sql, LayerName + "管线附属物");
-                                    if (data != null)
-                                    {
-                                        for (int j = 0; j < data.Tables[0].Rows.Count; j++)
-                                        {
-                                            string tableString = data.Tables[0].Rows[j][0].ToString();
-                                            // IndexOf must be greater than zero, so a name that
-                                            // starts with 井, 孔 or 篦 is not counted; the character
-                                            // has to appear after the first position.
-                                            if (tableString.IndexOf("井") > 0 || tableString.IndexOf("孔") > 0 || tableString.IndexOf("篦") > 0)
-                                            {
-                                                GSOFeatures features = Intersect_PointLayerByType(polygon3D, LayerName, data.Tables[0].Rows[j][0].ToString());
-                                                featuresList.Add(features);
-                                            }
-                                        }
-                                    }
-                                }
-                            }
-                            FrmAllWorkWellStatis frm = new FrmAllWorkWellStatis(workWellLen, featuresList,
-                                                                        dataGridViewX1, toolStripNumbers, globeControl1, panelOfTable);
-                            frm.Show(this);
-                            globeControl1.Globe.Action = EnumAction3D.none;
-                        }
+                        ShowWorkWellStatis(polygon3D);
+                        globeControl1.Globe.Action = EnumAction3D.none;
                         break;
                     case "pit":
                         FrmDigPitSetting frmTackPolygonDlg = new FrmDigPitSetting();

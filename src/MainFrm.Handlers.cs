@@ -32,8 +32,7 @@ namespace Zallavo
         private void buttonItemClear_Click(object sender, EventArgs e)
         {
             LogManager.saveLog(Utility.userName, buttonItemClear.Text);
-            ClearConnexityAnalysis();
-            ClearCloseValvesAnalysis();
+            // ActionToolMenuChecked below clears the connectivity and close-valve results
             ClearBoosterValvesAnalysis();
             ClearUpDownTraceAnalysis();
             ClearAffectedPipeLine();
@@ -208,63 +207,19 @@ namespace Zallavo
         private void buttonItemTJ1_ALL_Click(object sender, EventArgs e)
         {
             LogManager.saveLog(Utility.userName, buttonItemTJ1_ALL.Text);
-            pipeLineDis.Clear();
-            List<GSOFeatures> featuresList = new List<GSOFeatures>();
-            for (int i = 0; i < m_PipelineLayerNames.Count; i++)
-            {
-                featuresList.Add(Intersects_Pipeline(null, m_PipelineLayerNames[i]));
-            }
-            FrmAllPipelineStatis frmStatis = new FrmAllPipelineStatis(0, pipeLineDis, featuresList, dataGridViewX1, toolStripNumbers,
-                                                                      toolStripFeatureLength, globeControl1, panelOfTable);
-            frmStatis.Show(this);
+            ShowPipelineDistanceStatis(null);
         }
 
         private void buttonItemTJ2_ALL_Click(object sender, EventArgs e)
         {
             LogManager.saveLog(Utility.userName, buttonItemTJ2_ALL.Text);
-            workWellLen.Clear();
-            List<GSOFeatures> featuresList = new List<GSOFeatures>();
-            if (Utility.LayerNamesList != null)
-            {
-                foreach (object name in Utility.LayerNamesList)
-                {
-                    string LayerName = name as string;
-                    // as the 绘制区域 case: valves only in these three layers
-                    if (LayerName == "给水" || LayerName == "天然气" || LayerName == "热力")
-                    {
-                        featuresList.Add(Intersect_PointLayerByType(null, LayerName, "阀门"));
-                    }
-                }
-            }
-            new FrmAllWorkWellStatis(workWellLen, featuresList, dataGridViewX1, toolStripNumbers, globeControl1, panelOfTable, "阀门").Show(this);
-            toolStripFeatureLength.Text = "";
+            ShowValveStatis(null);
         }
 
         private void buttonItemTJ3_ALL_Click(object sender, EventArgs e)
         {
             LogManager.saveLog(Utility.userName, buttonItemTJ3_ALL.Text);
-            workWellLen.Clear();
-            List<GSOFeatures> featuresList = new List<GSOFeatures>();
-            if (Utility.LayerNamesList != null)
-            {
-                foreach (object name in Utility.LayerNamesList)
-                {
-                    string LayerName = name as string;
-                    DataSet data = OledbHelper.getDataSet("select 附属物名称 from " + LayerName + "管线附属物 group by 附属物名称", LayerName + "管线附属物");
-                    if (data == null)
-                        continue;
-                    for (int j = 0; j < data.Tables[0].Rows.Count; j++)
-                    {
-                        string kind = data.Tables[0].Rows[j][0].ToString();
-                        // the same kinds as the 绘制区域 case (井, 孔 or 篦 after the first character)
-                        if (kind.IndexOf("井") > 0 || kind.IndexOf("孔") > 0 || kind.IndexOf("篦") > 0)
-                        {
-                            featuresList.Add(Intersect_PointLayerByType(null, LayerName, kind));
-                        }
-                    }
-                }
-            }
-            new FrmAllWorkWellStatis(workWellLen, featuresList, dataGridViewX1, toolStripNumbers, globeControl1, panelOfTable).Show(this);
+            ShowWorkWellStatis(null);
         }
 
         private void buttonItemTJ4_ALL_Click(object sender, EventArgs e)
