@@ -145,7 +145,6 @@ namespace Microsoft.Office.Interop.Excel
     {
         private readonly Worksheet sheet;
         internal readonly int Row1, Col1, Row2, Col2;
-        private object alignment;
 
         public CellRange(Worksheet sheet, int row1, int col1, int row2, int col2)
         {
@@ -160,7 +159,7 @@ namespace Microsoft.Office.Interop.Excel
             set { sheet.Cells_[Cell(RowIndex, ColumnIndex)] = value; }
         }
 
-        public object HorizontalAlignment { get { return alignment; } set { alignment = value; } }
+        public object HorizontalAlignment { get; set; }
         /// <summary>Plain text has no column widths.</summary>
         public object AutoFit() { return true; }
         public Range EntireColumn { get { return new CellRange(sheet, 1, Col1, int.MaxValue, Col2); } }

@@ -4,7 +4,6 @@
 using System;
 using System.Diagnostics;
 using System.IO;
-using System.Linq;
 using System.Text.RegularExpressions;
 
 namespace FileService
@@ -29,9 +28,7 @@ namespace FileService
         private string BackOracle(string user, string password, string db, string backPath)
         {
             if (!Regex.IsMatch(db, @"^\w+$") || !Regex.IsMatch(user, @"^\w+$")) throw new ArgumentException("bad database or user name");
-            string[] parts = backPath.Replace('\\', '/').Split('/').Where(p => p.Length > 0 && p != ".").ToArray();
-            if (parts.Length > 0 && parts[0].EndsWith(":")) parts = parts.Skip(1).ToArray();
-            if (parts.Length == 0 || parts.Contains("..")) throw new ArgumentException("bad path: " + backPath);
+            string[] parts = UpDownFile.Parts(backPath);
             string folder = Path.Combine(root, Path.Combine(parts));
             Directory.CreateDirectory(folder);
             string name = db + "_" + DateTime.Now.ToString("yyyyMMddHHmmssfff") + ".sql";

@@ -28,16 +28,19 @@ namespace FileService
             throw new ArgumentException("UpDownFile has no method " + c.Method);
         }
 
+        /// <summary>A service path as a path under the root.</summary>
+        private string Local(string path) { return Path.Combine(root, Path.Combine(Parts(path))); }
+
         /// <summary>
-        /// A service path ("upload\Dz\proj\a.doc", a drive or leading separator ignored) as a path
-        /// under the root; ".." is refused.
+        /// The folder and file names of a service path ("upload\Dz\proj\a.doc", a drive or leading separator
+        /// ignored); ".." is refused.
         /// </summary>
-        private string Local(string path)
+        internal static string[] Parts(string path)
         {
             string[] parts = path.Replace('\\', '/').Split('/').Where(p => p.Length > 0 && p != ".").ToArray();
             if (parts.Length > 0 && parts[0].EndsWith(":")) parts = parts.Skip(1).ToArray();
             if (parts.Length == 0 || parts.Contains("..")) throw new ArgumentException("bad path: " + path);
-            return Path.Combine(root, Path.Combine(parts));
+            return parts;
         }
 
         /// <summary>newName beside path, or null when it is no plain name.</summary>

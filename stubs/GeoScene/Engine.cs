@@ -177,61 +177,21 @@ namespace GeoScene.Engine
     // first to its last vertex; the valves are the point features of the data source's "<X>阀门" dataset for pipes "<X>管线"
     public class GSONetworkDataset : GSOFeatureDataset
     {
-        const double NodeTol = 0.1, ValveTol = 0.5;   // metres
         readonly GSOFeatureDataset pipes;
-        Dictionary<int, int[]> ends;                  // pipe ID -> start node, end node
-        Dictionary<int, List<int>> at;                // node -> pipe IDs
-        List<double[]> nodes;
-        Geo.Frame frame;
+        Junctions j;
         internal GSONetworkDataset(GSOFeatureDataset pipes, string name)
         {
             this.pipes = pipes; Name = Caption = name; DataSource = pipes.DataSource; Loaded = true;
             GeoReferenceType = pipes.GeoReferenceType;
         }
-        void Build()
-        {
-            ends = new Dictionary<int, int[]>(); at = new Dictionary<int, List<int>>(); nodes = new List<double[]>(); cells.Clear();
-            List<GSOFeature> fs = GSOFeatures.Flat(pipes.All).Where(f => f.Geometry is GSOGeoPolyline3D && !f.Geometry.Empty).ToList();
-            frame = fs.Count == 0 ? Geo.Degrees : Geo.FrameOf(fs[0].Geometry);
-            foreach (GSOFeature f in fs)
-            {
-                List<GSOPoint3d> pts = f.Geometry.Points.ToList();
-                int a = Node(pts[0], true), b = Node(pts[pts.Count - 1], true);
-                ends[f.ID] = new[] { a, b };
-                foreach (int n in new[] { a, b }.Distinct()) { if (!at.ContainsKey(n)) at[n] = new List<int>(); at[n].Add(f.ID); }
-            }
-        }
-        readonly Dictionary<long, List<int>> cells = new Dictionary<long, List<int>>();
-        static long Cell(double x, double y) { return (long)Math.Floor(x / ValveTol) * 100000000L + (long)Math.Floor(y / ValveTol); }
-        int Node(GSOPoint3d p, bool add)
-        {
-            var c = frame.To(p);
-            int best = -1; double bd = add ? NodeTol : ValveTol;
-            for (int i = -1; i <= 1; i++)
-                for (int j = -1; j <= 1; j++)
-                {
-                    List<int> l;
-                    if (!cells.TryGetValue(Cell(c.X + i * ValveTol, c.Y + j * ValveTol), out l)) continue;
-                    foreach (int n in l)
-                    {
-                        double d = Math.Sqrt((nodes[n][0] - c.X) * (nodes[n][0] - c.X) + (nodes[n][1] - c.Y) * (nodes[n][1] - c.Y));
-                        if (d <= bd) { bd = d; best = n; }
-                    }
-                }
-            if (best >= 0 || !add) return best;
-            nodes.Add(new[] { c.X, c.Y });
-            long k = Cell(c.X, c.Y);
-            if (!cells.ContainsKey(k)) cells[k] = new List<int>();
-            cells[k].Add(nodes.Count - 1);
-            return nodes.Count - 1;
-        }
-        IEnumerable<int> Next(int pipe) { return ends[pipe].SelectMany(n => at[n]).Where(p => p != pipe).Distinct(); }
+        void Build() { j = new Junctions(pipes); }
+        IEnumerable<int> Next(int pipe) { return j.Ends[pipe].SelectMany(n => j.Pipes[n]).Where(p => p != pipe).Distinct(); }
 
         public void ConnexityAnalysis(int from, int to, out int[] ids, bool p3, bool p4)
         {
             Build();
             ids = new int[0];
-            if (!ends.ContainsKey(from) || !ends.ContainsKey(to)) return;
+            if (!j.Ends.ContainsKey(from) || !j.Ends.ContainsKey(to)) return;
             Dictionary<int, int> back = new Dictionary<int, int> { { from, from } };
             Queue<int> q = new Queue<int>(new[] { from });
             while (q.Count > 0 && !back.ContainsKey(to))
@@ -250,13 +210,13 @@ namespace GeoScene.Engine
         {
             Build();
             ids = new int[0];
-            if (!ends.ContainsKey(pipe)) return;
+            if (!j.Ends.ContainsKey(pipe)) return;
             List<int> res = new List<int> { pipe };
             HashSet<int> seen = new HashSet<int>(res);
             for (int i = 0; i < res.Count; i++)
             {
-                int n = ends[res[i]][up ? 0 : 1];
-                foreach (int e in at[n]) if (!seen.Contains(e) && ends[e][up ? 1 : 0] == n) { seen.Add(e); res.Add(e); }
+                int n = j.Ends[res[i]][up ? 0 : 1];
+                foreach (int e in j.Pipes[n]) if (!seen.Contains(e) && j.Ends[e][up ? 1 : 0] == n) { seen.Add(e); res.Add(e); }
             }
             ids = res.ToArray();
         }
@@ -265,40 +225,34 @@ namespace GeoScene.Engine
         {
             Build();
             pipeIds = new int[0]; valveIds = new int[0];
-            if (!ends.ContainsKey(pipe)) return;
+            if (!j.Ends.ContainsKey(pipe)) return;
             Dictionary<int, List<int>> valveAtNode = new Dictionary<int, List<int>>(), valveOnPipe = new Dictionary<int, List<int>>();
             int k = pipes.Name.IndexOf("管线");
             GSOFeatureDataset valves = k < 0 ? null : DataSource.GetDatasetByName(pipes.Name.Substring(0, k) + "阀门") as GSOFeatureDataset;
             if (valves != null)
-            {
-                List<GSOFeature> lines = GSOFeatures.Flat(pipes.All).Where(f => ends.ContainsKey(f.ID)).ToList();
-                foreach (GSOFeature v in GSOFeatures.Flat(valves.All))
+                foreach (GSOFeature v in Junctions.Points(valves))
                 {
-                    if (v.Geometry == null || v.Geometry.Empty || v.Geometry is GSOGeoPolyline3D || v.Geometry is GSOGeoPolygon3D) continue;
-                    int n = Node(v.Geometry.Pos, false);
-                    if (n >= 0) { Put(valveAtNode, n, v.ID); continue; }
-                    var vp = Geo.ToNts(v.Geometry, frame);
-                    GSOFeature on = lines.FirstOrDefault(l => Geo.ToNts(l.Geometry, frame).Distance(vp) <= ValveTol);
-                    if (on != null) Put(valveOnPipe, on.ID, v.ID);
+                    int n = j.Near(v.Geometry.Pos, Junctions.ValveTol);
+                    if (n >= 0) { Junctions.Put(valveAtNode, n, v.ID); continue; }
+                    GSOFeature on = j.LinesNear(v.Geometry).FirstOrDefault();
+                    if (on != null) Junctions.Put(valveOnPipe, on.ID, v.ID);
                 }
-            }
             List<int> res = new List<int> { pipe }, shut = new List<int>();
             HashSet<int> seen = new HashSet<int>(res), seenNode = new HashSet<int>();
             for (int i = 0; i < res.Count; i++)
             {
                 int e = res[i];
                 if (e != pipe && valveOnPipe.ContainsKey(e)) { shut.AddRange(valveOnPipe[e]); continue; }
-                foreach (int n in ends[e])
+                foreach (int n in j.Ends[e])
                 {
                     if (!seenNode.Add(n)) continue;
                     if (valveAtNode.ContainsKey(n)) { shut.AddRange(valveAtNode[n]); continue; }
-                    foreach (int e2 in at[n]) if (seen.Add(e2)) res.Add(e2);
+                    foreach (int e2 in j.Pipes[n]) if (seen.Add(e2)) res.Add(e2);
                 }
             }
             pipeIds = res.ToArray();
             valveIds = shut.Distinct().ToArray();
         }
-        static void Put(Dictionary<int, List<int>> d, int k, int v) { if (!d.ContainsKey(k)) d[k] = new List<int>(); d[k].Add(v); }
     }
 
     // MariaDB storage of feature datasets
@@ -452,24 +406,25 @@ namespace GeoScene.Engine
             using (MySqlConnection c = new MySqlConnection(d.DataSource.Conn))
             {
                 c.Open();
-                // the engine's own columns are added when a feature needs them
-                Action<string, string, Func<GSOFeature, string>> need = (col, type, get) =>
+                // the engine's own columns are added when a feature needs them; answers the column, or null
+                Func<string, string, Func<GSOFeature, string>, string> need = (col, type, get) =>
                 {
-                    if (fs.Any(f => !string.IsNullOrEmpty(get(f))))
-                        using (MySqlCommand a = new MySqlCommand("ALTER TABLE " + Q(t.Name) + " ADD COLUMN " + Q(col) + " " + type, c)) a.ExecuteNonQuery();
+                    if (!fs.Any(f => !string.IsNullOrEmpty(get(f)))) return null;
+                    using (MySqlCommand a = new MySqlCommand("ALTER TABLE " + Q(t.Name) + " ADD COLUMN " + Q(col) + " " + type, c)) a.ExecuteNonQuery();
+                    return col;
                 };
-                if (t.NameCol == null) { need("NAME", "VARCHAR(255)", f => f.Name); t.NameCol = fs.Any(f => !string.IsNullOrEmpty(f.Name)) ? "NAME" : null; }
-                if (t.StyleCol == null) { need("STYLE", "VARCHAR(1000)", f => StyleText.Write(f.Geometry)); t.StyleCol = fs.Any(f => StyleText.Write(f.Geometry) != null) ? "STYLE" : null; }
+                if (t.NameCol == null) t.NameCol = need("NAME", "VARCHAR(255)", f => f.Name);
+                if (t.StyleCol == null) t.StyleCol = need("STYLE", "VARCHAR(1000)", f => StyleText.Write(f.Geometry));
                 using (MySqlTransaction tx = c.BeginTransaction())
                 {
                     Dictionary<int, string> snap = new Dictionary<int, string>();
                     if (t.Id == null) using (MySqlCommand del = new MySqlCommand("DELETE FROM " + Q(t.Name), c, tx)) del.ExecuteNonQuery();
                     foreach (GSOFeature f in fs)
                     {
-                        string sig = Sig(t, f), old;
+                        string sig = Sig(t, f), old = null;
                         snap[f.ID] = sig;
                         bool known = t.Id != null && t.Snap.TryGetValue(f.ID, out old);
-                        if (known && t.Snap[f.ID] == sig) continue;
+                        if (known && old == sig) continue;
                         List<string> cols = new List<string>(), ps = new List<string>();
                         MySqlCommand cmd = new MySqlCommand("", c, tx);
                         Action<string, object, bool> add = (col, v, geom) =>
