@@ -47,7 +47,10 @@ namespace Zallavo
                 AddLayers(child);
         }
 
-        private static bool IsLineLayer(GSOLayer layer)
+        /// <summary>
+        /// 线图层：第一个要素是线（审核入库也按此挑图层）
+        /// </summary>
+        internal static bool IsLineLayer(GSOLayer layer)
         {
             GSOFeatures features = layer.GetAllFeatures(true);
             return features.Length > 0 && features[0].Geometry is GSOGeoPolyline3D;

@@ -26,8 +26,7 @@ namespace Zallavo.Forms
             for (int i = 0; i < globeControl1.Globe.Layers.Count; i++)
             {
                 GSOLayer layer = globeControl1.Globe.Layers[i];
-                GSOFeatures features = layer.GetAllFeatures(true);
-                if (layer.Dataset is GSOFeatureDataset && features.Length > 0 && features[0].Geometry is GSOGeoPolyline3D)
+                if (layer.Dataset is GSOFeatureDataset && FrmYJSHTC.IsLineLayer(layer))
                     cmb_layer.Items.Add(layer);
             }
             if (ClassYJSHModel.shLayer != null && cmb_layer.Items.Contains(ClassYJSHModel.shLayer))
