@@ -28,13 +28,7 @@ namespace Zallavo
 
         public static void Execute(string sql, params OracleParameter[] ps)
         {
-            using (OracleConnection conn = new OracleConnection(OracleUtils.ConnectionString))
-            {
-                conn.Open();
-                OracleCommand cmd = new OracleCommand(sql, conn);
-                foreach (OracleParameter p in ps) cmd.Parameters.Add(p);
-                cmd.ExecuteNonQuery();
-            }
+            OracleUtils.ExecuteScalar(OracleUtils.ConnectionString, CommandType.Text, sql, ps);
         }
 
         /// <summary>Adds a node row and returns its NODEID.</summary>
@@ -44,6 +38,21 @@ namespace Zallavo
                 new OracleParameter("pid", parentId), new OracleParameter("name", name), new OracleParameter("path", path),
                 new OracleParameter("type", type), new OracleParameter("sign", Utility.userName ?? ""));
             return Convert.ToInt32(Query("select max(NODEID) from " + table).Rows[0][0]);
+        }
+
+        /// <summary>
+        /// What the project/folder dialogs (Frm_HFSProjedits, F_PATMProjedit) do on OK: mark 0 adds a project or a
+        /// folder under node nodeId (on the service first, the row only when the folder could be made; nodeId is
+        /// then the new NODEID), 1 renames and 2 deletes node nodeId at nodePath. Returns as FolderEdit.
+        /// </summary>
+        public static int EditFolder(UpDownFile udf, string table, string store, int mark, bool project, string name, ref string nodeId, string nodePath)
+        {
+            if (mark != 0)
+                return FolderEdit(udf, table, store, int.Parse(nodeId), nodePath, name, mark == 1);
+            int r = udf.Folder_Handle(RemotePath(store, name, null), "", name, 0);
+            if (r == 0)
+                nodeId = AddNode(table, project ? 0 : int.Parse(nodeId), name, name, project ? 2 : 1).ToString();
+            return r;
         }
 
         /// <summary>

@@ -27,10 +27,7 @@ namespace Zallavo
                 "select \"id\",\"name\" from raldeza_resc order by \"id\"").Tables[0];
             foreach (DataRow row in rescs.Rows)
                 checkedListBox1.Items.Add(row["name"].ToString());
-            comboBoxEx1.DisplayMember = "name";
-            comboBoxEx1.ValueMember = "id";
-            comboBoxEx1.DataSource = OracleUtils.ExecuteDataset(OracleUtils.ConnectionString, CommandType.Text,
-                "select \"id\",\"name\" from raldeza_perm order by \"id\"").Tables[0];
+            FrmRowEditBase.FillCombo(comboBoxEx1, "name", "id", "select \"id\",\"name\" from raldeza_perm order by \"id\"");
             comboBoxEx1.SelectedIndexChanged += new EventHandler(comboBoxEx1_SelectedIndexChanged);
             if (permId != -1)
             {

@@ -77,11 +77,6 @@ namespace Zallavo
             ShowResult(layer.Caption, dt);
         }
 
-        private void buttonX2_Click(object sender, EventArgs e)
-        {
-            Close();
-        }
-
         private void FrmKeywordQuery_FormClosing(object sender, FormClosingEventArgs e)
         {
             frm = null;

@@ -60,11 +60,6 @@ namespace Zallavo
             ShowResult(layer.Caption, dt);
         }
 
-        private void buttonX2_Click(object sender, EventArgs e)
-        {
-            Close();
-        }
-
         private void FrmMaterialSel_FormClosing(object sender, FormClosingEventArgs e)
         {
             frm = null;

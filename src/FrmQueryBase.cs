@@ -13,7 +13,7 @@ namespace Zallavo
     /// <summary>
     /// What the attribute queries of the 查询 menu share (as FrmDiameterQuery does it): the layer captions
     /// offered, and the main window's result grid, result panel and status labels, which a query fills
-    /// and closing the form empties again.
+    /// and closing the form empties again; buttonX2 closes.
     /// </summary>
     public class FrmQueryBase : Office2007Form
     {
@@ -158,6 +158,11 @@ namespace Zallavo
         {
             if (toolStripNumbers != null) toolStripNumbers.Text = numbers;
             if (toolStripFeatureLength != null) toolStripFeatureLength.Text = length;
+        }
+
+        protected void buttonX2_Click(object sender, EventArgs e)
+        {
+            Close();
         }
 
         protected override void OnFormClosing(FormClosingEventArgs e)

@@ -1,10 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Linq;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
-using GeoScene.Data;
 using GeoScene.Globe;
 
 namespace Zallavo
@@ -22,15 +22,7 @@ namespace Zallavo
         /// </summary>
         public static void ShowForm(GSOGlobeControl _ctl, DataGridViewX _datagridview, string user, List<string> _list)
         {
-            if (frm == null)
-            {
-                frm = new FrmQuerySQL(_ctl, _datagridview, _list);
-                frm.Show(_ctl.Parent);
-            }
-            else if (frm.WindowState == FormWindowState.Minimized)
-            {
-                frm.WindowState = FormWindowState.Normal;
-            }
+            ShowSingle(ref frm, () => new FrmQuerySQL(_ctl, _datagridview, _list));
         }
 
         public FrmQuerySQL(GSOGlobeControl _ctl, DataGridViewX _datagridview, List<string> _list)
@@ -41,8 +33,7 @@ namespace Zallavo
 
         private void FrmQuerySQL_Load(object sender, EventArgs e)
         {
-            foreach (string name in layerNames)
-                comboBoxEx1.Items.Add(name);
+            AddLayerNames(comboBoxEx1);
             comboBoxEx3.SelectedIndex = 0;
         }
 
@@ -51,11 +42,7 @@ namespace Zallavo
         /// </summary>
         private void comboBoxEx1_SelectedIndexChanged(object sender, EventArgs e)
         {
-            comboBoxEx2.Items.Clear();
-            foreach (GSOFieldAttr field in GetLayerFields(comboBoxEx1.Text))
-                comboBoxEx2.Items.Add(field.Name);
-            if (comboBoxEx2.Items.Count > 0)
-                comboBoxEx2.SelectedIndex = 0;
+            SetChoices(comboBoxEx2, null, GetLayerFields(comboBoxEx1.Text).Select(field => field.Name));
         }
 
         /// <summary>
@@ -100,11 +87,6 @@ namespace Zallavo
                     break;
             }
             ShowResult(layer.Caption, dt);
-        }
-
-        private void buttonX2_Click(object sender, EventArgs e)
-        {
-            Close();
         }
 
         private void FrmQuerySQL_FormClosing(object sender, FormClosingEventArgs e)

@@ -18,14 +18,8 @@ namespace Zallavo
 
         private void FrmRegionRoleMgr_Load(object sender, EventArgs e)
         {
-            comboBoxEx1.DisplayMember = "name";
-            comboBoxEx1.ValueMember = "id";
-            comboBoxEx1.DataSource = OracleUtils.ExecuteDataset(OracleUtils.ConnectionString, CommandType.Text,
-                "select \"id\",\"name\" from raldeza_region order by \"id\"").Tables[0];
-            comboBoxEx2.DisplayMember = "name";
-            comboBoxEx2.ValueMember = "id";
-            comboBoxEx2.DataSource = OracleUtils.ExecuteDataset(OracleUtils.ConnectionString, CommandType.Text,
-                "select \"id\",\"name\" from raldeza_role order by \"id\"").Tables[0];
+            FrmRowEditBase.FillCombo(comboBoxEx1, "name", "id", "select \"id\",\"name\" from raldeza_region order by \"id\"");
+            FrmRowEditBase.FillCombo(comboBoxEx2, "name", "id", "select \"id\",\"name\" from raldeza_role order by \"id\"");
             reload();
         }
 

@@ -52,12 +52,8 @@ namespace Zallavo
         // 添加: a new type under the selected one (the root gives a top-level type).
         private void buttonX1_Click(object sender, EventArgs e)
         {
-            if (textBoxX1.Text.Trim() == "")
-            {
-                MessageBox.Show("类型名称不能为空！", "提示");
-                textBoxX1.Focus();
+            if (!FrmRowEditBase.NameGiven(textBoxX1, "类型"))
                 return;
-            }
             TreeNode parentNode = treeView1.SelectedNode ?? treeView1.Nodes[0];
             execute("insert into raldeza_regiontype(\"name\",\"parent\") values(:name,:parent)",
                 new OracleParameter("name", textBoxX1.Text.Trim()), new OracleParameter("parent", Convert.ToInt32(parentNode.Tag)));
@@ -71,12 +67,8 @@ namespace Zallavo
                 MessageBox.Show("请选择部门类型！", "提示");
                 return;
             }
-            if (textBoxX1.Text.Trim() == "")
-            {
-                MessageBox.Show("类型名称不能为空！", "提示");
-                textBoxX1.Focus();
+            if (!FrmRowEditBase.NameGiven(textBoxX1, "类型"))
                 return;
-            }
             execute("update raldeza_regiontype set \"name\"=:name where \"id\"=:id",
                 new OracleParameter("name", textBoxX1.Text.Trim()), new OracleParameter("id", Convert.ToInt32(treeView1.SelectedNode.Tag)));
         }

@@ -8,8 +8,9 @@ using DevComponents.DotNetBar;
 namespace Zallavo
 {
     /// <summary>
-    /// What the dialogs FrmOper, FrmPerm, FrmRESC, FrmRole and FrmUserRepo share: each adds (id = -1) or edits the row id of
-    /// one table, buttonX1 saves and closes with OK, buttonX2 closes.
+    /// What the dialogs FrmOper, FrmPerm, FrmRESC, FrmRole, FrmUserRepo and FrmRegion share: each adds (id = -1) or edits the
+    /// row id of one table, buttonX1 saves and closes with OK, buttonX2 closes. FillCombo and NameGiven serve the other admin
+    /// forms too.
     /// </summary>
     public class FrmRowEditBase : Office2007Form
     {
@@ -18,7 +19,7 @@ namespace Zallavo
         /// <summary>
         /// 下拉框的选项：sql 的行，显示 display 列，取 value 列
         /// </summary>
-        protected static void FillCombo(ComboBox combo, string display, string value, string sql)
+        internal static void FillCombo(ComboBox combo, string display, string value, string sql)
         {
             combo.DisplayMember = display;
             combo.ValueMember = value;
@@ -39,7 +40,7 @@ namespace Zallavo
         /// <summary>
         /// 名称不能为空（what：权限、角色……）
         /// </summary>
-        protected static bool NameGiven(TextBox box, string what)
+        internal static bool NameGiven(TextBox box, string what)
         {
             if (box.Text.Trim() != "")
                 return true;

@@ -21,10 +21,7 @@ namespace Zallavo
         private void FrmUserRole_Load(object sender, EventArgs e)
         {
             IS_OPEN = true;
-            combo_role.DisplayMember = "nt";
-            combo_role.ValueMember = "role";
-            combo_role.DataSource = OracleUtils.ExecuteDataset(OracleUtils.ConnectionString, CommandType.Text,
-                "select role,nt from raldeza_userroletest where sysname='GHFX' order by role").Tables[0];
+            FrmRowEditBase.FillCombo(combo_role, "nt", "role", "select role,nt from raldeza_userroletest where sysname='GHFX' order by role");
             reloadGrid(-1);
         }
 

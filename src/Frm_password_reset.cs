@@ -20,10 +20,7 @@ namespace Zallavo
 
         private void Frm_password_reset_Load(object sender, EventArgs e)
         {
-            combo_user.DisplayMember = "username";
-            combo_user.ValueMember = "id";
-            combo_user.DataSource = OracleUtils.ExecuteDataset(OracleUtils.ConnectionString, CommandType.Text,
-                "select id,username from raldeza_userinfotest where sysname='GHFX' order by username").Tables[0];
+            FrmRowEditBase.FillCombo(combo_user, "username", "id", "select id,username from raldeza_userinfotest where sysname='GHFX' order by username");
         }
 
         private void btn_reset_Click(object sender, EventArgs e)

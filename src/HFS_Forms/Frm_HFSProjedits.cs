@@ -50,20 +50,8 @@ namespace Zallavo.HFS_Forms
                 MessageBox.Show(L_Name + "名称不能为空。");
                 return;
             }
-            UpDownFile udf = new UpDownFile(Utility.udserviceurl);
-            int r;
-            if (mark == 0)
-            {
-                // the service first; the row only when the folder could be made
-                r = udf.Folder_Handle(DocumentLibrary.RemotePath("HFS", name, null), "", name, 0);
-                if (r == 0)
-                {
-                    bool project = HFS_Affair.Redact_T == "T";
-                    HFS_Affair.Redact_M = DocumentLibrary.AddNode("raldeza_hfs", project ? 0 : int.Parse(HFS_Affair.Redact_M), name, name, project ? 2 : 1).ToString();
-                }
-            }
-            else
-                r = DocumentLibrary.FolderEdit(udf, "raldeza_hfs", "HFS", int.Parse(HFS_Affair.Redact_M), HFS_Affair.Redact_D, name, mark == 1);
+            int r = DocumentLibrary.EditFolder(new UpDownFile(Utility.udserviceurl), "raldeza_hfs", "HFS", mark, HFS_Affair.Redact_T == "T", name,
+                ref HFS_Affair.Redact_M, HFS_Affair.Redact_D);
             if (r == 2)
             {
                 MessageBox.Show("文件夹已存在，请修改文件夹名称后提交");

@@ -51,20 +51,8 @@ namespace Zallavo.PATM_Forms
                 MessageBox.Show(L_Name + "名称不能为空。");
                 return;
             }
-            UpDownFile udf = new UpDownFile(Utility.udserviceurl);
-            int r;
-            if (mark == 0)
-            {
-                // the service first; the row only when the folder could be made
-                r = udf.Folder_Handle(DocumentLibrary.RemotePath(PATM_Affair.tablename, name, null), "", name, 0);
-                if (r == 0)
-                {
-                    bool project = PATM_Affair.Redact_T == "T";
-                    PATM_Affair.Redact_M = DocumentLibrary.AddNode(PATM_Affair.tablename, project ? 0 : int.Parse(PATM_Affair.Redact_M), name, name, project ? 2 : 1).ToString();
-                }
-            }
-            else
-                r = DocumentLibrary.FolderEdit(udf, PATM_Affair.tablename, PATM_Affair.tablename, int.Parse(PATM_Affair.Redact_M), PATM_Affair.Redact_D, name, mark == 1);
+            int r = DocumentLibrary.EditFolder(new UpDownFile(Utility.udserviceurl), PATM_Affair.tablename, PATM_Affair.tablename, mark, PATM_Affair.Redact_T == "T", name,
+                ref PATM_Affair.Redact_M, PATM_Affair.Redact_D);
             if (r == 2)
             {
                 MessageBox.Show("文件夹已存在，请修改文件夹名称后提交");
