@@ -241,7 +241,7 @@ namespace Zallavo
 
         private void searchBtn_Click(object sender, EventArgs e)
         {
-            int num = DateTime.Compare(this.datetime1.Value, this.datetime2.Value);
+            int num = DateTime.Compare(this.datetime1.Value.Date, this.datetime2.Value.Date);
             if (num == 1)
             {
                 MessageBox.Show("起始时间不能大于终止时间，请重新设置！", "提示");

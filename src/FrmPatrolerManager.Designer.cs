@@ -164,6 +164,13 @@ namespace Zallavo
             // 
             // contextMenuStrip1
             // 
+            this.contextMenuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.日志ToolStripMenuItem,
+            this.任务ToolStripMenuItem,
+            this.定位ToolStripMenuItem,
+            this.编辑ToolStripMenuItem,
+            this.注销ToolStripMenuItem,
+            this.重置密码ToolStripMenuItem});
             this.contextMenuStrip1.Name = "contextMenuStrip1";
             this.contextMenuStrip1.Size = new System.Drawing.Size(61, 4);
             // 

@@ -887,7 +887,7 @@ namespace Zallavo
             Graphics MyGraphics = Graphics.FromImage(image);
             // The image is read from screen pixels, so any window lying over the panel at that
             // moment appears in the saved picture.
-            MyGraphics.CopyFromScreen(newStartPoint, new Point(0, 0), new Size(wwidth, hheight));
+            MyGraphics.CopyFromScreen(newStartPoint, new Point(0, 0), new Size(width, height));
 
             SaveFileDialog saveFileDialog1 = new SaveFileDialog();
             saveFileDialog1.Filter = "输出JPEG(*.jpg)|*.jpg|输出PNG(*.png)|*.png|输出BMP(*.bmp)|*.bmp|输出GIF(*.gif)|*.gif";

@@ -58,7 +58,7 @@ namespace Zallavo
                 }));
                 // Kept for the result and design-modification windows, which receive it as an
                 // argument.
-                shlayername = frmSh.rukuLayer.Name;
+                shlayername = frmSh.rukuLayer.Caption;
                 globeControl1.Refresh();
             }
 

@@ -324,7 +324,7 @@ namespace Zallavo
             Graphics g = Graphics.FromImage(bitmap);
             // CopyFromScreen copies whatever is on screen in that region, so any window covering
             // panelEx5 also ends up in the image.
-            g.CopyFromScreen(ptLeftUpperCorner, new Point(0, 0), new Size(right, bottom));
+            g.CopyFromScreen(ptLeftUpperCorner, new Point(0, 0), new Size(width, height));
             //************bitmap 存放截取的图片,保存成文件 
             SaveFileDialog ssDialog = new SaveFileDialog();
             // The dialog appends the extension of the chosen filter entry, and the switch below

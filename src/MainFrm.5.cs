@@ -661,7 +661,7 @@ namespace Zallavo
                 int y1 = screenPoint.Y + deltaY;
                 System.Drawing.Image myImage = new System.Drawing.Bitmap(deltaX, deltaY);
                 Graphics g = Graphics.FromImage(myImage);
-                g.CopyFromScreen(screenPoint, new System.Drawing.Point(0, 0), new System.Drawing.Size(x1, y1)); //复制控件窗体图形
+                g.CopyFromScreen(screenPoint, new System.Drawing.Point(0, 0), new System.Drawing.Size(deltaX, deltaY)); //复制控件窗体图形
                 SaveFileDialog sfd = new SaveFileDialog();
                 sfd.Filter = "输出JPEG(*.jpg)|*.jpg|输出PNG(*.png)|*.png|输出BMP(*.bmp)|*.bmp|输出BMP(*.gif)|*.gif";
                 if (sfd.ShowDialog() == DialogResult.OK)

@@ -474,7 +474,7 @@ namespace Zallavo
             //下面开始输出
             Image printImage = new Bitmap(mapWidth, mapHeight);
             Graphics graphics = System.Drawing.Graphics.FromImage(printImage);
-            graphics.CopyFromScreen(TopLeft, new Point(0, 0), new Size(width, height));
+            graphics.CopyFromScreen(TopLeft, new Point(0, 0), new Size(mapWidth, mapHeight));
             PrintDialog dlg = new PrintDialog();
             try
             {
@@ -524,7 +524,7 @@ namespace Zallavo
             Image printImage = new Bitmap(mapWidth, mapHeight);            
 
             Graphics graphics = System.Drawing.Graphics.FromImage(printImage);
-            graphics.CopyFromScreen(TopLeft, new Point(0, 0), new Size(width, height));
+            graphics.CopyFromScreen(TopLeft, new Point(0, 0), new Size(mapWidth, mapHeight));
            
             SaveFileDialog sfd = new SaveFileDialog();
             // The chosen filter does not pick the format; only the extension of the typed or
@@ -830,6 +830,7 @@ namespace Zallavo
                                     // Polylines jump straight to the midpoint and flash; other
                                     // features fly to the feature without flashing.
                                     globeControl1.Globe.JumpToPosition(p, EnumAltitudeMode.Absolute, 30);
+                                    contextMenuStrip1.Tag = feature;
                                     LightMenu_Click(sender, e);
                                 }
                                 else
@@ -919,10 +920,7 @@ namespace Zallavo
         private void LayerSelectableMenuItem_Click(object sender, EventArgs e)
         {
             TreeNode node = layerNodeContexMenu.Tag as TreeNode;
-            // The layer is picked by the node's position in the tree, so the tree order must match
-            // the order of Globe.Layers.
-            int layerindex = node.Index;
-            GSOLayer layer = globeControl1.Globe.Layers[layerindex];
+            GSOLayer layer = globeControl1.Globe.Layers.GetLayerByCaption(node.Tag.ToString().Split('|')[1]);
             LayerSelectableMenuItem.Checked = !LayerSelectableMenuItem.Checked;
             layer.Selectable = LayerSelectableMenuItem.Checked;
         }

@@ -6,7 +6,7 @@ namespace Zallavo
 {
     static class Program
     {
-        static private string ent = "C:\\ZallaVo";
+        static private string ent = Path.Combine(Path.GetTempPath(), "ZallaVo");
         /// <summary>
         /// 应用程序的主入口点。
         /// </summary>
@@ -32,7 +32,7 @@ namespace Zallavo
                     if (MessageBox.Show("检测到新版本，是否立即更新？", "智慧管网太湖新城规划分析系统", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                     {
                         // The updater, its config and pdb, and Config.xml are copied to
-                        // C:\ZallaVo. The updater is run from there, and Main waits for it and
+                        // ZallaVo in the temp folder. The updater is run from there, and Main waits for it and
                         // then returns without showing the login.
                         remoteUpDate();
                         string tmpurl = getProgramUrl(url, "programurl");
