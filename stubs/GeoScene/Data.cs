@@ -13,8 +13,8 @@ namespace GeoScene.Data
         AT_Default = 0, ActionNull = 0, DoNothing = 0, NULL = 0, None = 0, OperationNone = 0, agNone = 0, atNull = 0, none = 0,
         HandPan = 0, ActArrow = 0, trackpt = 0, PICK = 0,
         // pick objects
-        Select = 1, SelectObject = 1, Selection = 1, agSelect = 1, SelectLine = 1, atThemeSelect = 1, atEdit = 1,
-        agDropper = 1, NodeEdit = 1,
+        Select = 1, SelectObject = 1, Selection = 1, agSelect = 1, SelectLine = 1, atThemeSelect = 1,
+        agDropper = 1,
         // track a polyline (TrackPolylineEndEvent)
         TrackPolyline = 2, atTrackPolyline = 2, DrawPath = 2, atDistanceMeasure = 2, atHeightMeasure = 2, atViewProfile = 2,
         // track a polygon (TrackPolygonEndEvent)
@@ -23,9 +23,11 @@ namespace GeoScene.Data
         // track a rectangle (TrackRectEndEvent)
         SelectByRect = 4, atSelectByBox = 4,
         // draw into DestLayerFeatureAdd
-        AddLine = 5, agCreatePolyline = 5, EditLineLayer = 5, DrawLine3 = 5, DrawPolyline3 = 5,
+        AddLine = 5, agCreatePolyline = 5, EditLineLayer = 5, atEdit = 5,
         AddPolygon = 6, agCreateRegion = 6, atEditDraw = 6,
         DrawPoint = 7,
+        // a drag moves the selected features, raises or lowers them, or turns them about their centre
+        DrawLine3 = 8, DrawPolyline3 = 9, NodeEdit = 10,
     }
     public enum EnumAlign { TopLeft, MiddleRight, BottomRight, Center }
     public enum EnumAltitudeMode

@@ -373,6 +373,7 @@ namespace GeoScene.Engine
                         GSOFeature f = new GSOFeature { ID = o == 1 && !r.IsDBNull(0) ? Convert.ToInt32(r.GetValue(0)) : row, Name = s(o + 1) ?? "", Description = s(o + 2) };
                         for (int i = 0; i < d.Fields.Count; i++) f.vals[d.Fields[i].Name] = GSOFeature.Coerce(r.IsDBNull(o + 4 + i) ? null : r.GetValue(o + 4 + i), d.Fields[i].Type);
                         f.Geometry = Wkt.Read(s(o), s(o + 3));
+                        if (f.Geometry is GSOGeoPolyline3D) ((GSOGeoPolyline3D)f.Geometry).Name = f.Name;
                         if (f.Geometry is GSOGeoPolyline3D && f.Geometry.Style == null) f.Geometry.Style = PipeStyle(d, f);
                         d.Load(f);
                         t.Snap[f.ID] = Sig(t, f);
@@ -396,7 +397,7 @@ namespace GeoScene.Engine
         {
             StringBuilder sb = new StringBuilder();
             foreach (string s in Row(t, f)) sb.Append(s).Append('\u0001');
-            foreach (GSOFieldAttr a in f.defs) sb.Append(Convert.ToString(f.GetValue(a.Name), CultureInfo.InvariantCulture)).Append('\u0001');
+            foreach (GSOFieldAttr a in f.defs) sb.Append(Convert.ToString(f.Raw(a.Name), CultureInfo.InvariantCulture)).Append('\u0001');
             return sb.ToString();
         }
         internal static void Save(GSOFeatureDataset d)
@@ -436,7 +437,7 @@ namespace GeoScene.Engine
                         };
                         string[] row = Row(t, f);
                         add(t.Id, f.ID, false); add(t.Geom, row[0], true); add(t.NameCol, row[1], false); add(t.DescCol, row[2], false); add(t.StyleCol, row[3], false);
-                        foreach (GSOFieldAttr a in d.Fields) add(a.Name, f.GetValue(a.Name), false);
+                        foreach (GSOFieldAttr a in d.Fields) add(a.Name, f.Raw(a.Name), false);
                         cmd.CommandText = known
                             ? "UPDATE " + Q(t.Name) + " SET " + string.Join(", ", cols.Skip(1).Select((x, i) => x + " = " + ps[i + 1])) + " WHERE " + cols[0] + " = " + ps[0]
                             : "INSERT INTO " + Q(t.Name) + " (" + string.Join(", ", cols) + ") VALUES (" + string.Join(", ", ps) + ")";

@@ -56,11 +56,25 @@ namespace GeoScene.Data
         public int GetFieldCount() { return defs.Count; }
         public GSOFieldDefn GetFieldDefn(int i) { return i >= 0 && i < defs.Count ? new GSOFieldDefn { Name = defs[i].Name, Type = defs[i].Type } : null; }
         public GSOFieldDefn GetFieldDefn(string name) { GSOFieldAttr d = Def(name); return d == null ? null : new GSOFieldDefn { Name = d.Name, Type = d.Type }; }
-        public object GetValue(string name) { object v; return name != null && vals.TryGetValue(name, out v) ? v : null; }
+        // the stored value: null where the row holds NULL
+        internal object Raw(string name) { object v; return name != null && vals.TryGetValue(name, out v) ? v : null; }
+        // a defined field always holds a value: its empty one ("", 0, DateTime.MinValue) where the row holds NULL
+        public object GetValue(string name)
+        {
+            object v = Raw(name);
+            GSOFieldAttr d = v != null || name == null ? null : Def(name);
+            if (d == null) return v;
+            switch (d.Type)
+            {
+                case EnumFieldType.String: return "";
+                case EnumFieldType.Date: return DateTime.MinValue;
+                default: return Coerce(0, d.Type);
+            }
+        }
         public object GetValue(int i) { return GetValue(NameAt(i)); }
         public object GetFieldValue(string name) { return GetValue(name); }
-        public bool IsFieldValueNull(string name) { return GetValue(name) == null; }
-        public bool IsFieldValueNull(int i) { return GetValue(i) == null; }
+        public bool IsFieldValueNull(string name) { return Raw(name) == null; }
+        public bool IsFieldValueNull(int i) { return Raw(NameAt(i)) == null; }
         public string GetFieldAsString(string name) { object v = GetValue(name); return v == null ? "" : Convert.ToString(v, CultureInfo.CurrentCulture); }
         public string GetFieldAsString(int i) { return GetFieldAsString(NameAt(i)); }
         public double GetFieldAsDouble(string name)

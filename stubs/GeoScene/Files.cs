@@ -190,7 +190,7 @@ namespace GeoScene.Engine
                 string st = StyleText.Write(f.Geometry);
                 if (st != null) ext.Add(new XElement(k + "Data", new XAttribute("name", "gs_style"), new XElement(k + "value", st)));
                 foreach (GSOFieldAttr a in f.defs)
-                    ext.Add(new XElement(k + "Data", new XAttribute("name", a.Name), new XElement(k + "value", Convert.ToString(f.GetValue(a.Name), CultureInfo.InvariantCulture))));
+                    ext.Add(new XElement(k + "Data", new XAttribute("name", a.Name), new XElement(k + "value", Convert.ToString(f.Raw(a.Name), CultureInfo.InvariantCulture))));
                 XElement pm = new XElement(k + "Placemark", new XElement(k + "name", f.Name ?? ""));
                 if (f.Description != null) pm.Add(new XElement(k + "description", f.Description));
                 pm.Add(ext);
@@ -212,7 +212,7 @@ namespace GeoScene.Engine
                 {
                     EnumFieldType t = fld.FieldType == global::NetTopologySuite.IO.Esri.Dbf.DbfType.Date ? EnumFieldType.Date
                         : fld.FieldType == global::NetTopologySuite.IO.Esri.Dbf.DbfType.Float ? EnumFieldType.Double
-                        : fld.FieldType == global::NetTopologySuite.IO.Esri.Dbf.DbfType.Numeric ? (fld.NumericScale > 0 ? EnumFieldType.Double : fld.Length > 9 ? EnumFieldType.Int64 : EnumFieldType.Int)
+                        : fld.FieldType == global::NetTopologySuite.IO.Esri.Dbf.DbfType.Numeric ? (fld.NumericScale > 0 || fld.Length > 9 ? EnumFieldType.Double : EnumFieldType.Int)
                         : EnumFieldType.String;
                     d.Fields.Add(new GSOFieldAttr { Name = fld.Name, Type = t, Width = fld.Length });
                 }
@@ -223,7 +223,7 @@ namespace GeoScene.Engine
                     GSOFeature f = new GSOFeature();
                     foreach (var fld in r.Fields) f.vals[fld.Name] = fld.Value;
                     f.defs = d.Fields.ToList();
-                    foreach (GSOFieldAttr a in d.Fields) f.vals[a.Name] = GSOFeature.Coerce(f.GetValue(a.Name), a.Type);
+                    foreach (GSOFieldAttr a in d.Fields) f.vals[a.Name] = GSOFeature.Coerce(f.Raw(a.Name), a.Type);
                     f.Geometry = FromNts(r.Geometry);
                     d.Add(f);
                 }
@@ -262,7 +262,7 @@ namespace GeoScene.Engine
                 foreach (GSOFeature f in fs)
                 {
                     w.Geometry = Geo.ToNts(f.Geometry, Geo.Degrees);
-                    foreach (GSOFieldAttr a in d.Fields) w.Fields[a.Name].Value = f.GetValue(a.Name);
+                    foreach (GSOFieldAttr a in d.Fields) w.Fields[a.Name].Value = f.Raw(a.Name);
                     w.Write();
                 }
         }
@@ -339,7 +339,7 @@ namespace GeoScene.Engine
                 else { GSOPoint3d p = f.Geometry.Pos; sb.Append("0\nPOINT\n8\n" + layer + "\n10\n" + n(p.X) + "\n20\n" + n(p.Y) + "\n30\n" + n(p.Z) + "\n"); }
             }
             sb.Append("0\nENDSEC\n0\nEOF\n");
-            File.WriteAllText(path, sb.ToString(), Encoding.Default);
+            File.WriteAllText(path, sb.ToString(), Encoding.GetEncoding(936));   // GBK, no byte-order mark
         }
     }
 }

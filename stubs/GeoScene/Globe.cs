@@ -8,6 +8,8 @@ namespace GeoScene.Globe
     using global::System.Drawing;
     using global::System.IO;
     using global::System.Linq;
+    using global::System.Net;
+    using global::System.Text.RegularExpressions;
     using global::System.Windows.Forms;
     using global::GeoScene.Data;
     using global::GeoScene.Engine;
@@ -316,8 +318,16 @@ namespace GeoScene.Globe
         public void SetColorBkType(EnumBkColorTypeEx t) { BkType = t; }
         public void SetSize(EnumSizeIndexEx i, int v) { Sizes[(int)i] = v; }
         public bool IsVisible() { return shown; }
-        public void ShowBalloon(int x, int y, string text) { shown = Tip.Show(Owner, ref tip, x, y, text, 0); }
+        public void ShowBalloon(int x, int y, string text) { shown = Tip.Show(Owner, ref tip, x, y, PlainText(text), 0); }
         public void HideBalloon() { Tip.Hide(Owner, tip); shown = false; }
+        // the balloon's HTML as text: a line per table row, cells apart, tags dropped, entities decoded
+        internal static string PlainText(string html)
+        {
+            string s = Regex.Replace(html ?? "", @"</tr\s*>|<br\s*/?>|</p\s*>", "\n", RegexOptions.IgnoreCase);
+            s = Regex.Replace(s, @"</t[dh]\s*>", "   ", RegexOptions.IgnoreCase);
+            s = WebUtility.HtmlDecode(Regex.Replace(s, "<[^>]*>", ""));
+            return string.Join("\n", s.Split('\n').Select(l => l.Trim()).Where(l => l != ""));
+        }
     }
     static class Tip
     {

@@ -70,7 +70,6 @@ namespace GeoScene.Globe
         public bool MouseRoamingEnable { get; set; } = true;
         public Color UserBackgroundColor { get; set; }
         public bool UserBackgroundColorValid { get; set; }
-        internal bool JointPipeline;
 
         public void Refresh()
         {
@@ -82,7 +81,20 @@ namespace GeoScene.Globe
         public void AddPit(string name, GSOGeoPit pit) { Pits[name ?? ""] = pit; Refresh(); }
         public void RemoveAllPits() { Pits.Clear(); Refresh(); }
         public void ConnectServer(string address, int port, string user, string pwd) { Server = address; ServerPort = port; }
-        public void InsertJointPipeline(bool on) { JointPipeline = on; }
+        // a pipe between the nearest ends of the first two selected pipes, into the first one's layer with its style and fields
+        public void InsertJointPipeline(bool on)
+        {
+            var pipes = Sel.Where(s => s.Value != null && s.Key.Geometry is GSOGeoPolyline3D && !s.Key.Geometry.Empty).Take(2).ToList();
+            if (pipes.Count < 2) return;
+            Func<GSOGeometry, GSOPoint3d[]> ends = g => new[] { g.P.First(p => p.Count > 0).L.First(), g.P.Last(p => p.Count > 0).L.Last() };
+            GSOPoint3d[] a = ends(pipes[0].Key.Geometry), b = ends(pipes[1].Key.Geometry);
+            var pair = a.SelectMany(p => b.Select(q => new[] { p, q })).OrderBy(pq => Geo.Dist(pq[0], pq[1], Geo.R, true)).First();
+            GSOFeature joint = pipes[0].Key.Clone();
+            joint.ID = 0;
+            joint.Geometry.P = new List<GSOPoint3ds> { new GSOPoint3ds() };
+            foreach (GSOPoint3d p in pair) joint.Geometry.P[0].Add(p);
+            pipes[0].Value.AddFeature(joint);
+        }
         public void ClearAnalysis() { LastTrack = null; Tracking.Clear(); Refresh(); }
         public void ClearMeasure() { ClearAnalysis(); }
         public void ClearLastTrackPolygon() { if (LastTrack is GSOGeoPolygon3D) LastTrack = null; Refresh(); }
@@ -152,6 +164,34 @@ namespace GeoScene.Globe
         public GSOPoint3d ScreenToScene(int x, int y)
         {
             return new GSOPoint3d(Cam.Longitude + (x - Ctl.ClientSize.Width / 2.0) * Mpp / Kx, Cam.Latitude - (y - Ctl.ClientSize.Height / 2.0) * Mpp / Ky, 0);
+        }
+        // 8: moves the selected features by the dragged longitude/latitude, 9: raises them by the upward drag (metres
+        // of the view), 10: turns them about their centre by the angle the drag sweeps round it
+        internal void Transform(int mode, Point from, Point to)
+        {
+            GSOPoint3d a = ScreenToScene(from.X, from.Y), b = ScreenToScene(to.X, to.Y);
+            foreach (GSOFeature f in Sel.Select(s => s.Key).Where(f => f.Geometry != null && !f.Geometry.Empty))
+            {
+                GSOGeometry g = f.Geometry;
+                if (mode == 8) g.Move(b.X - a.X, b.Y - a.Y, 0);
+                else if (mode == 9) g.Move(0, 0, (from.Y - to.Y) * Mpp);
+                else
+                {
+                    GSOPoint3d c = g.GeoCenterPoint;
+                    PointF cs = ToScreen(c.X, c.Y);
+                    double turn = Math.Atan2(cs.Y - to.Y, to.X - cs.X) - Math.Atan2(cs.Y - from.Y, from.X - cs.X);
+                    double k = Math.Cos(c.Y * Math.PI / 180), cos = Math.Cos(turn), sin = Math.Sin(turn);
+                    foreach (GSOPoint3ds part in g.P)
+                        for (int i = 0; i < part.L.Count; i++)
+                        {
+                            GSOPoint3d p = part.L[i];
+                            double x = (p.X - c.X) * k, y = p.Y - c.Y;
+                            part.L[i] = new GSOPoint3d(c.X + (x * cos - y * sin) / k, c.Y + x * sin + y * cos, p.Z);
+                        }
+                    if (g is GSOGeoModel) ((GSOGeoModel)g).RotateZ += turn * 180 / Math.PI;
+                }
+            }
+            Refresh();
         }
         internal void Pan(int dx, int dy) { Look(Cam.Longitude - dx * Mpp / Kx, Cam.Latitude + dy * Mpp / Ky, Cam.Distance); }
         internal void Zoom(int x, int y, double factor)
@@ -265,6 +305,7 @@ namespace GeoScene.Globe
 
         Point down, mouse; bool dragging, pressed, dragged;
         GSOHudControl overHud; GSOFeature overFeature;
+        Brush labelBrush = Brushes.White;   // label text stands out against the colour the view is cleared to
 
         public GSOGlobeControl()
         {
@@ -284,7 +325,9 @@ namespace GeoScene.Globe
             if (BeforeSceneRenderEvent != null) BeforeSceneRenderEvent(this, new BeforeSceneRenderEventArgs());
             Graphics g = e.Graphics;
             g.SmoothingMode = SmoothingMode.AntiAlias;
-            g.Clear(Globe.UserBackgroundColorValid ? Globe.UserBackgroundColor : BackColor);
+            Color ground = Globe.UserBackgroundColorValid ? Globe.UserBackgroundColor : BackColor;
+            g.Clear(ground);
+            labelBrush = ground.GetBrightness() > 0.5 ? Brushes.Black : Brushes.White;
             if (Globe.LatLonGrid.Visible) DrawGrid(g);
             RectangleF view = Globe.View;
             HashSet<GSOFeature> sel = new HashSet<GSOFeature>(Globe.Sel.Select(s => s.Key));
@@ -387,7 +430,7 @@ namespace GeoScene.Globe
                     else g.FillEllipse(br, at.X - 4, at.Y - 4, 8, 8);
                 if (geo is GSOGeoMarker) label = label ?? ((GSOGeoMarker)geo).Text;
             }
-            if (!string.IsNullOrEmpty(label)) g.DrawString(label, Font, Brushes.White, at.X + 6, at.Y - 6);
+            if (!string.IsNullOrEmpty(label)) g.DrawString(label, Font, labelBrush, at.X + 6, at.Y - 6);
         }
         Rectangle HudRect(GSOHudButton h)
         {
@@ -415,11 +458,12 @@ namespace GeoScene.Globe
         protected override void OnMouseMove(MouseEventArgs e)
         {
             mouse = e.Location;
-            if (pressed && Globe.MouseRoamingEnable && (Math.Abs(e.X - down.X) > 3 || Math.Abs(e.Y - down.Y) > 3 || dragging))
+            bool edit = Mode >= 8 && Mode <= 10 && Globe.Sel.Count > 0;
+            if (pressed && (Globe.MouseRoamingEnable || edit) && (Math.Abs(e.X - down.X) > 3 || Math.Abs(e.Y - down.Y) > 3 || dragging))
             {
-                if (!dragging && CameraBeginMoveEvent != null) CameraBeginMoveEvent(this, new CameraBeginMoveEventArgs());
+                if (!dragging && !edit && CameraBeginMoveEvent != null) CameraBeginMoveEvent(this, new CameraBeginMoveEventArgs());
                 dragging = dragged = true;
-                Globe.Pan(e.X - down.X, e.Y - down.Y);
+                if (edit) Globe.Transform(Mode, down, e.Location); else Globe.Pan(e.X - down.X, e.Y - down.Y);
                 down = e.Location;
             }
             GSOHudControl hud = HudAt(e.Location);

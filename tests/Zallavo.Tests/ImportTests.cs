@@ -51,7 +51,9 @@ namespace Zallavo.Tests
             ShapefileWriterOptions opt = new ShapefileWriterOptions(rows[0][0] is Point ? ShapeType.Point : ShapeType.PolyLine);
             opt.Encoding = Encoding.GetEncoding(936);
             foreach (string f in text) opt.AddCharacterField(f, 50);
-            foreach (string f in numeric) opt.AddNumericDoubleField(f);
+            // an int value makes an integer field (a long integer: width 10)
+            for (int i = 0; i < numeric.Length; i++)
+                if (rows[0][1 + text.Length + i] is int) opt.AddNumericInt32Field(numeric[i]); else opt.AddNumericDoubleField(numeric[i]);
             using (ShapefileWriter w = Shapefile.OpenWrite(path, opt))
             {
                 foreach (object[] row in rows)
@@ -73,8 +75,8 @@ namespace Zallavo.Tests
         private string PipeShp()
         {
             return Shp("pipes", new[] { "编号" }, new[] { "管径_毫米", "起始埋深", "终止埋深", "起始高程", "终止高程", "宽_毫米", "高_毫米" },
-                new object[] { Line(120.300, 31.500, 120.301, 31.500), "P1", 300.0, 1.5, 2.5, 4.0, 3.0, 800.0, 600.0 },
-                new object[] { Line(120.301, 31.500, 120.301, 31.501), "P2", 200.0, 2.5, 3.0, 3.0, 2.0, 800.0, 600.0 });
+                new object[] { Line(120.300, 31.500, 120.301, 31.500), "P1", 300, 1.5, 2.5, 4.0, 3.0, 800.0, 600.0 },
+                new object[] { Line(120.301, 31.500, 120.301, 31.501), "P2", 200, 2.5, 3.0, 3.0, 2.0, 800.0, 600.0 });
         }
 
         private static C Get<C>(Form frm, string name) where C : Control
