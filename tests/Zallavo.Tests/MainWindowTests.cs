@@ -2,11 +2,13 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.OracleClient;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
+using DevComponents.DotNetBar.Controls;
 using GeoScene.Data;
 using GeoScene.Globe;
 using Xunit;
@@ -110,6 +112,76 @@ namespace Zallavo.Tests
         private void EndTrack(string handler, object args)
         {
             typeof(MainFrm).GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(main, new[] { globe, args });
+        }
+
+        /// <summary>Puts the camera over (lon, lat), the view this many metres wide; answers the point's place on the globe.</summary>
+        private Point Look(double lon, double lat, int distance)
+        {
+            globe.Globe.JumpToPosition(new GSOPoint3d(lon, lat, 0), EnumAltitudeMode.Absolute, distance);
+            return new Point(globe.ClientSize.Width / 2, globe.ClientSize.Height / 2);
+        }
+
+        /// <summary>A mouse event of the window system on the globe (OnMouseDown, OnMouseMove, ...).</summary>
+        private void Mouse(string on, Point at, int clicks = 1)
+        {
+            typeof(Control).GetMethod(on, BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(globe, new object[] { new MouseEventArgs(MouseButtons.Left, clicks, at.X, at.Y, 0) });
+        }
+
+        private void LeftClick(Point at)
+        {
+            Mouse("OnMouseDown", at);
+            Mouse("OnMouseUp", at);
+            Mouse("OnMouseClick", at);
+        }
+
+        /// <summary>Clicks the points of a line and double-clicks its last one, as a line is traced.</summary>
+        private void Trace(params Point[] points)
+        {
+            foreach (Point p in points)
+                LeftClick(p);
+            Mouse("OnMouseDoubleClick", points[points.Length - 1], 2);
+        }
+
+        private void Drag(Point from, Point to)
+        {
+            Mouse("OnMouseDown", from);
+            for (int i = 1; i <= 4; i++)
+                Mouse("OnMouseMove", new Point(from.X + (to.X - from.X) * i / 4, from.Y + (to.Y - from.Y) * i / 4));
+            Mouse("OnMouseUp", to);
+        }
+
+        /// <summary>Answers the next window with this title: fill sets its fields, then its accept button or DialogResult closes it.</summary>
+        private static void Answer(string title, Action<Form> fill)
+        {
+            Timer answer = new Timer { Interval = 100 };
+            answer.Tick += delegate
+            {
+                Form f = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Text == title && x.Visible);
+                if (f == null) return;
+                answer.Stop();
+                fill(f);
+            };
+            answer.Start();
+        }
+
+        /// <summary>The layer tree's 保存 of a layer.</summary>
+        private void SaveLayer(string caption)
+        {
+            Field<ContextMenuStrip>("layerNodeContexMenu").Tag = LayerNode(caption);
+            Click("SaveLayerMenuItem");
+        }
+
+        private TreeNode LayerNode(string caption)
+        {
+            Func<TreeNodeCollection, IEnumerable<TreeNode>> all = null;
+            all = nodes => nodes.Cast<TreeNode>().SelectMany(n => new[] { n }.Concat(all(n.Nodes)));
+            return all(Field<TreeView>("layerTree").Nodes).First(n => n.Tag is string && ((string)n.Tag).EndsWith("|" + caption));
+        }
+
+        private string StoredGeometry(string code)
+        {
+            return OledbHelper.ExecuteDataTable("select GEOMETRY from 给水管线 where 编号 = :c order by ID", new OracleParameter("c", code)).Rows[0][0].ToString();
         }
 
         private static GSOGeoPolygon3D Area()
@@ -326,6 +398,124 @@ namespace Zallavo.Tests
                 .Select(r => string.Join("|", dt.Columns.Cast<DataColumn>().Where(c => c.ColumnName != "长度(米)").Select(c => r[c].ToString())))
                 .Where(r => r.StartsWith("给水")).OrderBy(r => r);
             Assert.Equal(expected.Replace("#", tag), string.Join(",", rows));
+        }
+    
+        [Fact]
+        public void MeasuredDistanceIsLabelledInAColourThatShowsOnTheWhiteGlobe()
+        {
+            Point c = Look(121.8015, 31.5005, 300);
+            Click("buttonItemLS1");
+            Trace(new Point(c.X - 60, c.Y), new Point(c.X + 60, c.Y));
+            using (Bitmap view = new Bitmap(globe.Width, globe.Height))
+            {
+                globe.DrawToBitmap(view, new Rectangle(0, 0, view.Width, view.Height));
+                // the length is written beside the middle of the line
+                int dark = 0;
+                for (int x = c.X; x < c.X + 100; x++)
+                    for (int y = c.Y - 15; y < c.Y + 15; y++)
+                    {
+                        Color p = view.GetPixel(x, y);
+                        if (p.R + p.G + p.B < 200) dark++;
+                    }
+                Assert.True(dark > 10, "label pixels: " + dark);
+            }
+        }
+
+        [Fact]
+        public void ClickedAccessoryShowsItsBalloonAndItsBufferListsWhatIsNear()
+        {
+            // the accessory's 图片编码 is NULL, as for any row typed in without a photo
+            GSOFeature well = Mine("给水管线附属物", 2);
+            LeftClick(Look(121.802, 31.5, 300));
+            Assert.Same(well, globe.Globe.SelectedObject);
+            Assert.True(Field<GSOBalloonEx>("balloonEx").IsVisible());
+
+            Click("缓冲区分析ToolStripMenuItem");
+            Form frm = Opened("标识器缓冲区分析");
+            Find<NumericUpDown>(frm, "num_radius").Value = 10;
+            Find<ButtonX>(frm, "btn_analyse").PerformClick();
+            // the well itself and the pipe that starts there
+            Assert.Equal(new[] { "给水管线|" + tag + "-2", "给水管线附属物|" + tag + "-2" }, Find<DataGridViewX>(frm, "dataGridViewX1").Rows.Cast<DataGridViewRow>()
+                .Select(r => r.Cells[0].Value + "|" + r.Cells[1].Value).Where(r => r.Contains(tag)).OrderBy(r => r));
+        }
+
+        [Fact]
+        public void DraggingMovesRaisesAndTurnsTheSelectedPipeAndSaveStoresIt()
+        {
+            GSOFeature pipe = Mine("给水管线", 2);
+            Point c = Look(121.802, 31.5005, 300);
+            LeftClick(c);
+            Assert.Same(pipe, globe.Globe.SelectedObject);
+            Func<GSOPoint3ds> points = () => ((GSOGeoPolyline3D)pipe.Geometry)[0];
+
+            Click("buttonItemBJ6");   // 平移对象: east by the drag
+            Drag(c, new Point(c.X + 50, c.Y));
+            Assert.True(points()[0].X > 121.8021 && points()[1].X > 121.8021);
+            Assert.Equal(31.5, points()[0].Y, 9);
+            Assert.Equal(-1, points()[0].Z, 9);
+
+            Click("buttonItemBJ7");   // 升降对象: up by the upward drag
+            Drag(c, new Point(c.X, c.Y - 20));
+            Assert.True(points()[0].Z > 0 && points()[1].Z == points()[0].Z);
+
+            Click("buttonItemBJ8");   // 旋转对象: a quarter turn about its middle lays the pipe east-west
+            Point middle = new Point(c.X + 50, c.Y);
+            Drag(new Point(middle.X + 40, middle.Y), new Point(middle.X, middle.Y - 40));
+            Assert.Equal(points()[0].Y, points()[1].Y, 5);
+            Assert.Equal(111.2, ((GSOGeoPolyline3D)pipe.Geometry).GetSpaceLength(false), 0);
+
+            SaveLayer("给水管线");
+            string[] stored = StoredGeometry(tag + "-2").Split('(', ',', ')')[1].Trim().Split(' ');
+            Assert.Equal(points()[0].Y, double.Parse(stored[1]), 9);
+            Assert.Equal(points()[0].Z, double.Parse(stored[2]), 9);
+        }
+
+        [Fact]
+        public void JoiningTwoSelectedPipesAddsAPipeBetweenTheirNearestEnds()
+        {
+            GSOLayer pipes = globe.Globe.Layers.GetLayerByCaption("给水管线");
+            foreach (int n in new[] { 1, 3 })
+                typeof(GSOGlobe).GetMethod("Select", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(globe.Globe, new object[] { Mine("给水管线", n), pipes, n == 3 });
+            int before = pipes.GetAllFeatures().Length;
+            Click("buttonItemBJ9");   // 连接管段
+            GSOFeatures all = pipes.GetAllFeatures();
+            Assert.Equal(before + 1, all.Length);
+            GSOFeature joint = all[all.Length - 1];
+            GSOPoint3ds ends = ((GSOGeoPolyline3D)joint.Geometry)[0];
+            Assert.Equal(2, ends.Count);
+            Assert.Equal(121.801, ends[0].X, 9);
+            Assert.Equal(121.803, ends[1].X, 9);
+            Assert.Equal(ends[0].Y, ends[1].Y, 9);
+            Assert.Equal("PE" + tag, joint.GetFieldAsString("材质"));
+            Assert.Equal(0.05, ((GSOPipeLineStyle3D)joint.Geometry.Style).Radius, 9);
+
+            SaveLayer("给水管线");
+            Assert.Equal(2, OledbHelper.ExecuteDataTable("select ID from 给水管线 where 编号 = :c", new OracleParameter("c", tag + "-1")).Rows.Count);
+        }
+
+        [Fact]
+        public void TracedTunnelIsNamedInItsDialogAndStored()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), tag);
+            Directory.CreateDirectory(dir);
+            try
+            {
+                // the tunnel layer of the start folder, here in a folder of the test's own
+                globe.Globe.Layers.Remove(globe.Globe.Layers.GetLayerByCaption("隧道"));
+                GSOLayer tunnels = globe.Globe.Layers.Add(Path.Combine(dir, "隧道.lgd"));
+                Point c = Look(121.8015, 31.5005, 300);
+                Click("创建隧道ToolStripMenuItem");
+                Answer("创建隧道", f => { Find<TextBox>(f, "txt_name").Text = tag; Find<Button>(f, "btn_ok").PerformClick(); });
+                Trace(new Point(c.X - 60, c.Y), new Point(c.X + 60, c.Y + 20));
+                GSOFeature stored = new GSOGlobeControl().Globe.Layers.Add(Path.Combine(dir, "隧道.lgd")).GetAt(0);
+                Assert.Equal(tag, stored.Name);
+                Assert.Equal(2, ((GSOGeoPolyline3D)stored.Geometry)[0].Count);
+            }
+            finally
+            {
+                Directory.Delete(dir, true);
+            }
         }
     }
 }

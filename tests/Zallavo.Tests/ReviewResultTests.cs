@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Data;
+using System.Data.OracleClient;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
@@ -20,6 +21,7 @@ namespace Zallavo.Tests
         public void OneClickReviewListsThePipesTooCloseToExistingOnes()
         {
             AddPipe("P1", 0, 0, 0, 100, "");
+            OledbHelper.ExecuteDataTable("update 给水管线 set NAME = 编号 where 编号 = :c", new OracleParameter("c", tag + "-P1"));
             DbLayer("给水管线");
             // a design pipe 0.10 m beside P1 at its depth (给水 against 给水 needs 0.15 m), another 20 m away
             GSOLayer design = FileLayer("设计给水", Line("D1", 0.1, 0, 0.1, 100, 200), Line("D2", 20, 0, 20, 100, 200));
@@ -32,7 +34,7 @@ namespace Zallavo.Tests
             frm.Show();
             Assert.True(wait.IsDisposed);
             DataGridViewX grid = Find<DataGridViewX>(frm, "dataGridViewX1");
-            Assert.Equal(new[] { tag + "-D1|给水管线||垂直|0.00|0.15", tag + "-D1|给水管线||水平|0.10|0.15" },
+            Assert.Equal(new[] { tag + "-D1|给水管线|" + tag + "-P1|垂直|0.00|0.15", tag + "-D1|给水管线|" + tag + "-P1|水平|0.10|0.15" },
                 grid.Rows.Cast<DataGridViewRow>().Select(r => string.Join("|", Row(r))));
             CellClick(frm, "dataGridViewX1_CellClick", 0, 1);
             Assert.True(design.GetFeatureByName(tag + "-D1", true)[0].HighLight);
