@@ -517,5 +517,78 @@ namespace Zallavo.Tests
                 Directory.Delete(dir, true);
             }
         }
+    
+        [Fact]
+        public void SelectableTurnedOffInTheLayerTreeStopsClicksPickingThatLayer()
+        {
+            GSOFeature pipe = Mine("给水管线", 2);
+            // right-click on the layer's node, then 可选择
+            typeof(MainFrm).GetMethod("layerTree_NodeMouseClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(main, new object[] { null, new TreeNodeMouseClickEventArgs(LayerNode("给水管线"), MouseButtons.Right, 1, 0, 0) });
+            Click("LayerSelectableMenuItem");
+            Field<ContextMenuStrip>("layerNodeContexMenu").Close();
+            Assert.False(globe.Globe.Layers.GetLayerByCaption("给水管线").Selectable);
+            LeftClick(Look(121.802, 31.5005, 300));
+            Assert.Null(globe.Globe.SelectedObject);
+        }
+
+        [Fact]
+        public void DoubleClickedResultRowFlashesItsPipe()
+        {
+            // pipes taken in by the program carry their 编号 as name
+            GSOFeature pipe = Mine("给水管线", 2);
+            pipe.Name = tag + "-2";
+            Click("基本查询ToolStripMenuItem");
+            Form query = Opened("关键字查询");
+            Find<ComboBoxEx>(query, "comboBoxEx1").SelectedItem = "给水管线";
+            Find<TextBoxX>(query, "textBoxX1").Text = tag + "-2";
+            Find<ButtonX>(query, "buttonX1").PerformClick();
+            DataGridView grid = Field<DataGridView>("dataGridViewX1");
+            Application.DoEvents();
+            Rectangle cell = grid.GetCellDisplayRectangle(0, 0, false);
+            typeof(Control).GetMethod("OnMouseDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(grid, new object[] { new MouseEventArgs(MouseButtons.Left, 2, cell.X + 2, cell.Y + 2, 0) });
+            Assert.Same(pipe, Field<ContextMenuStrip>("contextMenuStrip1").Tag);
+            Assert.True(Field<Timer>("timer1").Enabled);
+        }
+    
+        [Fact]
+        public void DesignChangeWorksOnTheLayerOpenedForTheOneClickReview()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), tag);
+            Directory.CreateDirectory(dir);
+            try
+            {
+                string file = Path.Combine(dir, "设计给水.lgd");
+                GSOLayer written = new GSOGlobeControl().Globe.Layers.Add(file);
+                GSOPoint3ds part = new GSOPoint3ds();
+                part.Add(new GSOPoint3d(121.8105, 31.5, -1));
+                part.Add(new GSOPoint3d(121.8105, 31.501, -1));
+                GSOGeoPolyline3D line = new GSOGeoPolyline3D();
+                line.AddPart(part);
+                written.AddFeature(new GSOFeature { Name = tag + "-D1", Geometry = line });
+                written.Save();
+
+                // 一键审核: 打开文件, 确定; the review runs in the background and shows its result
+                Answer("一键审核", f =>
+                {
+                    f.GetType().GetMethod("OpenFile", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { file });
+                    Find<ButtonX>(f, "btn_ok").PerformClick();
+                });
+                Click("buttonItem128");
+                DateTime until = DateTime.Now.AddSeconds(30);
+                while (!Application.OpenForms.OfType<FrmShResult>().Any() && DateTime.Now < until)
+                    Application.DoEvents();
+                Assert.NotEmpty(Application.OpenForms.OfType<FrmShResult>());
+
+                Click("buttonItem134");   // 模拟设计修改
+                Assert.NotEmpty(Application.OpenForms.OfType<Forms.FrmMnModify>());
+                Assert.True(globe.Globe.Layers.GetLayerByCaption("设计给水").Editable);
+            }
+            finally
+            {
+                Directory.Delete(dir, true);
+            }
+        }
     }
 }

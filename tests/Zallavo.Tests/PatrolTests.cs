@@ -1,11 +1,13 @@
 using System;
 using System.Data;
 using System.Data.OracleClient;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using GeoScene.Data;
 using GeoScene.Engine;
 using GeoScene.Globe;
+using WHC.Pager.WinControl;
 using Zallavo.EMS_Forms;
 using Xunit;
 
@@ -108,6 +110,46 @@ namespace Zallavo.Tests
             DataTable dt = Query("select age, phonenum from patroler where username=:p", tag + "李四");
             Assert.Equal(31, Convert.ToInt32(dt.Rows[0]["age"]));
             Assert.Equal("0512-1234", dt.Rows[0]["phonenum"]);
+        }
+
+        [Fact]
+        public void RowMenuEditsCancelsAndResetsThePatrolerOfTheRow()
+        {
+            foreach (string name in new[] { "甲", "乙" })
+                Scalar("insert into patroler (username,sex,age,phonenum,accountstate,password) values (:p,'男',30,'1','OFFLINE','x')", new OracleParameter("p", tag + name));
+            // the questions are answered 是, the messages and the edit dialog closed
+            string edited = null;
+            Timer answer = new Timer { Interval = 100 };
+            answer.Tick += delegate
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal).ToList())
+                {
+                    if (f is FrmPatrolerEdit) edited = Field<TextBox>(f, "txt_username").Text;
+                    if (f.Text == "确认") f.DialogResult = DialogResult.Yes; else f.Close();
+                }
+            };
+            answer.Start();
+            using (FrmPatrolerManager form = Shown(new FrmPatrolerManager(new GSOGlobeControl())))
+            {
+                DataGridView grid = Field<WinGridViewPager>(form, "winGridViewPager1").dataGridView1;
+                Action<string, string> onRow = (name, item) =>
+                {
+                    grid.ClearSelection();
+                    grid.Rows.Cast<DataGridViewRow>().First(r => r.Cells["姓名"].Value.ToString() == tag + name).Selected = true;
+                    grid.ContextMenuStrip.Show(grid, 10, 10);   // a right-click shows the pager's menu with the form's items
+                    grid.ContextMenuStrip.Items.Cast<ToolStripItem>().Single(i => i.Text == item).PerformClick();
+                    grid.ContextMenuStrip.Close();
+                };
+                onRow("甲", "编辑");
+                onRow("乙", "注销");
+                onRow("甲", "重置密码");
+            }
+            answer.Stop();
+            Assert.Equal(tag + "甲", edited);
+            Assert.Equal("OFFLINE", Query("select accountstate from patroler where username=:p", tag + "甲").Rows[0][0]);
+            Assert.Equal("LEAVER", Query("select accountstate from patroler where username=:p", tag + "乙").Rows[0][0]);
+            Assert.Equal(Utility.MD5Encrypt2("111111"), Query("select password from patroler where username=:p", tag + "甲").Rows[0][0]);
+            Assert.Equal("x", Query("select password from patroler where username=:p", tag + "乙").Rows[0][0]);
         }
 
         [Fact]

@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -137,8 +138,18 @@ namespace Zallavo.Tests
                 LogManager.saveLog(Utility.userName, operation);
                 using (FrmLogOper frm = new FrmLogOper())
                 {
-                    DataTable rows = (DataTable)((DataGridView)frm.Controls.Find("dataGridView1", true)[0]).DataSource;
-                    Assert.Single(rows.Select("OPERNAME='" + operation + "'"));
+                    DataGridView grid = (DataGridView)frm.Controls.Find("dataGridView1", true)[0];
+                    Assert.Single(((DataTable)grid.DataSource).Select("OPERNAME='" + operation + "'"));
+
+                    // 查询 with the dates it opens with (both today); a refusal's message box is closed
+                    grid.DataSource = null;
+                    Timer close = new Timer { Interval = 200 };
+                    close.Tick += delegate { foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Text == "提示").ToList()) f.Close(); };
+                    close.Start();
+                    typeof(FrmLogOper).GetMethod("searchBtn_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(frm, new object[] { null, EventArgs.Empty });
+                    close.Stop();
+                    Assert.NotNull(grid.DataSource);
+                    Assert.Single(((DataTable)grid.DataSource).Select("OPERNAME='" + operation + "'"));
                 }
             }
             finally
