@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Data.OracleClient;
 using System.Linq;
@@ -119,12 +120,13 @@ namespace Zallavo.Tests
                 Scalar("insert into patroler (username,sex,age,phonenum,accountstate,password) values (:p,'男',30,'1','OFFLINE','x')", new OracleParameter("p", tag + name));
             // the questions are answered 是, the messages and the edit dialog closed
             string edited = null;
+            List<string> asked = new List<string>();
             Timer answer = new Timer { Interval = 100 };
             answer.Tick += delegate
             {
                 foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal).ToList())
                 {
-                    if (f is FrmPatrolerEdit) edited = Field<TextBox>(f, "txt_username").Text;
+                    if (f is FrmPatrolerEdit) edited = Field<TextBox>(f, "txt_username").Text; else asked.Add(f.Text);
                     if (f.Text == "确认") f.DialogResult = DialogResult.Yes; else f.Close();
                 }
             };
@@ -143,8 +145,14 @@ namespace Zallavo.Tests
                 onRow("甲", "编辑");
                 onRow("乙", "注销");
                 onRow("甲", "重置密码");
+                foreach (string item in new[] { "日志", "任务", "定位" })
+                    onRow("甲", item);
+                Assert.NotNull(Application.OpenForms.OfType<PatrolLog>().FirstOrDefault());
             }
             answer.Stop();
+            // 任务 and 定位 answer that 甲 is offline and has no position; nothing failed
+            Assert.DoesNotContain("错误", asked);
+            Assert.Contains("提示", asked);
             Assert.Equal(tag + "甲", edited);
             Assert.Equal("OFFLINE", Query("select accountstate from patroler where username=:p", tag + "甲").Rows[0][0]);
             Assert.Equal("LEAVER", Query("select accountstate from patroler where username=:p", tag + "乙").Rows[0][0]);
