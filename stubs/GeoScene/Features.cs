@@ -75,7 +75,7 @@ namespace GeoScene.Data
         public object GetFieldValue(string name) { return GetValue(name); }
         public bool IsFieldValueNull(string name) { return Raw(name) == null; }
         public bool IsFieldValueNull(int i) { return Raw(NameAt(i)) == null; }
-        public string GetFieldAsString(string name) { object v = GetValue(name); return v == null ? "" : Convert.ToString(v, CultureInfo.CurrentCulture); }
+        public string GetFieldAsString(string name) { object v = Raw(name); return v == null ? "" : Convert.ToString(v, CultureInfo.CurrentCulture); }
         public string GetFieldAsString(int i) { return GetFieldAsString(NameAt(i)); }
         public double GetFieldAsDouble(string name)
         {
