@@ -161,7 +161,8 @@ namespace WHC.Pager.WinControl
         {
             if (AppendedMenu == null || AppendedMenu == menu || AppendedMenu.Items.Count == 0) return;
             menu.Items.Add(new ToolStripSeparator());
-            foreach (ToolStripItem item in AppendedMenu.Items.Cast<ToolStripItem>().ToList()) menu.Items.Add(item);
+            // taken out of their menu first: under Mono an item moved straight across keeps its old menu as parent and is not shown
+            foreach (ToolStripItem item in AppendedMenu.Items.Cast<ToolStripItem>().ToList()) { AppendedMenu.Items.Remove(item); menu.Items.Add(item); }
         }
 
         /// <summary>Asks the form for all records (OnStartExport fills AllToExport) and writes them as tab-separated text.</summary>

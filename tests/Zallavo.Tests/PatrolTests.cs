@@ -139,7 +139,9 @@ namespace Zallavo.Tests
                     grid.ClearSelection();
                     grid.Rows.Cast<DataGridViewRow>().First(r => r.Cells["姓名"].Value.ToString() == tag + name).Selected = true;
                     grid.ContextMenuStrip.Show(grid, 10, 10);   // a right-click shows the pager's menu with the form's items
-                    grid.ContextMenuStrip.Items.Cast<ToolStripItem>().Single(i => i.Text == item).PerformClick();
+                    ToolStripItem shown = grid.ContextMenuStrip.Items.Cast<ToolStripItem>().Single(i => i.Text == item);
+                    Assert.True(shown.Visible);
+                    shown.PerformClick();
                     grid.ContextMenuStrip.Close();
                 };
                 onRow("甲", "编辑");
