@@ -180,13 +180,13 @@ namespace GeoScene.Globe
                     GSOPoint3d c = g.GeoCenterPoint;
                     PointF cs = ToScreen(c.X, c.Y);
                     double turn = Math.Atan2(cs.Y - to.Y, to.X - cs.X) - Math.Atan2(cs.Y - from.Y, from.X - cs.X);
-                    double k = Math.Cos(c.Y * Math.PI / 180), cos = Math.Cos(turn), sin = Math.Sin(turn);
+                    double cos = Math.Cos(turn), sin = Math.Sin(turn);
+                    Geo.Frame plane = new Geo.Frame(c.X, c.Y);   // metres about the centre
                     foreach (GSOPoint3ds part in g.P)
                         for (int i = 0; i < part.L.Count; i++)
                         {
-                            GSOPoint3d p = part.L[i];
-                            double x = (p.X - c.X) * k, y = p.Y - c.Y;
-                            part.L[i] = new GSOPoint3d(c.X + (x * cos - y * sin) / k, c.Y + x * sin + y * cos, p.Z);
+                            var q = plane.To(part.L[i]);
+                            part.L[i] = plane.From(new global::NetTopologySuite.Geometries.Coordinate(q.X * cos - q.Y * sin, q.X * sin + q.Y * cos), part.L[i].Z);
                         }
                     if (g is GSOGeoModel) ((GSOGeoModel)g).RotateZ += turn * 180 / Math.PI;
                 }
