@@ -58,18 +58,12 @@ namespace GeoScene.Data
         public GSOFieldDefn GetFieldDefn(string name) { GSOFieldAttr d = Def(name); return d == null ? null : new GSOFieldDefn { Name = d.Name, Type = d.Type }; }
         // the stored value: null where the row holds NULL
         internal object Raw(string name) { object v; return name != null && vals.TryGetValue(name, out v) ? v : null; }
-        // a defined field always holds a value: its empty one ("", 0, DateTime.MinValue) where the row holds NULL
+        // a defined text field holds "" where the row holds NULL; a NULL number or date stays null
         public object GetValue(string name)
         {
             object v = Raw(name);
             GSOFieldAttr d = v != null || name == null ? null : Def(name);
-            if (d == null) return v;
-            switch (d.Type)
-            {
-                case EnumFieldType.String: return "";
-                case EnumFieldType.Date: return DateTime.MinValue;
-                default: return Coerce(0, d.Type);
-            }
+            return d != null && d.Type == EnumFieldType.String ? "" : v;
         }
         public object GetValue(int i) { return GetValue(NameAt(i)); }
         public object GetFieldValue(string name) { return GetValue(name); }

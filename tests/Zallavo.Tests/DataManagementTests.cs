@@ -207,6 +207,24 @@ namespace Zallavo.Tests
             }
         }
 
+        [Fact]
+        public void QualityCheckReportsEmptyRequiredNumbers()
+        {
+            GSOFeature pipe = PipeLayer("P1", "P2").GetAllFeatures()[1];
+            pipe.SetValue("管径_毫米", null);
+            pipe.SetValue("起始埋深", null);
+            using (FrmValiData frm = new FrmValiData(globe))
+            {
+                frm.Show();
+                Field<ComboBox>(frm, "cmbLayer").SelectedItem = tag;
+                Call(frm, "btnCheck_Click");
+                Assert.Equal(tag + "：数据检查未通过", Field<Control>(frm, "lblResult").Text);
+                string message = ((TextBox)Field<FrmValiDataShowErrorMessage>(frm, "errorForm").Controls.Find("txtMessage", true)[0]).Text;
+                Assert.Contains("字段:管径_毫米为空", message);
+                Assert.Contains("字段:起始埋深为空", message);
+            }
+        }
+
         /// <summary>A point shapefile with two text fields, in the Chinese encoding such files come in.</summary>
         private string PointShp()
         {
