@@ -247,8 +247,21 @@ namespace Zallavo
             }
             // Released only after every layer is done, because the selected line and feature are
             // read in each iteration.
-            polygonPolyline.ReleaseInnerPointer();
-            selectedFeature.ReleaseInnerPointer();
+            // A feature kept in a row of a pipe list (collision, vertical clearance, spacing) is
+            // reused by later runs and is left alive.
+            bool keptInList = false;
+            foreach (DataGridView pipeList in new DataGridView[] { dataGridViewX4, dataGridViewX2, dataGridViewLineList })
+            {
+                foreach (DataGridViewRow row in pipeList.Rows)
+                {
+                    if (ReferenceEquals(row.Tag, selectedFeature)) keptInList = true;
+                }
+            }
+            if (!keptInList)
+            {
+                polygonPolyline.ReleaseInnerPointer();
+                selectedFeature.ReleaseInnerPointer();
+            }
         }
 
 
