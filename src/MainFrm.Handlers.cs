@@ -69,7 +69,7 @@ namespace Zallavo
         }
 
         /// <summary>
-        /// 间距分析：panel1 里的间距分析面板（其按钮在 MainFrm.11.cs 的“间距分析”一节）
+        /// 间距分析：panel1 里的间距分析面板（其按钮在 MainFrm.SpacingAnalysis.cs 的“间距分析”一节）
         /// </summary>
         private void buttonItemFX1_3_Click(object sender, EventArgs e)
         {

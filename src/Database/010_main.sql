@@ -6,7 +6,7 @@ SET sql_mode = 'NO_ENGINE_SUBSTITUTION';
 
 -- Users, roles and resources (the live scheme, SYSNAME='GHFX'). A user's role is
 -- raldeza_userroletest.ROLE = raldeza_userinfotest.RID; GID is the comma list of granted resource
--- names (MainFrm.3.cs MenuSet/RigthMenuSet test them by IndexOf); PASSWORD is Utility.MD5Encrypt2.
+-- names (MainFrm.MenuPermissions.cs MenuSet/RigthMenuSet test them by IndexOf); PASSWORD is Utility.MD5Encrypt2.
 CREATE TABLE IF NOT EXISTS raldeza_userinfotest (
   ID INT AUTO_INCREMENT PRIMARY KEY,
   USERNAME VARCHAR(50) NOT NULL,
@@ -30,7 +30,7 @@ CREATE TABLE IF NOT EXISTS raldeza_userresctest (
 );
 
 -- The older user/role/permission/resource and region scheme (FrmPermMgr, FrmRegionMgr,
--- MainFrm.5.cs configResource and insertControlToDatabase).
+-- MainFrm.LayerTree.cs configResource and insertControlToDatabase).
 CREATE TABLE IF NOT EXISTS raldeza_oper (
   id INT AUTO_INCREMENT PRIMARY KEY,
   name VARCHAR(100)

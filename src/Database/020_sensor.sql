@@ -1,4 +1,4 @@
--- The sensor database, read with plain MySQL SQL (MainFrm.10.cs/11.cs): one table per sensor layer
+-- The sensor database, read with plain MySQL SQL (MainFrm.MarkerTree.cs/SpacingAnalysis.cs): one table per sensor layer
 -- of sensorConfig.xml (MarkerLayer tableName), newest reading per EqtID by RecordDate/CollectTime.
 -- Table Data_3a keeps its reading in InstantValue, every other table in CollectValue.
 USE zallavo_sensor;

@@ -110,7 +110,7 @@ namespace Zallavo.Tests
         public void CrossSectionListsTheCrossedPipesByDistanceAndRedrawsForANewLine()
         {
             GSOGeoPolyline3D line = TwoPipesAndASection();
-            // the crossings as the main window finds them (MainFrm.6.cs globeControl1_TrackPolylineEndEvent)
+            // the crossings as the main window finds them (MainFrm.TrackEvents.cs globeControl1_TrackPolylineEndEvent)
             ArrayList points = new ArrayList(), feats = new ArrayList();
             foreach (string n in new[] { "A", "B" })
             {
