@@ -685,9 +685,9 @@ namespace Zallavo
         /// </summary>
         public delegate void DataGridViewDelegate(System.Data.DataTable dt, string queryInfo, string layerName, bool flag);
 
-        private sealed partial class aa
+        private sealed partial class ShResultDisplay
         {
-            public MainFrm dv;
+            public MainFrm mainFrm;
             public FrmShResult frmShResult;
         }
 

@@ -48,33 +48,33 @@ namespace Zallavo
         #endregion
 
         #region 显示结果窗体并隐藏相关面板与图层
-        private sealed partial class aa
+        private sealed partial class ShResultDisplay
         {
             /// <summary>
             /// The result window is shown and the wait form closed before the try block, so a
             /// failure in the later map changes still leaves the result visible. Such failures are
             /// only reported in a message box.
             /// </summary>
-            public void dw(object sender, System.EventArgs e)
+            public void ShowResult(object sender, System.EventArgs e)
             {
                 this.frmShResult.Show();
-                this.dv.frmWait.Close();
-                this.dv.ribbonTabItem11.Checked = true;
+                this.mainFrm.frmWait.Close();
+                this.mainFrm.ribbonTabItem11.Checked = true;
                 try
                 {
                     // Resets the globe to no action so no interactive tool stays armed while the
                     // result window is in front.
-                    this.dv.globeControl1.Globe.Action = EnumAction3D.ActionNull;
-                    this.dv.splitContainer1.Panel2Collapsed = true;
+                    this.mainFrm.globeControl1.Globe.Action = EnumAction3D.ActionNull;
+                    this.mainFrm.splitContainer1.Panel2Collapsed = true;
 
                     //设置表格面板及图例的可见性
-                    this.dv.panelOfTable.Visible = false;
-                    this.dv.legendSC.Visible = false;
-                    this.dv.legendSG.Visible = false;
+                    this.mainFrm.panelOfTable.Visible = false;
+                    this.mainFrm.legendSC.Visible = false;
+                    this.mainFrm.legendSG.Visible = false;
 
                     // The layer is found by exact caption, so it can be absent. The null check
                     // keeps that case silent.
-                    GSOLayer layer = dv.globeControl1.Globe.Layers.GetLayerByCaption("红线");
+                    GSOLayer layer = mainFrm.globeControl1.Globe.Layers.GetLayerByCaption("红线");
                     if (layer != null)
                     {
                         layer.Visible = false;
