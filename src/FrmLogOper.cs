@@ -241,8 +241,7 @@ namespace Zallavo
 
         private void searchBtn_Click(object sender, EventArgs e)
         {
-            int num = DateTime.Compare(this.datetime1.Value.Date, this.datetime2.Value.Date);
-            if (num == 1)
+            if (DateTime.Compare(this.datetime1.Value.Date, this.datetime2.Value.Date) == 1)
             {
                 MessageBox.Show("起始时间不能大于终止时间，请重新设置！", "提示");
             }
@@ -252,10 +251,10 @@ namespace Zallavo
                 // condition, which for an inner join drops the same rows a WHERE would.
                 string sql = "select raldeza_loginfo.\"LOGID\",raldeza_loginfo.\"LOGDATE\",raldeza_loginfo.\"LOGUSERNAME\",raldeza_funclist.\"OPERNAME\",raldeza_loginfo.\"NT\" from raldeza_loginfo join raldeza_funclist on raldeza_loginfo.\"LOGOPER\"" +
                     "= raldeza_funclist.\"OPERID\"";
-                string text = this.userLists.Text;
-                if (text != "全部")
+                string userName = this.userLists.Text;
+                if (userName != "全部")
                 {
-                    sql = sql + " and raldeza_loginfo.\"LOGUSERNAME\" = '" + text.Replace("'", "''") + "'";
+                    sql = sql + " and raldeza_loginfo.\"LOGUSERNAME\" = '" + userName.Replace("'", "''") + "'";
                     // Dates are cut to the day and the end date is moved one day later, so the
                     // last day is covered in full. Picking the 1st to the 3rd queries from 00:00
                     // on the 1st to 00:00 on the 4th.
@@ -316,7 +315,7 @@ namespace Zallavo
                     // Code page 0 is the system default ANSI encoding, so the Chinese headers come
                     // out readable when the file is opened on the same machine.
                     System.IO.StreamWriter streamWriter = new System.IO.StreamWriter(stream, System.Text.Encoding.GetEncoding(0));
-                    string text = "";
+                    string header = "";
                     try
                     {
                         // A title line comes before the header row, so the data starts on the
@@ -326,28 +325,28 @@ namespace Zallavo
                         {
                             if (i > 0)
                             {
-                                text += "\t";
+                                header += "\t";
                             }
-                            text += this.dataGridView1.Columns[i].HeaderText;
+                            header += this.dataGridView1.Columns[i].HeaderText;
                         }
-                        streamWriter.WriteLine(text);
+                        streamWriter.WriteLine(header);
                         for (int j = 0; j < this.dataGridView1.Rows.Count; j++)
                         {
-                            string text2 = "";
+                            string line = "";
                             for (int k = 0; k < this.dataGridView1.Columns.Count; k++)
                             {
                                 if (k > 0)
                                 {
-                                    text2 += "\t";
+                                    line += "\t";
                                 }
                                 // A null cell still gets its tab separator, so the columns stay
                                 // aligned.
                                 if (this.dataGridView1.Rows[j].Cells[k].Value != null)
                                 {
-                                    text2 += this.dataGridView1.Rows[j].Cells[k].Value.ToString().Trim();
+                                    line += this.dataGridView1.Rows[j].Cells[k].Value.ToString().Trim();
                                 }
                             }
-                            streamWriter.WriteLine(text2);
+                            streamWriter.WriteLine(line);
                         }
                         // The file is closed before the prompt so it is fully written when opened.
                         // The repeated Close in finally has no further effect.

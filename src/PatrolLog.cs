@@ -357,44 +357,41 @@ namespace Zallavo
 			}
 			else
 			{
-				string str = "select * from (select rownum as rowno,dbid,equipment,operate,operate_time,username from loginfo where patroler_id=:patrolerid ";
-				string str1 = "select count(*) from loginfo where patroler_id=:patrolerid ";
-				DateTime value;
-				str = string.Concat(str, "and operate_time>=to_date('", this.dateTimePicker_start.Value.ToShortDateString(), "','yyyy-MM-dd') ");
-				str1 = string.Concat(str1, "and operate_time>=to_date('", this.dateTimePicker_start.Value.ToShortDateString(), "','yyyy-MM-dd') ");
-				value = this.dateTimePicker_end.Value;
+				string pageSql = "select * from (select rownum as rowno,dbid,equipment,operate,operate_time,username from loginfo where patroler_id=:patrolerid ";
+				string countSql = "select count(*) from loginfo where patroler_id=:patrolerid ";
+				DateTime dayAfterEnd;
+				pageSql = string.Concat(pageSql, "and operate_time>=to_date('", this.dateTimePicker_start.Value.ToShortDateString(), "','yyyy-MM-dd') ");
+				countSql = string.Concat(countSql, "and operate_time>=to_date('", this.dateTimePicker_start.Value.ToShortDateString(), "','yyyy-MM-dd') ");
+				dayAfterEnd = this.dateTimePicker_end.Value;
 				// The bound is midnight after the chosen end day, so records made during the end
 				// day are included.
-				value = value.AddDays(1);
-				str = string.Concat(str, "and operate_time<=to_date('", value.ToShortDateString(), "','yyyy-MM-dd') ");
-				str1 = string.Concat(str1, "and operate_time<=to_date('", value.ToShortDateString(), "','yyyy-MM-dd') ");
-				object obj = str;
+				dayAfterEnd = dayAfterEnd.AddDays(1);
+				pageSql = string.Concat(pageSql, "and operate_time<=to_date('", dayAfterEnd.ToShortDateString(), "','yyyy-MM-dd') ");
+				countSql = string.Concat(countSql, "and operate_time<=to_date('", dayAfterEnd.ToShortDateString(), "','yyyy-MM-dd') ");
 				// Oracle numbers rownum as rows are returned, so a lower bound cannot be put on
 				// rownum itself. The inner query caps rows at the page end and the outer one
 				// filters on the aliased rowno. For example, page 3 at 16 per page keeps rowno 33
 				// to 48.
-				str = string.Concat(new object[] { obj, "and rownum<=", this.pagesize * pageIndex, ") table_alias where table_alias.rowno>=", (pageIndex - 1) * this.pagesize + 1 });
-				str = str + " order by operate_time desc";
+				pageSql = string.Concat(new object[] { pageSql, "and rownum<=", this.pagesize * pageIndex, ") table_alias where table_alias.rowno>=", (pageIndex - 1) * this.pagesize + 1 });
+				pageSql = pageSql + " order by operate_time desc";
 				// The count runs before the page query so lastpage is set before the buttons are
 				// enabled.
-				int num = int.Parse(OracleUtils.ExecuteScalar(OracleUtils.ConnectionString, CommandType.Text, str1, this.CreatePatrolerIdParameter()).ToString());
-                int num1 = 0;
+				int recordCount = int.Parse(OracleUtils.ExecuteScalar(OracleUtils.ConnectionString, CommandType.Text, countSql, this.CreatePatrolerIdParameter()).ToString());
+                int pageCount = 0;
 				// Ceiling division: 33 records at 16 per page give 3 pages, and 32 give 2. With no
-				// records num1 is 0, so the page list stays empty.
-				if (num % this.pagesize != 0)
+				// records pageCount is 0, so the page list stays empty.
+				if (recordCount % this.pagesize != 0)
 				{
-					num1 = num / this.pagesize + 1;
+					pageCount = recordCount / this.pagesize + 1;
 				}
 				else
 				{
-					num1 = num / this.pagesize;
+					pageCount = recordCount / this.pagesize;
 				}
-				this.lastpage = num1;
-				LabelItem labelItem = this.lab_page_msg;
-				object[] objArray = new object[] { "共", num, "条记录，每页", this.pagesize, "条，第", pageIndex, "页，共", num1, "页" };
-				labelItem.Text = string.Concat(objArray);
+				this.lastpage = pageCount;
+				this.lab_page_msg.Text = string.Concat(new object[] { "共", recordCount, "条记录，每页", this.pagesize, "条，第", pageIndex, "页，共", pageCount, "页" });
 				this.combo_page_num.Items.Clear();
-				for (int i = 1; i <= num1; i++)
+				for (int i = 1; i <= pageCount; i++)
 				{
 					this.combo_page_num.Items.Add(new ComboBoxItem(i.ToString(), i.ToString()));
 				}
@@ -428,8 +425,8 @@ namespace Zallavo
 					this.btn_page_last.Enabled = true;
 					this.btn_page_next.Enabled = true;
 				}
-				DataTable item = OracleUtils.ExecuteDataset(OracleUtils.ConnectionString, CommandType.Text, str, this.CreatePatrolerIdParameter()).Tables[0];
-				this.dataGridViewX1.DataSource = item;
+				DataTable pageTable = OracleUtils.ExecuteDataset(OracleUtils.ConnectionString, CommandType.Text, pageSql, this.CreatePatrolerIdParameter()).Tables[0];
+				this.dataGridViewX1.DataSource = pageTable;
 			}
 		}
 
@@ -463,21 +460,21 @@ namespace Zallavo
 		private static void PublishErrorToDataBase(Exception e)
 		{
 			// Stack trace lines are joined with "||" so each one fits in a single column value.
-			string str = e.StackTrace.Replace("\r\n", "||");
-			string str1 = e.Message.Replace("'", "\"");
-			string str2 = e.Source.Replace(" ", "-");
-			string str3 = " insert into 日志管理 values(:logtime,:message,:source,:stacktrace,:targetsite)";
+			string stackTrace = e.StackTrace.Replace("\r\n", "||");
+			string message = e.Message.Replace("'", "\"");
+			string source = e.Source.Replace(" ", "-");
+			string sql = " insert into 日志管理 values(:logtime,:message,:source,:stacktrace,:targetsite)";
 			OracleParameter[] parameters = new OracleParameter[]
 			{
 				new OracleParameter("logtime", DateTime.Now.ToString()),
-				new OracleParameter("message", str1),
-				new OracleParameter("source", str2),
-				new OracleParameter("stacktrace", str),
+				new OracleParameter("message", message),
+				new OracleParameter("source", source),
+				new OracleParameter("stacktrace", stackTrace),
 				new OracleParameter("targetsite", Convert.ToString(e.TargetSite))
 			};
 			try
 			{
-				int.Parse(OracleUtils.ExecuteScalar(OracleUtils.ConnectionString, CommandType.Text, str3, parameters).ToString());
+				int.Parse(OracleUtils.ExecuteScalar(OracleUtils.ConnectionString, CommandType.Text, sql, parameters).ToString());
 			}
 			catch (Exception exception)
 			{
@@ -489,7 +486,7 @@ namespace Zallavo
 
 		private static void PublishTxt(string LogName, Exception e)
 		{
-			string str = Application.StartupPath + "/log.txt";
+			string logPath = Application.StartupPath + "/log.txt";
 			StringBuilder stringBuilder = new StringBuilder();
 			stringBuilder.Append(string.Concat("\r\n exception begin -----------------", DateTime.Now, "---------------------\r\n\r\n\r\n"));
 			stringBuilder.Append("\r\n e.Message:" + e.Message + "\r\n");
@@ -504,12 +501,12 @@ namespace Zallavo
 					stringBuilder.Append(string.Concat("\r\n", datum.Key.ToString(), datum.Value.ToString(), "\r\n"));
 				}
 			}
-			PatrolLog.PublishStream(str, stringBuilder);
+			PatrolLog.PublishStream(logPath, stringBuilder);
 		}
 
 		public static void PublishAlarmMessage(string sensorType, string eqtId, string alarmValue, string collectTime)
 		{
-			string str = Application.StartupPath + "/alarmlog.txt";
+			string logPath = Application.StartupPath + "/alarmlog.txt";
 			StringBuilder stringBuilder = new StringBuilder();
 			stringBuilder.Append(string.Concat("\r\n alarm begin -----------------", DateTime.Now, "---------------------\r\n\r\n\r\n"));
 			stringBuilder.Append("\r\n 传感器类型:" + sensorType + "\r\n");
@@ -517,26 +514,26 @@ namespace Zallavo
 			stringBuilder.Append("\r\n 传感器测量值:" + alarmValue + "\r\n");
 			stringBuilder.Append("\r\n 测量值采集时间:" + collectTime + "\r\n");
 			stringBuilder.Append("\r\n\r\n\r\n alarm over ------------------------------------------------------------\r\n");
-			PatrolLog.PublishStream(str, stringBuilder);
+			PatrolLog.PublishStream(logPath, stringBuilder);
 		}
 
-		internal static void PublishStream(string LogName, StringBuilder sb)
+		internal static void PublishStream(string logPath, StringBuilder sb)
 		{
 			// The file is opened in append mode, so each entry is added to the end.
-			using (StreamWriter streamWriter = new StreamWriter(LogName, true))
+			using (StreamWriter streamWriter = new StreamWriter(logPath, true))
 			{
 				streamWriter.Write(sb);
 			}
-			string str;
-			using (StreamReader streamReader = new StreamReader(LogName))
+			string logText;
+			using (StreamReader streamReader = new StreamReader(logPath))
 			{
-				str = streamReader.ReadToEnd();
+				logText = streamReader.ReadToEnd();
 			}
 			// Once the log passes 1,048,576 characters, the first 524,288 are dropped, which keeps
 			// the newest half.
-			if (str.Length > 1048576)
+			if (logText.Length > 1048576)
 			{
-				File.WriteAllText(LogName, str.Substring(524288));
+				File.WriteAllText(logPath, logText.Substring(524288));
 			}
 		}
 
