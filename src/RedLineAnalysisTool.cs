@@ -111,17 +111,17 @@ namespace Zallavo
                         }
                     }
 
-                    GSOFeatures linesInRedLine = FindUniqueFeaturesInPolygon(pipeLineLayer, redLinePolygon, false, "编号");
+                    GSOFeatures linesInOrCrossingRedLine = FindUniqueFeaturesInPolygon(pipeLineLayer, redLinePolygon, false, "编号");
 
-                    GSOFeatures linesOrCrossRedLine = FindUniqueFeaturesInPolygon(pipeLineLayer, redLinePolygon, true, "编号");
+                    GSOFeatures linesWithinRedLine = FindUniqueFeaturesInPolygon(pipeLineLayer, redLinePolygon, true, "编号");
 
 
                     #endregion
 
-                    result.LineFeaturesInRedLine = linesInRedLine;
+                    result.LineFeaturesInRedLine = linesInOrCrossingRedLine;
 
                     //1.求管线总长
-                    result.Length = GetLength(linesInRedLine, linesOrCrossRedLine, redLinePolygonFeature);
+                    result.Length = GetLength(linesInOrCrossingRedLine, linesWithinRedLine, redLinePolygonFeature);
                     if (result.Length == 0)
                     {
                         continue;

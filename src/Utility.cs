@@ -140,7 +140,7 @@ namespace Zallavo
         /// <summary>
         /// DES加密
         /// </summary>
-        public static string MD5Encrypt(string pToEncrypt)
+        public static string DESEncrypt(string pToEncrypt)
         {
             string key = "CHANGEME";
             DESCryptoServiceProvider des = new DESCryptoServiceProvider();
