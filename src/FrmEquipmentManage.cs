@@ -13,10 +13,10 @@ namespace Zallavo
     public partial class FrmEquipmentManage : Office2007Form
     {
         /// <summary>
-        /// Despite the name, this is the page size: rows per page, used for PagerInfo.PageSize and
+        /// The page size: rows per page, used for PagerInfo.PageSize and
         /// the row_num window.
         /// </summary>
-        private int maxPageIndex = 20;//每页最大记录数
+        private int pageSize = 20;//每页最大记录数
         /// <summary>
         /// Total count of USING devices matching the filter. Each GetSql call sets it, and
         /// initlizeDatagrid copies it into PagerInfo.RecordCount.
@@ -119,7 +119,7 @@ namespace Zallavo
             this.winGridViewPager1.dataGridView1.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
             this.winGridViewPager1.BackColor = Color.LightCyan;
             this.winGridViewPager1.PagerInfo.RecordCount = rows;
-            this.winGridViewPager1.PagerInfo.PageSize = maxPageIndex;
+            this.winGridViewPager1.PagerInfo.PageSize = pageSize;
 
             this.winGridViewPager1.dataGridView1.Refresh();
         }
@@ -321,8 +321,8 @@ namespace Zallavo
         {
             // Inclusive 1-based row_num window: with a page size of 20, page 1 gives 1..20 and
             // page 3 gives 41..60.
-            int mina = (pageIndex - 1) * maxPageIndex + 1;
-            int maxa = pageIndex * maxPageIndex; ;
+            int mina = (pageIndex - 1) * pageSize + 1;
+            int maxa = pageIndex * pageSize; ;
 
             string recordNo_sql = "select count(*) from equipment where status = 'USING' ";
             string sql = "select descirption as 设备描述,DBID as 编号,macid as MAC地址,owner as 设备所有人,case when status = 'USING' then '可用' " +

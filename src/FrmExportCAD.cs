@@ -116,7 +116,7 @@ namespace Zallavo
             this.ShowIcon = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "导出实测矢量";
-            this.Load += new System.EventHandler(this.FrmExportCADS_Load);
+            this.Load += new System.EventHandler(this.FrmExportVector_Load);
             this.ResumeLayout(false);
         }
         #endregion
@@ -130,7 +130,7 @@ namespace Zallavo
 
 		}
 
-        private void FrmExportCADS_Load(object sender, EventArgs e)
+        private void FrmExportVector_Load(object sender, EventArgs e)
         {
             // Names with no loaded layer of that caption are left out, so the list can be shorter
             // than pipeLineNames.

@@ -167,7 +167,7 @@ namespace Zallavo
         #endregion
         public static bool IS_OPEN = false;
         //最大行数
-        private int maxPageIndex = 20;
+        private int pageSize = 20;
         //总行数
         private int rows = 0;
         //管理分成根节点

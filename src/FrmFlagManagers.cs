@@ -100,7 +100,7 @@ namespace Zallavo
             // Reads rows, which GetSql has just set. LoadData must therefore build the SQL before
             // calling this method, or the pager shows the previous count.
             this.winGridViewPager1.PagerInfo.RecordCount = this.rows;
-            this.winGridViewPager1.PagerInfo.PageSize = this.maxPageIndex;
+            this.winGridViewPager1.PagerInfo.PageSize = this.pageSize;
 
        
             this.winGridViewPager1.dataGridView1.Refresh();
@@ -268,9 +268,9 @@ namespace Zallavo
         private string GetSql(int pageIndex)
         {
             //起始行号
-            int startRowNum = (pageIndex - 1) * this.maxPageIndex + 1;
+            int startRowNum = (pageIndex - 1) * this.pageSize + 1;
             //结束行号
-            int endRowNum = pageIndex * this.maxPageIndex ;//20  21-40 41-60
+            int endRowNum = pageIndex * this.pageSize ;//20  21-40 41-60
 
             // The count and the page query get the same filters, so the pager's record count
             // matches the rows it pages through.

@@ -19,7 +19,7 @@ namespace Zallavo
         /// <summary>
         /// This is the number of rows per page, not a page index. Here it is 20 rows.
         /// </summary>
-        private int maxPageIndex = 20;//每页最大显示条数
+        private int pageSize = 20;//每页最大显示条数
         /// <summary>
         /// This holds the database code ONLINE, OFFLINE or LEAVER for the chosen state label.
         /// </summary>
@@ -58,7 +58,7 @@ namespace Zallavo
             winGridViewPager1.dataGridView1.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;//表格自适应大小方式
             winGridViewPager1.BackColor = System.Drawing.Color.LightCyan;
             winGridViewPager1.PagerInfo.RecordCount = rows;//设置总行数
-            winGridViewPager1.PagerInfo.PageSize = maxPageIndex;//设置每页数
+            winGridViewPager1.PagerInfo.PageSize = pageSize;//设置每页数
             winGridViewPager1.dataGridView1.Refresh();
         }
 
@@ -131,8 +131,8 @@ namespace Zallavo
         {
             // Page numbers start at 1. With a page size of 20, page 3 gives begin 41 and end 60,
             // which the outer query matches against row_num.
-            int begin = (pageIndex - 1) * maxPageIndex + 1;
-            int end = pageIndex * maxPageIndex;
+            int begin = (pageIndex - 1) * pageSize + 1;
+            int end = pageIndex * pageSize;
             // The count query gets exactly the same conditions as the data query, so the pager
             // total matches the filtered rows.
             string strSqlRow = "select count(1) from patroler where 1=1";

@@ -132,7 +132,7 @@ namespace Zallavo
             this.ShowIcon = false;
             this.StartPosition = FormStartPosition.CenterScreen;
             this.Text = "数据验证-错误信息";
-            this.Load += new EventHandler(this.FrmValiData_Load);
+            this.Load += new EventHandler(this.FrmValiDataShowErrorMessage_Load);
             this.ResumeLayout(false);
             this.PerformLayout();
         }
@@ -140,7 +140,7 @@ namespace Zallavo
         /// <summary>
         /// Values are kept from the constructor and only shown here, once the controls exist.
         /// </summary>
-        private void FrmValiData_Load(object sender, EventArgs e)
+        private void FrmValiDataShowErrorMessage_Load(object sender, EventArgs e)
         {
             textBoxShpLayerPath.Text = shpLayerPath;
             txtMessage.Text = errorMessage;

@@ -19,8 +19,8 @@ namespace Zallavo.EMS_Forms
         /// so every instance of the form shares it.
         /// </summary>
         public static bool IS_OPEN;
-        //最大页数
-        int maxPageIndex = 20;
+        //每页记录数
+        int pageSize = 20;
         OracleConnection conn;
         public Form_EventManager(GSOGlobeControl globeControl1)
         {
@@ -29,10 +29,8 @@ namespace Zallavo.EMS_Forms
             p.ObjectMinVisiblePixelSize = -1;
             InitializeComponent();
             winGridViewPager1.OnPageChanged += new EventHandler(winGridViewPager1_OnPageChanged);
-            winGridViewPager1.OnAddNew+=new EventHandler(winGridViewPager1_OnEditSelected);
-            // Handlers follow what they do, not their names: OnAddNew opens the result editor and
-            // OnEditSelected puts the flag on the globe.
-            winGridViewPager1.OnEditSelected += new EventHandler(winGridViewPager1_OnAddNew);
+            winGridViewPager1.OnAddNew+=new EventHandler(winGridViewPager1_OnAddNew);
+            winGridViewPager1.OnEditSelected += new EventHandler(winGridViewPager1_OnEditSelected);
             winGridViewPager1.OnStartExport += new EventHandler(pager1_OnStartExport);
             winGridViewPager1.OnEndExport += new EventHandler(pager1_OnEndExport);
             // Both row handlers act only on SelectedRows[0], so single selection keeps that row
@@ -106,9 +104,9 @@ namespace Zallavo.EMS_Forms
             winGridViewPager1.dataGridView1.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
             this.winGridViewPager1.BackColor = Color.LightCyan;
             this.winGridViewPager1.PagerInfo.RecordCount = rows;
-            // Despite its name, maxPageIndex is the page size. GetSql(int) uses the same value for
+            // GetSql(int) uses the same page size for
             // its row window, so the two always agree.
-            this.winGridViewPager1.PagerInfo.PageSize = maxPageIndex;
+            this.winGridViewPager1.PagerInfo.PageSize = pageSize;
             this.winGridViewPager1.dataGridView1.Refresh();
         }
         void pager1_OnEndExport(object sender, EventArgs e)
@@ -129,7 +127,7 @@ namespace Zallavo.EMS_Forms
         /// memory layer is cleared first, so only one event is marked at a time, and the form is
         /// minimized so the globe can be seen.
         /// </summary>
-        private void winGridViewPager1_OnAddNew(object sender, EventArgs e)
+        private void winGridViewPager1_OnEditSelected(object sender, EventArgs e)
         {
             DataGridView datagridview1 = sender as DataGridView;
             if (datagridview1 != null && datagridview1.SelectedRows.Count > 0)
@@ -194,7 +192,7 @@ namespace Zallavo.EMS_Forms
         /// Opens the result editor for the selected row's 编号. After an edit, the dialog's refresh
         /// event reloads the current page, so 处理状态 follows the new result.
         /// </summary>
-        private void winGridViewPager1_OnEditSelected(object sender, EventArgs e)
+        private void winGridViewPager1_OnAddNew(object sender, EventArgs e)
         {
             DataGridView datagridview1 = sender as DataGridView;
             if (datagridview1 != null && datagridview1.SelectedRows.Count > 0)
@@ -321,8 +319,8 @@ namespace Zallavo.EMS_Forms
         private string GetSql(int pageIndex)
         {
             // The row_num window is 1-based. Page 3 with a page size of 20 gives rows 41 to 60.
-            int startIndex = (pageIndex - 1) * maxPageIndex + 1;
-            int endIndex = (pageIndex) * maxPageIndex;
+            int startIndex = (pageIndex - 1) * pageSize + 1;
+            int endIndex = (pageIndex) * pageSize;
             string sqlCount = "select count(*) from ACCIDENT where 1=1";
             string strSql = "select ACCIDENTTIME as 上报时间,DBID as 编号,DESCRIBE as 事件描述,LATITUDE as 纬度,LOCALE as 事件地点,LONGITUDE as 经度,PATROLERNAME 上报人员,PATROLER_ID as 人员ID,TASK_ID as 任务编号,RESULT as 处理结果,'' as 处理状态 from (select t.*,rownum row_num from ACCIDENT t where 1=1";
             #region     SqlWhere条件

@@ -52,7 +52,7 @@ namespace Zallavo.EMS_Forms
         /// <summary>
         /// 单页最大数据条数
         /// </summary>
-        private int maxPageIndex = 15;
+        private int pageSize = 15;
         /// <summary>
         /// 查询数据表的行数
         /// </summary>
@@ -466,7 +466,7 @@ namespace Zallavo.EMS_Forms
             this.winGridViewPager1.PagerInfo.RecordCount = rows;  
             // rows must already be refreshed by GetSql, which is why LoadData builds the SQL
             // before calling this.
-            winGridViewPager1.PagerInfo.PageSize = maxPageIndex;
+            winGridViewPager1.PagerInfo.PageSize = pageSize;
             winGridViewPager1.dataGridView1.Refresh();                    
         }
         /// <summary>
@@ -599,8 +599,8 @@ namespace Zallavo.EMS_Forms
         {
             // These are 1-based row bounds for the row_num filter. Page 1 gives 1 to 15, and page
             // 2 gives 16 to 30.
-            int start = (pageIndex - 1) *maxPageIndex + 1;
-            int end = pageIndex * maxPageIndex;
+            int start = (pageIndex - 1) *pageSize + 1;
+            int end = pageIndex * pageSize;
             
             string rowSql = "select count(*) from taskinfo t where 1=1";
             string sql = "select dbid as 任务编号,descirption as 任务描述,deploytime as 下发任务时间,case taskstate when '接受任务' then finishtime else null end as 接受任务时间,case taskstate when '开始任务' then finishtime else null end as 开始任务时间,case taskstate when '任务执行中' then finishtime else null end as 任务执行中时间, case taskstate when '结束任务' then finishtime else null end as 结束任务时间,street as 任务执行区域,taskstate as 任务状态,username as 任务执行人员 from (select t.*,rownum row_num from taskinfo t where 1=1";
