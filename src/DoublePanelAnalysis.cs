@@ -121,11 +121,11 @@ namespace Zallavo
             //创建最短距离文字标注对象
             GSOGeoMarker marker = new GSOGeoMarker();
             //设置文字标注的X座标值
-            marker.X = ((double)pntIntersect1.X);
+            marker.X = pntIntersect1.X;
             //设置文字标注的Y座标值
-            marker.Y = ((double)pntIntersect1.Y);
+            marker.Y = pntIntersect1.Y;
             //设置文字标注的Z座标值
-            marker.Z = ((double)(pntIntersect1.Z + pntIntersect2.Z) / 2.0);
+            marker.Z = (pntIntersect1.Z + pntIntersect2.Z) / 2.0;
             //设置文字标注的文本
             marker.Text = "水平" + distance.ToString("0.00") + "米";
             //设置文字标注的高程模式
@@ -204,11 +204,11 @@ namespace Zallavo
             //创建最短距离文字标注对象
             GSOGeoMarker marker = new GSOGeoMarker();
             //设置文字标注的X座标值
-            marker.X = ((double)pntIntersect1.X);
+            marker.X = pntIntersect1.X;
             //设置文字标注的Y座标值
-            marker.Y = ((double)pntIntersect1.Y);
+            marker.Y = pntIntersect1.Y;
             //设置文字标注的Z座标值
-            marker.Z = ((double)(pntIntersect1.Z + pntIntersect2.Z) / 2.0);
+            marker.Z = (pntIntersect1.Z + pntIntersect2.Z) / 2.0;
             //设置文字标注的文本
             marker.Text = "垂直" + distance.ToString("0.00") + "米";
             //设置文字标注的高程模式

@@ -607,7 +607,7 @@ namespace Zallavo
                         model.RotateZ = -G * 180 / Math.PI + 90;
                         string type1 = feature.GetFieldAsString("附属物名称");
                         string code = feature.GetFieldAsString("附属物编码");
-                        double pdeep = (double)feature.GetFieldAsDouble("井深");
+                        double pdeep = feature.GetFieldAsDouble("井深");
                         // Depth is kept to one decimal, so the second digit of the file name is
                         // always 0. For example, 1.26 becomes 1.3, which becomes "-1.30.gcm".
                         pdeep = Math.Round(pdeep, 1);

@@ -74,7 +74,7 @@ namespace Zallavo
             // the surveyed segment's centre instead.
             if (gsoFeature2 == null)
             {
-                (globeControl2.Globe.MemoryLayer as GeoScene.Globe.GSOLayer).RemoveAllFeature();
+                globeControl2.Globe.MemoryLayer.RemoveAllFeature();
                 GSOGeoPolyline3D p3d = gsoFeature.Geometry as GSOGeoPolyline3D;
                 // The first part needs at least two nodes before a centre point is taken and the
                 // camera moves.
@@ -117,7 +117,7 @@ namespace Zallavo
 
         private void AddMakerToLayer(GeoScene.Globe.GSOGlobeControl glb, GeoScene.Data.GSOFeature gsoFeature, string FeatureName)
         {
-            (glb.Globe.MemoryLayer as GeoScene.Globe.GSOLayer).RemoveAllFeature();
+            glb.Globe.MemoryLayer.RemoveAllFeature();
             if (gsoFeature == null)
                 return;
             GSOGeoPolyline3D p3d = gsoFeature.Geometry as GSOGeoPolyline3D;
@@ -214,8 +214,8 @@ namespace Zallavo
         /// </summary>
         private void FrmGBJCresult_FormClosing(object sender, FormClosingEventArgs e)
         {
-            (globeControl1.Globe.MemoryLayer as GeoScene.Globe.GSOLayer).RemoveAllFeature();
-            (globeControl2.Globe.MemoryLayer as GeoScene.Globe.GSOLayer).RemoveAllFeature();
+            globeControl1.Globe.MemoryLayer.RemoveAllFeature();
+            globeControl2.Globe.MemoryLayer.RemoveAllFeature();
             layerTemp.RemoveAllFeature();
             layerTemp2.RemoveAllFeature();
         }

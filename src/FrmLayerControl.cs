@@ -397,11 +397,11 @@ namespace Zallavo
             // unchecks one, which relies on categories starting unchecked.
             foreach (TreeNode parent in layerTree1.Nodes[0].Nodes)
             {
-                t = (TreeNode)parent;
+                t = parent;
                 //遍历节点下的子节点   
                 foreach (TreeNode childNode in t.Nodes)
                 {
-                    tn = (TreeNode)childNode;
+                    tn = childNode;
                     layer = tn.Tag as GSOLayer;
                     if (layer != null && layer.Visible)
                     {
@@ -413,7 +413,7 @@ namespace Zallavo
             // The layer root is checked if any category is checked.
             foreach (TreeNode parent in layerTree1.Nodes[0].Nodes)
             {
-                t = (TreeNode)parent;
+                t = parent;
                 if (t.Checked)
                 {
                     layerTree1.Nodes[0].Checked = true;
@@ -436,11 +436,11 @@ namespace Zallavo
             }
             foreach (TreeNode parent in layerTree1.Nodes[1].Nodes)
             {
-                t = (TreeNode)parent;
+                t = parent;
                 //遍历节点下的子节点   
                 foreach (TreeNode childNode in t.Nodes)
                 {
-                    tn = (TreeNode)childNode;
+                    tn = childNode;
                     ddd = tn.Tag as GSOTerrain;
                     if (ddd != null && ddd.Visible)
                     {
@@ -501,11 +501,11 @@ namespace Zallavo
 
             foreach (TreeNode parent in layerTree2.Nodes[0].Nodes)
             {
-                t = (TreeNode)parent;
+                t = parent;
                 //遍历节点下的子节点   
                 foreach (TreeNode childNode in t.Nodes)
                 {
-                    tn = (TreeNode)childNode;
+                    tn = childNode;
                     layer = tn.Tag as GSOLayer;
                     if (layer != null && layer.Visible)
                     {
@@ -516,7 +516,7 @@ namespace Zallavo
             }
             foreach (TreeNode parent in layerTree2.Nodes[0].Nodes)
             {
-                t = (TreeNode)parent;
+                t = parent;
                 if (t.Checked)
                 {
                     layerTree2.Nodes[0].Checked = true;
@@ -541,11 +541,11 @@ namespace Zallavo
 
             foreach (TreeNode parent in layerTree2.Nodes[1].Nodes)
             {
-                t = (TreeNode)parent;
+                t = parent;
                 //遍历节点下的子节点   
                 foreach (TreeNode childNode in t.Nodes)
                 {
-                    tn = (TreeNode)childNode;
+                    tn = childNode;
                     terrain = tn.Tag as GSOTerrain;
                     if (terrain != null && terrain.Visible)
                     {

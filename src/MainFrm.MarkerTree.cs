@@ -125,9 +125,9 @@ namespace Zallavo
             // Fire and fountain share the feature name "粒子要素", so only one particle effect is on
             // the memory layer at a time. Starting either one removes the other. Only the first
             // match is removed.
-            GSOFeatures features = ((GSOLayer)globeControl1.Globe.MemoryLayer).GetFeatureByName("粒子要素", true);
+            GSOFeatures features = globeControl1.Globe.MemoryLayer.GetFeatureByName("粒子要素", true);
             if (features.Length > 0)
-                ((GSOLayer)globeControl1.Globe.MemoryLayer).RemoveFeatureByID(features[0].ID);
+                globeControl1.Globe.MemoryLayer.RemoveFeatureByID(features[0].ID);
             string path = System.Windows.Forms.Application.StartupPath + "/Resource";
 
             GSOGeoParticle particle = new GSOGeoParticle();
@@ -172,7 +172,7 @@ namespace Zallavo
             GSOFeature feature1 = new GSOFeature();
             feature1.Geometry = particle;
             feature1.Name = "粒子要素";
-            ((GSOLayer)globeControl1.Globe.MemoryLayer).AddFeature(feature1);
+            globeControl1.Globe.MemoryLayer.AddFeature(feature1);
         }
 
         /// <summary>
@@ -182,9 +182,9 @@ namespace Zallavo
         private void AddFountain(double x, double y, double z)
         {
             //粒子喷灌
-            GSOFeatures features = ((GSOLayer)globeControl1.Globe.MemoryLayer).GetFeatureByName("粒子要素", true);
+            GSOFeatures features = globeControl1.Globe.MemoryLayer.GetFeatureByName("粒子要素", true);
             if (features.Length > 0)
-                ((GSOLayer)globeControl1.Globe.MemoryLayer).RemoveFeatureByID(features[0].ID);
+                globeControl1.Globe.MemoryLayer.RemoveFeatureByID(features[0].ID);
             string path = System.Windows.Forms.Application.StartupPath + "/Resource";
 
             GSOGeoParticle particle = new GSOGeoParticle();
@@ -222,7 +222,7 @@ namespace Zallavo
             GSOFeature feature1 = new GSOFeature();
             feature1.Geometry = particle;
             feature1.Name = "粒子要素";
-            ((GSOLayer)globeControl1.Globe.MemoryLayer).AddFeature(feature1);
+            globeControl1.Globe.MemoryLayer.AddFeature(feature1);
         }
         /// <summary>
         /// Returns the number stored in the name of the last feature in the layer, so that feature

@@ -311,7 +311,7 @@ namespace Zallavo
         {
             LogManager.saveLog(Utility.userName, buttonItemDCTP.Text);
             // The capture region spans panelEx5, from its origin to its width and height.
-            Point pt1 = new Point(Convert.ToInt32(0), Convert.ToInt32(0));
+            Point pt1 = new Point(0, 0);
             Point pt2 = new Point(Convert.ToInt32(this.panelEx5.Width), Convert.ToInt32(this.panelEx5.Height));
 
             int width; int height;

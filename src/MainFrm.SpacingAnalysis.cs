@@ -875,7 +875,7 @@ namespace Zallavo
         {
             LogManager.saveLog(Utility.userName, "导出审核图");
             //导出白模
-            System.Drawing.Point p0 = new Point(Convert.ToInt32(0), Convert.ToInt32(0));
+            System.Drawing.Point p0 = new Point(0, 0);
             System.Drawing.Point p1 = new Point(Convert.ToInt32(panelEx5.Width), Convert.ToInt32(panelEx5.Height));
             int width = 0, height = 0;
             // Width and height are output values from getUpperLeftPoint and set the bitmap size.

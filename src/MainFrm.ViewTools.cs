@@ -460,7 +460,7 @@ namespace Zallavo
         private void buttonItem13_Click(object sender, System.EventArgs e)
         {
             //delegate定义 打印或输出位置
-            Point p1 = new Point(Convert.ToInt32(0), Convert.ToInt32(0));
+            Point p1 = new Point(0, 0);
             //p2 
             Point p2 = new Point(Convert.ToInt32(panelEx5.Width), Convert.ToInt32(panelEx5.Height));
 
@@ -509,7 +509,7 @@ namespace Zallavo
         {
             LogManager.saveLog(Utility.userName, btnOutputJPG.Text);
             //delegate定义 打印或输出位置
-            Point p1 = new Point(Convert.ToInt32(0), Convert.ToInt32(0));
+            Point p1 = new Point(0, 0);
             //p2 
             Point p2 = new Point(Convert.ToInt32(panelEx5.Width), Convert.ToInt32(panelEx5.Height));
 

@@ -136,7 +136,7 @@ namespace Zallavo.EMS_Forms
                 try
                 {
                     this.WindowState = FormWindowState.Minimized;
-                    ((GSOLayer)globeControl1.Globe.MemoryLayer).RemoveAllFeature();
+                    globeControl1.Globe.MemoryLayer.RemoveAllFeature();
 
                     this.WindowState = FormWindowState.Minimized;
                     double pox_x = Convert.ToDouble(selectrow.Cells["经度"].Value);//x坐标   
@@ -357,7 +357,7 @@ namespace Zallavo.EMS_Forms
         /// </summary>
         private void Form_EventManager_FormClosing(object sender, FormClosingEventArgs e)
         {
-            ((GSOLayer)globeControl1.Globe.MemoryLayer).RemoveAllFeature();
+            globeControl1.Globe.MemoryLayer.RemoveAllFeature();
             IS_OPEN = false;
         }
 

@@ -65,7 +65,7 @@ namespace Zallavo.EMS_Forms
         public Form_TaksManager(GSOGlobeControl globeControl1)
         {
             this.globeControl1 = globeControl1;
-            ((GSOLayer)globeControl1.Globe.MemoryLayer).ObjectMinVisiblePixelSize = -1;
+            globeControl1.Globe.MemoryLayer.ObjectMinVisiblePixelSize = -1;
             // The memory layer is configured before the designer controls exist, because it
             // belongs to the globe and not to this form.
             InitializeComponent(); 
@@ -151,7 +151,7 @@ namespace Zallavo.EMS_Forms
         }
         private void Form_TaksManager_FormClosing(object sender, FormClosingEventArgs e)
         {
-            (globeControl1.Globe.MemoryLayer as GSOLayer).RemoveAllFeature();
+            globeControl1.Globe.MemoryLayer.RemoveAllFeature();
             // RemoveAllFeature on the memory layer above drops the flags, labels, worker model and
             // track added by flyToTask, together with anything else on that layer.
             IsOpen = false;
@@ -259,7 +259,7 @@ namespace Zallavo.EMS_Forms
                             GSOFeature feature1 = new GSOFeature();
                             feature1.Geometry = label;
                             feature1.Name = "标识器:" + lssys1;//用于拾取图形实体时判断是否为标识器的属性所用。
-                            GSOFeature feature2 = (globeControl1.Globe.MemoryLayer as GSOLayer).AddFeature(feature1);
+                            GSOFeature feature2 = globeControl1.Globe.MemoryLayer.AddFeature(feature1);
                             GSOLabel label1 = new GSOLabel();
                             label1.Text = "任务工单号：" + taskID + "\r\n标识器编号：" + l[i].MarkId + "\r\n管线定位员:" + userName + "\r\n定位时间:" + l[i].checktime;                         
                             label1.Style = new GSOLabelStyle();
@@ -323,7 +323,7 @@ namespace Zallavo.EMS_Forms
                     double s = 0.1;
                     // The model is scaled down by a factor of 10 on each axis.
                     feature.Geometry.Scale(s, s, s);
-                    GSOFeature feature1 = (globeControl1.Globe.MemoryLayer as GSOLayer).AddFeature(feature);
+                    GSOFeature feature1 = globeControl1.Globe.MemoryLayer.AddFeature(feature);
                     GSOLabel label1 = new GSOLabel();
                     label1.Text = "定位员:" + userName;                    
                     label1.Style = new GSOLabelStyle();
@@ -395,7 +395,7 @@ namespace Zallavo.EMS_Forms
                     feature6.Geometry = g1;
                     feature6.Name = "轨迹";
                     feature6.SetFieldValue("description", "这是线的属性");
-                    GSOFeature feature13 = (globeControl1.Globe.MemoryLayer as GSOLayer).AddFeature(feature6);
+                    GSOFeature feature13 = globeControl1.Globe.MemoryLayer.AddFeature(feature6);
                     globeControl1.Globe.JumpToFeature(feature13, 230);
                     globeControl1.Refresh();
                 }

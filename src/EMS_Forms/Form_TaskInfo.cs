@@ -25,7 +25,7 @@ namespace Zallavo.EMS_Forms
             InitializeComponent();
             // The memory layer setting that follows is the same -1 that Form_TaksManager's
             // constructor applies to this shared layer.
-            ((GSOLayer)globeControl1.Globe.MemoryLayer).ObjectMinVisiblePixelSize = -1;
+            globeControl1.Globe.MemoryLayer.ObjectMinVisiblePixelSize = -1;
             //若要在表格空白处单击时清除表格中的已选记录。
             dataGridViewX_TaskInfo.MouseClick += new MouseEventHandler(dataGridViewX_TaskInfo_MouseClick);
             dataGridViewX_TaskInfo.ContextMenuStrip = new ContextMenuStrip();
