@@ -80,16 +80,16 @@ namespace Zallavo
 
         #region 符合条件进行相关性分析
 
-        public static void ResultRelationAnalysis(GSOGlobeControl m_globeControl, GSOFeature feature, List<string> valueLayerNames,
+        public static void ResultRelationAnalysis(GSOGlobeControl m_globeControl, GSOFeature feature, List<string> valveLayerNames,
            List<string> workwellLayerNames, List<string> instrumenLayerNames, List<string> pipefittingLayerNames, List<string> m_PipelineLayerNames, double valueAllowance)
         {
             List<string> pointLayerNames = new List<string>();
 
-            for (int i = 0; i < valueLayerNames.Count; i++)
+            for (int i = 0; i < valveLayerNames.Count; i++)
             {
-                if (!pointLayerNames.Contains(valueLayerNames[i]))
+                if (!pointLayerNames.Contains(valveLayerNames[i]))
                 {
-                    pointLayerNames.Add(valueLayerNames[i]);
+                    pointLayerNames.Add(valveLayerNames[i]);
                 }
             }
             for (int i = 0; i < workwellLayerNames.Count; i++)

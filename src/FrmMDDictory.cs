@@ -32,7 +32,7 @@ namespace Zallavo
         public static string layernamePub;
         private List<string> pipelineLayerNames = new List<string>();
         private List<string> workwellLayerNames = new List<string>();
-        private List<string> valueLayerNames = new List<string>();
+        private List<string> valveLayerNames = new List<string>();
         private List<string> instrumenLayerNames = new List<string>();
 
         /// <summary>
@@ -130,7 +130,7 @@ namespace Zallavo
                                         }
                                         if (cnode.Attributes["isValve"] != null)
                                         {
-                                            valueLayerNames.Add(clayer);
+                                            valveLayerNames.Add(clayer);
                                         }
                                         if (cnode.Attributes["isInstrument"] != null)
                                         {
@@ -185,7 +185,7 @@ namespace Zallavo
                                                     }
                                                     if (lltnode.Attributes["isValve"] != null)
                                                     {
-                                                        valueLayerNames.Add(lyr);
+                                                        valveLayerNames.Add(lyr);
                                                     }
                                                     if (lltnode.Attributes["isInstrument"] != null)
                                                     {
@@ -212,7 +212,7 @@ namespace Zallavo
                                                 }
                                                 if (lnode.Attributes["isValve"] != null)
                                                 {
-                                                    valueLayerNames.Add(lyr);
+                                                    valveLayerNames.Add(lyr);
                                                 }
                                                 if (lnode.Attributes["isInstrument"] != null)
                                                 {

@@ -328,7 +328,7 @@ ActionToolMenuChecked();
 private void buttonItemFX3_1_Click(object sender, EventArgs e)
 {
 LogManager.saveLog(Utility.userName, buttonItemFX3_1.Text);
-FrmGenAndFaMenTopu f = new FrmGenAndFaMenTopu(globeControl1, m_PipelineLayerNames, this.valueLayerNames);
+FrmGenAndFaMenTopu f = new FrmGenAndFaMenTopu(globeControl1, m_PipelineLayerNames, this.valveLayerNames);
 f.Show(this);
 }
 //----------------------------------上游下游追踪-----------------------------------------

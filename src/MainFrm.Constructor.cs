@@ -44,7 +44,7 @@ namespace Zallavo
 
         List<string> m_PipelineLayerNames = new List<string>();
         List<string> workwellLayerNames = new List<string>();
-        List<string> valueLayerNames = new List<string>();
+        List<string> valveLayerNames = new List<string>();
         List<string> instrumenLayerNames = new List<string>();
         List<string> pipefittingLayerNames = new List<string>();
         List<string> sgPipeLayersNames = new List<string>();

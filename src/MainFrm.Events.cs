@@ -559,7 +559,7 @@ namespace Zallavo
                 // select mode.
                 if (buttonItemLS5.Checked && globeControl1.Globe.Action==GeoScene.Data.EnumAction3D.agSelect)
                 {
-                    double dLongitude1 = globeControl1.Globe.GetZ(tempP.X, tempP.Y); //地表的高度
+                    double groundHeight = globeControl1.Globe.GetZ(tempP.X, tempP.Y); //地表的高度
                     double bzHeight = 0;
                     if (aFeature != null)
                     {
@@ -572,9 +572,9 @@ namespace Zallavo
                     GSOPoint3d aPoint = new GSOPoint3d();
                     aPoint.X = tempP.X;
                     aPoint.Y = tempP.Y;
-                    // dLongitude1 is the ground height at the point, so tempP.Z - dLongitude1 is
+                    // groundHeight is the ground height at the point, so tempP.Z - groundHeight is
                     // the height above ground. For example Z 52.30 over ground 50.00 gives 2.30.
-                    aPoint.Z = tempP.Z - dLongitude1;
+                    aPoint.Z = tempP.Z - groundHeight;
                     aPoints.Add(aPoint);
                     aPoints.Add(tempP);
 
@@ -597,7 +597,7 @@ namespace Zallavo
                     lablestyles.BackMidColor =Color.Transparent;
 
                     lables.Style = lablestyles;
-                    lables.Text = "高度：" + ((tempP.Z - dLongitude1)).ToString("0.00") + "米";
+                    lables.Text = "高度：" + ((tempP.Z - groundHeight)).ToString("0.00") + "米";
 
                     aFeature.Label = lables;
                     // The measurement is added to layerTemp, not to any data layer.

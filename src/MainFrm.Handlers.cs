@@ -175,7 +175,7 @@ namespace Zallavo
             if (allowance == null)
                 return;
             clearFeatureHighLight();
-            ClassSearchAnalysis.ResultRelationAnalysis(globeControl1, feature, valueLayerNames, workwellLayerNames, instrumenLayerNames,
+            ClassSearchAnalysis.ResultRelationAnalysis(globeControl1, feature, valveLayerNames, workwellLayerNames, instrumenLayerNames,
                 pipefittingLayerNames, m_PipelineLayerNames, allowance.Value);
             globeControl1.Refresh();
         }

@@ -100,13 +100,13 @@ namespace Zallavo
                 }
             }
             // Duplicates are skipped, so each name appears once, at the position where it first
-            // occurred. The order is pipeline names, then valueLayerNames, workwellLayerNames,
+            // occurred. The order is pipeline names, then valveLayerNames, workwellLayerNames,
             // instrumenLayerNames and pipefittingLayerNames.
-            for (int i = 0; i < valueLayerNames.Count; i++)
+            for (int i = 0; i < valveLayerNames.Count; i++)
             {
-                if (!dwgLayers.Contains(valueLayerNames[i]))
+                if (!dwgLayers.Contains(valveLayerNames[i]))
                 {
-                    dwgLayers.Add(valueLayerNames[i]);
+                    dwgLayers.Add(valveLayerNames[i]);
                 }
             }
             for (int i = 0; i < workwellLayerNames.Count; i++)
@@ -149,11 +149,11 @@ namespace Zallavo
                     vectorLayers.Add(m_PipelineLayerNames[i]);
                 }
             }
-            for (int i = 0; i < valueLayerNames.Count; i++)
+            for (int i = 0; i < valveLayerNames.Count; i++)
             {
-                if (!vectorLayers.Contains(valueLayerNames[i]))
+                if (!vectorLayers.Contains(valveLayerNames[i]))
                 {
-                    vectorLayers.Add(valueLayerNames[i]);
+                    vectorLayers.Add(valveLayerNames[i]);
                 }
             }
             for (int i = 0; i < workwellLayerNames.Count; i++)

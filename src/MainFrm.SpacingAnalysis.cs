@@ -318,11 +318,11 @@ namespace Zallavo
                 }
             }
 
-            for (int i = 0; i < valueLayerNames.Count; i++)
+            for (int i = 0; i < valveLayerNames.Count; i++)
             {
-                if (!layerNames.Contains(valueLayerNames[i]))
+                if (!layerNames.Contains(valveLayerNames[i]))
                 {
-                    layerNames.Add(valueLayerNames[i]);
+                    layerNames.Add(valveLayerNames[i]);
                 }
             }
             for (int i = 0; i < workwellLayerNames.Count; i++)

@@ -278,12 +278,12 @@ namespace Zallavo
                 globeControl1.Globe.Layers.GetLayerByCaption("红线").Visible = false;
 
 
-                GSODataSource moveWarningDataSource = globeControl1.Globe.DataManager.OpenOracleDataSource(Utility.ghdbip + "/" + Utility.ghdbname, "", "", Utility.ghdbuser, Utility.ghdbpwd);
-                if (moveWarningDataSource != null)
+                GSODataSource ghDataSource = globeControl1.Globe.DataManager.OpenOracleDataSource(Utility.ghdbip + "/" + Utility.ghdbname, "", "", Utility.ghdbuser, Utility.ghdbpwd);
+                if (ghDataSource != null)
                 {
-                    for (int i = 0; i < moveWarningDataSource.DatasetCount; i++)
+                    for (int i = 0; i < ghDataSource.DatasetCount; i++)
                     {
-                        GSODataset ds = moveWarningDataSource.GetDatasetAt(i);
+                        GSODataset ds = ghDataSource.GetDatasetAt(i);
                         if (ds != null && dictionaryNetLayerNameAndCaption.ContainsKey(ds.Caption))
                         {
                             ds.Caption = ds.Name;
@@ -296,12 +296,12 @@ namespace Zallavo
                     }
                 }
 
-                GSODataSource coalDataSource = globeControl1.Globe.DataManager.OpenOracleDataSource(Utility.sgdbip + "/" + Utility.sgdbname, "", "", Utility.sgdbuser, Utility.sgdbpwd);
-                if (coalDataSource != null)
+                GSODataSource sgDataSource = globeControl1.Globe.DataManager.OpenOracleDataSource(Utility.sgdbip + "/" + Utility.sgdbname, "", "", Utility.sgdbuser, Utility.sgdbpwd);
+                if (sgDataSource != null)
                 {
-                    for (int i = 0; i < coalDataSource.DatasetCount; i++)
+                    for (int i = 0; i < sgDataSource.DatasetCount; i++)
                     {
-                        GSODataset ds = coalDataSource.GetDatasetAt(i);
+                        GSODataset ds = sgDataSource.GetDatasetAt(i);
                         // Captions containing "SH" are skipped. The same dataset goes to both
                         // globes: hidden on globe 1 and visible on globe 2.
                         if (ds != null && !(ds.Caption.Contains("SH")) && dictionaryNetLayerNameAndCaption.ContainsKey(ds.Caption))
@@ -436,7 +436,7 @@ namespace Zallavo
                     }
                     else if (xmlNode.Attributes["isValve"] != null)
                     {
-                        valueLayerNames.Add(lname);
+                        valveLayerNames.Add(lname);
                         g1layername.Add(layname);
                     }
                     else if (xmlNode.Attributes["isAccess"] != null)

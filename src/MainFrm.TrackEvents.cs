@@ -98,17 +98,16 @@ namespace Zallavo
                 if (node.Parent.Text.Trim() == "临时图层")
                 {
                     GSOLayer layer = globeControl1.Globe.Layers.GetLayerByCaption(node.Text.ToString());
-                    double dMaxLat = layer.LatLonBounds.Center.X;
-                    double dMinLat = layer.LatLonBounds.Center.Y;
+                    double centerX = layer.LatLonBounds.Center.X;
+                    double centerY = layer.LatLonBounds.Center.Y;
                     // A center of exactly (0, 0) is taken as no geographic bounds, and the plain
-                    // Bounds center is used instead. dMaxLat holds the center X and dMinLat the
-                    // center Y.
-                    if (dMaxLat == 0.0 && dMinLat == 0.0)
+                    // Bounds center is used instead.
+                    if (centerX == 0.0 && centerY == 0.0)
                     {
-                        dMaxLat = layer.Bounds.Center.X;
-                        dMinLat = layer.Bounds.Center.Y;
+                        centerX = layer.Bounds.Center.X;
+                        centerY = layer.Bounds.Center.Y;
                     }
-                    globeControl1.Globe.FlyToPosition(new GSOPoint3d(dMaxLat, dMinLat, 10), EnumAltitudeMode.absolute);
+                    globeControl1.Globe.FlyToPosition(new GSOPoint3d(centerX, centerY, 10), EnumAltitudeMode.absolute);
                 }
                 else
                 {
@@ -134,9 +133,9 @@ namespace Zallavo
                         }
                         else
                         {
-                            double dMaxLat = layer.LatLonBounds.Center.X;
-                            double dMinLat = layer.LatLonBounds.Center.Y;
-                            globeControl1.Globe.FlyToPosition(new GSOPoint3d(dMaxLat, dMinLat, 100), EnumAltitudeMode.absolute);
+                            double centerX = layer.LatLonBounds.Center.X;
+                            double centerY = layer.LatLonBounds.Center.Y;
+                            globeControl1.Globe.FlyToPosition(new GSOPoint3d(centerX, centerY, 100), EnumAltitudeMode.absolute);
                         }
                     }
                 }
@@ -171,9 +170,9 @@ namespace Zallavo
                         }
                         else
                         {
-                            double dMaxLat = layer.LatLonBounds.Center.X;
-                            double dMinLat = layer.LatLonBounds.Center.Y;
-                            globeControl1.Globe.FlyToPosition(new GSOPoint3d(dMaxLat, dMinLat, 0), EnumAltitudeMode.absolute);
+                            double centerX = layer.LatLonBounds.Center.X;
+                            double centerY = layer.LatLonBounds.Center.Y;
+                            globeControl1.Globe.FlyToPosition(new GSOPoint3d(centerX, centerY, 0), EnumAltitudeMode.absolute);
                         }
                     }
                 }
