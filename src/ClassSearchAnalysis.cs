@@ -372,18 +372,18 @@ namespace Zallavo
             GSOFeatureDataset featuredataset = dataset as GSOFeatureDataset;
             featuredataset.Open();
 
-            string sql = "";
+            string fieldList = "";
             for (int i = 0; i < featuredataset.FieldCount; i++)
             {
                 GSOFieldAttr fieldAttr = featuredataset.GetField(i);
                 string fieldName = fieldAttr.Name;
                 if (i < featuredataset.FieldCount - 1)
-                    sql += fieldName + ",";
+                    fieldList += fieldName + ",";
                 else
-                    sql += fieldName;
+                    fieldList += fieldName;
             }
 
-            return sql.Trim().Split(',');
+            return fieldList.Trim().Split(',');
         }
 
         #endregion

@@ -48,7 +48,7 @@ namespace Zallavo
                     // The shapefile is added to the globe so its fields can be read. The import
                     // later finds it again by caption through selectLayerName.
                     layer = globeControl1.Globe.Layers.Add(openFD.FileName);
-                    string valiresult = valiValvedata(layer);
+                    string valiresult = valiMarkerdata(layer);
                     if (valiresult != "")
                     {
                         btn_imp.Enabled = false;
@@ -255,7 +255,7 @@ namespace Zallavo
 
         /// <summary>
         /// Builds the table from the first feature's field definitions. String columns get width
-        /// 8000, the same limit valiValvedata checks. Returns null after showing its own message
+        /// 8000, the same limit valiMarkerdata checks. Returns null after showing its own message
         /// when there are no features or the name is rejected.
         /// </summary>
         private GSOFeatureDataset CreateDBFeatureDataset(String name)
@@ -314,7 +314,7 @@ namespace Zallavo
         /// only checked for fields listed in fm_types. 编号, 模型路径 and 标识器埋深 must exist, and 标识器埋深
         /// must be numeric.
         /// </summary>
-        private string valiValvedata(GSOLayer layer)
+        private string valiMarkerdata(GSOLayer layer)
         {
             string ret = "";
             if (layer != null)

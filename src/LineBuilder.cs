@@ -145,16 +145,16 @@ namespace Zallavo
             for (int i = 0; i < polyline[0].Count; i++)
             {
                 GSOPoint3d p = polyline[0][i];
-                int lastIndx = polyline[0].Count;
-                double zLength = Math.Sqrt(Math.Pow(polyline[0][lastIndx - 1].Y - polyline[0][0].Y, 2) + Math.Pow(polyline[0][lastIndx - 1].X - polyline[0][0].X, 2));
-                if (0 == zLength)//首尾重合
+                int pointCount = polyline[0].Count;
+                double endToEndDistance = Math.Sqrt(Math.Pow(polyline[0][pointCount - 1].Y - polyline[0][0].Y, 2) + Math.Pow(polyline[0][pointCount - 1].X - polyline[0][0].X, 2));
+                if (0 == endToEndDistance)//首尾重合
                 {
                     p.Z = startDepth;
 
                 }
                 else
                 {
-                    double weight = Math.Sqrt(Math.Pow((p.Y - polyline[0][0].Y), 2) + Math.Pow((p.X - polyline[0][0].X), 2)) / zLength;
+                    double weight = Math.Sqrt(Math.Pow((p.Y - polyline[0][0].Y), 2) + Math.Pow((p.X - polyline[0][0].X), 2)) / endToEndDistance;
                     p.Z = startDepth + (endDepth - startDepth) * weight;
                 }
                 if (Double.IsInfinity(p.Z))

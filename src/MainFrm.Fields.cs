@@ -647,7 +647,7 @@ namespace Zallavo
         private int mouseDownX2;
         private int mouseDownY2;
         public static string m_CurrentQueryLayer;
-        private Form from;
+        private Form analysisResultForm;
         private System.Drawing.Image printImage;
         // 网络分析结果
         private GSOLayer m_ConnexityAnalysisFirstLayer;

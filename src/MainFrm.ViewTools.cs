@@ -850,9 +850,9 @@ namespace Zallavo
                 {
                     // Only one result window is kept: the previous one is closed first, and any
                     // failure while closing is ignored.
-                    if (from != null && !from.IsDisposed)
+                    if (analysisResultForm != null && !analysisResultForm.IsDisposed)
                     {
-                        try { from.Close(); }
+                        try { analysisResultForm.Close(); }
                         catch (Exception ex) { }
                     }
                     try
@@ -870,7 +870,7 @@ namespace Zallavo
                             // 870,480.
                             resultForm.Location = new Point(this.Width - resultForm.Width - 10, this.Height - resultForm.Height - 20);
                             resultForm.Show(this);
-                            from = resultForm;
+                            analysisResultForm = resultForm;
                         }
                     }
                     catch (Exception ex) { LogError.PublishError(ex); }

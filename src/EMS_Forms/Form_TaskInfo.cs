@@ -108,7 +108,7 @@ namespace Zallavo.EMS_Forms
                     // Read by grid column name; that column binds MARK_ID, and its value is the
                     // feature name searched below.
                     markName = Convert.ToString(this.dataGridViewX_TaskInfo.Rows[info.RowIndex].Cells["标识器编号"].Value);
-                    int epsg = GSOProjectManager.AddProject("+proj=tmerc +lat_0=0 +lon_0=120 +k=1 +x_0=499885 +y_0=6 +a=6378140 +b=6356755.288157528 +units=m +no_defs");
+                    int projectId = GSOProjectManager.AddProject("+proj=tmerc +lat_0=0 +lon_0=120 +k=1 +x_0=499885 +y_0=6 +a=6378140 +b=6356755.288157528 +units=m +no_defs");
                     GSOFeatures features = globeControl1.Globe.Layers.GetLayerByCaption("标识器").GetFeatureByName(markName, true);
                     if (features.Length > 0)
                     {
@@ -116,7 +116,7 @@ namespace Zallavo.EMS_Forms
                         double py = (features[0].Geometry as GSOGeoModel).PositionY;
                         GSOPoint3d pt3d = new GSOPoint3d();
                         GSOPoint2d pt2d = new GSOPoint2d(py, px);
-                        GSOPoint2d pt2d2 = GSOProjectManager.Inverse(pt2d, epsg);
+                        GSOPoint2d pt2d2 = GSOProjectManager.Inverse(pt2d, projectId);
                         pt3d.X = pt2d2.X;
                         pt3d.Y = pt2d2.Y;
                         pt3d.X = px;
