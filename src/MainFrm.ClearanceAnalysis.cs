@@ -245,8 +245,6 @@ namespace Zallavo
                 // The candidate list is released after all its items are processed.
                 tmpFeatures.ReleaseInnerPointer();
             }
-            // Released only after every layer is done, because the selected line and feature are
-            // read in each iteration.
             // A feature kept in a row of a pipe list (collision, vertical clearance, spacing) is
             // reused by later runs and is left alive.
             bool keptInList = false;
@@ -259,6 +257,8 @@ namespace Zallavo
             }
             if (!keptInList)
             {
+                // Released only after every layer is done, because the selected line and feature are
+                // read in each iteration.
                 polygonPolyline.ReleaseInnerPointer();
                 selectedFeature.ReleaseInnerPointer();
             }
