@@ -95,6 +95,7 @@ namespace Zallavo
                     {
                         if (score < similarScore)
                         {
+                            resultFeature.HighLight = false;
                             resultFeature = features[i];
                             resultFeature.HighLight = true;
                             similarScore = score;
