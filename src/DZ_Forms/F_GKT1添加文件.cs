@@ -249,9 +249,9 @@ namespace Zallavo.DZ_Forms
                     {
                         s0 = listView_Dir.Items[k].Text;
                         s1 = GKT1_Affair.Redact_D + "\\" + GKTAClass1.Files_Name(s0, nFather);
-                        // s20 is s1 up to its first backslash, i.e. the first folder of Redact_D.
-                        // For Redact_D "A\B" it is "A".
-                        string s20 = s1.Substring(0,s1.IndexOf("\\"));
+                        // s20 is s1 up to its last backslash, i.e. the folder Redact_D itself.
+                        // For Redact_D "A\B" it is "A\B".
+                        string s20 = s1.Substring(0,s1.LastIndexOf("\\"));
                         // The whole file is read into memory and sent as one byte array.
                         FileStream F1 = File.OpenRead(s0);
                         byte[] data = new byte[F1.Length];
@@ -278,7 +278,7 @@ namespace Zallavo.DZ_Forms
                             GKT1_Affair.ADD_LV.Items.Add(lvi1);
                         }
                         else if (i == 1)
-                        { listView_Dir.Items[k].Remove(); }
+                        { listView_Dir.Items[k].Remove(); k--; }
                         else if (i==2)
                         {
                             // Overwriting replaces the file on the service only; no new database
@@ -304,7 +304,7 @@ namespace Zallavo.DZ_Forms
                 case 1:
                      s0 = TB_名称.Text.Trim();
 
-                    s0 = "update raldeza_gkt1 set NODENAME='" + SqlText(TB_名称.Text) + "',NODEPATH='" + SqlText(GKT1_Affair.Redact_D) + "' where NODEID='" + GKT1_Affair.Redact_M + "'";
+                    s0 = "update raldeza_gkt1 set NODENAME='" + SqlText(TB_名称.Text.Trim()) + "',NODEPATH='" + SqlText(GKT1_Affair.Redact_D) + "' where NODEID='" + GKT1_Affair.Redact_M + "'";
                     break;
                 case 2:
                     s0 = "delete raldeza_gkt1 where NODEID=" + GKT1_Affair.Redact_M;
@@ -330,7 +330,7 @@ namespace Zallavo.DZ_Forms
                     OledbHelper.getsqlcom(s0);
                     // Keeps the shared current name in step with the renamed file for later
                     // operations.
-                    if (nFather == 1) GKT1_Affair.Redact_N = TB_名称.Text;
+                    if (nFather == 1) GKT1_Affair.Redact_N = TB_名称.Text.Trim();
                     this.DialogResult = DialogResult.OK;
                 }
             }
