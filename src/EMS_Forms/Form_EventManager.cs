@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Globalization;
 using System.Drawing;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
@@ -57,11 +58,11 @@ namespace Zallavo.EMS_Forms
                     comboBox_name.Items.Add(username);
                 }
                 conn.Close();
-                // Item 2 is hidden for logged-in users without the 事件编辑 role. initlizeDatagrid
+                // Item 1 is hidden for logged-in users without the 事件编辑 role. initlizeDatagrid
                 // renames it but never sets Visible, so it stays hidden on every reload.
                 if (Utility.isNeedLogin && !Utility.userRole.Equals("事件编辑"))
                 {
-                    winGridViewPager1.dataGridView1.ContextMenuStrip.Items[2].Visible = false;
+                    winGridViewPager1.dataGridView1.ContextMenuStrip.Items[1].Visible = false;
                 }
                 IS_OPEN = true;
             }
@@ -322,7 +323,7 @@ namespace Zallavo.EMS_Forms
             int startIndex = (pageIndex - 1) * pageSize + 1;
             int endIndex = (pageIndex) * pageSize;
             string sqlCount = "select count(*) from ACCIDENT where 1=1";
-            string strSql = "select ACCIDENTTIME as 上报时间,DBID as 编号,DESCRIBE as 事件描述,LATITUDE as 纬度,LOCALE as 事件地点,LONGITUDE as 经度,PATROLERNAME 上报人员,PATROLER_ID as 人员ID,TASK_ID as 任务编号,RESULT as 处理结果,'' as 处理状态 from (select t.*,rownum row_num from ACCIDENT t where 1=1";
+            string strSql = "select ACCIDENTTIME as 上报时间,DBID as 编号,DESCRIBE as 事件描述,LATITUDE as 纬度,LOCALE as 事件地点,LONGITUDE as 经度,PATROLERNAME 上报人员,PATROLER_ID as 人员ID,TASK_ID as 任务编号,RESULT as 处理结果,'' as 处理状态 from (select a.*,rownum row_num from (select t.* from ACCIDENT t where 1=1";
             #region     SqlWhere条件
             if (!string.IsNullOrEmpty(comboBox_name.Text.Trim()))
             {
@@ -334,17 +335,17 @@ namespace Zallavo.EMS_Forms
             System.DateTime start = this.dateTimePicker_start.Value;
             System.DateTime end = this.dateTimePicker_end.Value;
             // dateTimePicker_end.Value.ToShortDateString截取到当天00:00:00，导致大于等于的条件语句无法取到需要的值，应增加'当天时间一天'的数据
-            sqlCount = sqlCount + "and ACCIDENTTIME>=to_date('" + this.dateTimePicker_start.Value.ToShortDateString() + "','yyyy-MM-dd') ";
-            strSql = strSql + "and ACCIDENTTIME>=to_date('" + this.dateTimePicker_start.Value.ToShortDateString() + "','yyyy-MM-dd') ";
+            sqlCount = sqlCount + "and ACCIDENTTIME>=to_date('" + this.dateTimePicker_start.Value.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture) + "','yyyy-MM-dd') ";
+            strSql = strSql + "and ACCIDENTTIME>=to_date('" + this.dateTimePicker_start.Value.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture) + "','yyyy-MM-dd') ";
             System.DateTime enddate = this.dateTimePicker_end.Value;
-            // Worked example: an end picked at 15:30 on day D becomes D+1, and ToShortDateString
+            // Worked example: an end picked at 15:30 on day D becomes D+1, and the yyyy-MM-dd text
             // drops the time, so the bound is D+1 at 00:00.
             enddate = enddate.AddDays(1);
-            sqlCount = sqlCount + "and ACCIDENTTIME<=to_date('" + enddate.ToShortDateString() + "','yyyy-MM-dd') ";
-            strSql = strSql + "and ACCIDENTTIME<=to_date('" + enddate.ToShortDateString() + "','yyyy-MM-dd') ";
+            sqlCount = sqlCount + "and ACCIDENTTIME<=to_date('" + enddate.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture) + "','yyyy-MM-dd') ";
+            strSql = strSql + "and ACCIDENTTIME<=to_date('" + enddate.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture) + "','yyyy-MM-dd') ";
             // The inner query closes only after the filters, so row_num numbers just the filtered
             // rows and the page window applies to them.
-            strSql = strSql + " order by DBID desc)b where(b.row_num between " + startIndex + " and " + endIndex + ")";
+            strSql = strSql + " order by DBID desc) a)b where(b.row_num between " + startIndex + " and " + endIndex + ")";
             #endregion
             // The count uses the same reporter and date filters, so the pager's record count
             // matches the rows being paged.
