@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
+using System.Globalization;
 using System.Drawing;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
@@ -272,8 +273,8 @@ namespace Zallavo.EMS_Forms
                             label1.Style.BackEndColor = Color.White;
                             label1.Style.MaxVisibleDistance = -1;
                             feature2.Label = label1;
-                            l[i].x = x;
-                            l[i].y = y;
+                            l[i].x = label.Position.X;
+                            l[i].y = label.Position.Y;
 
                             // taskState is 0 for every state except "开始任务". When a track gets
                             // drawn further down, its jump comes later and sets the final view.
@@ -603,7 +604,7 @@ namespace Zallavo.EMS_Forms
             int end = pageIndex * pageSize;
             
             string rowSql = "select count(*) from taskinfo t where 1=1";
-            string sql = "select dbid as 任务编号,descirption as 任务描述,deploytime as 下发任务时间,case taskstate when '接受任务' then finishtime else null end as 接受任务时间,case taskstate when '开始任务' then finishtime else null end as 开始任务时间,case taskstate when '任务执行中' then finishtime else null end as 任务执行中时间, case taskstate when '结束任务' then finishtime else null end as 结束任务时间,street as 任务执行区域,taskstate as 任务状态,username as 任务执行人员 from (select t.*,rownum row_num from taskinfo t where 1=1";
+            string sql = "select dbid as 任务编号,descirption as 任务描述,deploytime as 下发任务时间,case taskstate when '接受任务' then finishtime else null end as 接受任务时间,case taskstate when '开始任务' then finishtime else null end as 开始任务时间,case taskstate when '任务执行中' then finishtime else null end as 任务执行中时间, case taskstate when '结束任务' then finishtime else null end as 结束任务时间,street as 任务执行区域,taskstate as 任务状态,username as 任务执行人员 from (select a.*,rownum row_num from (select t.* from taskinfo t where 1=1";
 
             if (!string.IsNullOrEmpty(comboBox_userName.Text.Trim()) && !comboBox_userName.Text.Trim().Equals("不限"))
             {
@@ -612,16 +613,16 @@ namespace Zallavo.EMS_Forms
             }
 
             DateTime estimateTime;
-            // The date range is always applied. ToShortDateString follows the running culture, and
-            // the result has to fit the 'yyyy-MM-dd' mask given to to_date.
-            rowSql += "and deploytime>=to_date('" + dateTimePicker_start.Value.ToShortDateString() + "','yyyy-MM-dd') ";
-            sql += "and deploytime>=to_date('" + dateTimePicker_start.Value.ToShortDateString() + "','yyyy-MM-dd') ";
+            // The date range is always applied, written in the 'yyyy-MM-dd' mask given to to_date
+            // whatever the running culture.
+            rowSql += "and deploytime>=to_date('" + dateTimePicker_start.Value.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture) + "','yyyy-MM-dd') ";
+            sql += "and deploytime>=to_date('" + dateTimePicker_start.Value.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture) + "','yyyy-MM-dd') ";
             estimateTime = dateTimePicker_end.Value;        
             // to_date gives midnight. Choosing the 10th as end yields deploytime <= the 11th at
             // 00:00, which keeps all of the 10th.
             estimateTime = estimateTime.AddDays(1); //为了正好能查询到最后一天的数据。
-            rowSql += "and deploytime<=to_date('" + estimateTime.ToShortDateString() + "','yyyy-MM-dd') ";
-            sql += "and deploytime<=to_date('" +estimateTime.ToShortDateString()+ "','yyyy-MM-dd') ";
+            rowSql += "and deploytime<=to_date('" + estimateTime.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture) + "','yyyy-MM-dd') ";
+            sql += "and deploytime<=to_date('" +estimateTime.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture)+ "','yyyy-MM-dd') ";
 
             if (!string.IsNullOrEmpty(comboBox_state.Text.Trim()) && !comboBox_state.Text.Trim().Equals("不限"))
             {
@@ -634,7 +635,7 @@ namespace Zallavo.EMS_Forms
                 sql += "and street='" + EscapeSql(combo_street.Text) + "' ";
             }
 
-            sql += " order by DBID desc)b where(b.row_num between " + start + " and " + end + ")";
+            sql += " order by DBID desc) a)b where(b.row_num between " + start + " and " + end + ") order by b.row_num";
             // The count uses the same conditions as the page query, so the pager's page count
             // matches the filtered rows.
             rows = int.Parse(OracleUtils.ExecuteScalar(OracleUtils.ConnectionString, CommandType.Text, rowSql).ToString());
