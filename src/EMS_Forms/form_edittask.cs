@@ -491,6 +491,8 @@ namespace Zallavo.EMS_Forms
             {
                 numberList.Add(Convert.ToInt32(dr2["DBID"]));
             }
+            dr2.Close();
+            conn.Close();
             if (numberList.Count == 0)
             {
                 tasknumber = Convert.ToInt32(number) * 100;
