@@ -17,6 +17,8 @@ namespace Zallavo
         {
             // Writes one grid to a single sheet named str, then saves it under a free file name.
             Excel.Application excelApp = new Excel.Application();
+            try
+            {
             excelApp.Visible = false;
 
             object missing = System.Reflection.Missing.Value;
@@ -36,9 +38,8 @@ namespace Zallavo
             {
                 for (int i = 0; i < dt.Columns.Count; i++)
                 {
-                    // Every grid cell must hold a value, because ToString is called on it
-                    // directly.
-                    worksheet.Cells[r + 2, i + 1] = dt.Rows[r].Cells[i].Value.ToString();
+                    // An empty grid cell is written as an empty string.
+                    worksheet.Cells[r + 2, i + 1] = Convert.ToString(dt.Rows[r].Cells[i].Value);
                 }
             }
 
@@ -70,6 +71,12 @@ namespace Zallavo
             workbook.Close(false, missing, missing);
             workbooks.Close();
             excelApp.Quit();
+            }
+            finally
+            {
+                // Quit alone can leave the Excel process running while COM references remain.
+                KillProcess(excelApp);
+            }
         }
         //data为要导出的DataGridView名，dt1
         public static void ExpToExcel(System.Windows.Forms.DataGridView dt1, System.Windows.Forms.DataGridView dt, string strSaveFile)
@@ -108,7 +115,7 @@ namespace Zallavo
             {
                 for (int i = 0; i < dt.Columns.Count; i++)
                 {
-                    worksheet.Cells[r + 2, i + 1] = dt.Rows[r].Cells[i].Value.ToString();
+                    worksheet.Cells[r + 2, i + 1] = Convert.ToString(dt.Rows[r].Cells[i].Value);
                 }
             }
 
@@ -132,7 +139,7 @@ namespace Zallavo
             {
                 for (int i = 0; i < dt1.Columns.Count; i++)
                 {
-                    worksheet1.Cells[r + 2, i + 1] = dt1.Rows[r].Cells[i].Value.ToString();
+                    worksheet1.Cells[r + 2, i + 1] = Convert.ToString(dt1.Rows[r].Cells[i].Value);
                 }
             }
 
@@ -176,6 +183,8 @@ namespace Zallavo
             string layerName = "";
             string hxName = "";
             Excel.Application excelApp = new Excel.Application();
+            try
+            {
             excelApp.Visible = false;
             object missing = System.Reflection.Missing.Value;
             Excel.Workbooks workbooks = excelApp.Workbooks;
@@ -211,7 +220,7 @@ namespace Zallavo
                     {
                         for (int i = 0; i < dt.Columns.Count; i++)
                         {
-                            worksheet.Cells[r + 2, i + 1] = dt.Rows[r].Cells[i].Value.ToString();
+                            worksheet.Cells[r + 2, i + 1] = Convert.ToString(dt.Rows[r].Cells[i].Value);
                         }
                     }
                     Excel.Range range = worksheet.get_Range(worksheet.Cells[1, 1], worksheet.Cells[1, dt.Columns.Count]);
@@ -268,8 +277,8 @@ namespace Zallavo
                     }
 
                     // Sheet names must be unique within a workbook. The first sheet for a pipe
-                    // type takes the bare type name, and a repeat gets "1" appended, so a type
-                    // seen twice yields "X" and "X1".
+                    // type takes the bare type name, and a repeat gets the lowest free number
+                    // appended, so a type seen twice yields "X" and "X1".
                     if (!sheetNameList.Contains(layerName))
                     {
                         worksheet.Name = layerName;
@@ -277,8 +286,13 @@ namespace Zallavo
                     }
                     else
                     {
-                        worksheet.Name = layerName + "1";
-                        sheetNameList.Add(layerName + "1");
+                        int suffix = 1;
+                        while (sheetNameList.Contains(layerName + suffix.ToString()))
+                        {
+                            suffix++;
+                        }
+                        worksheet.Name = layerName + suffix.ToString();
+                        sheetNameList.Add(layerName + suffix.ToString());
                     }
                     //写入标题
                     for (int i = 0; i < dt2.Columns.Count; i++)
@@ -322,6 +336,12 @@ namespace Zallavo
             workbook.Close(false, missing, missing);
             workbooks.Close();
             excelApp.Quit();
+            }
+            finally
+            {
+                // Quit alone can leave the Excel process running while COM references remain.
+                KillProcess(excelApp);
+            }
         }
 
         private static void KillProcess(Excel.Application app)

@@ -12,10 +12,18 @@ namespace Microsoft.Office.Interop.Excel
 {
     public class Application
     {
-        public Application() { Workbooks = new WorkbookList(); }
+        /// <summary>
+        /// A placeholder process stands for the Excel process behind the application. Like Excel's, it
+        /// outlives Quit and ends only when it is killed through its window (see stubs/user32).
+        /// </summary>
+        public Application()
+        {
+            Workbooks = new WorkbookList();
+            Hwnd = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("sleep", "infinity") { UseShellExecute = false }).Id;
+        }
 
         public bool Visible { get; set; }
-        /// <summary>No window: there is no Excel process behind this application.</summary>
+        /// <summary>The window of the placeholder process, numbered by its process id.</summary>
         public int Hwnd { get; set; }
         public Workbooks Workbooks { get; private set; }
         public void Quit() { Workbooks.Close(); }

@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Data;
 using System.Data.OracleClient;
+using System.IO;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
@@ -76,6 +77,18 @@ namespace Zallavo.Tests
             Assert.True(water.GetFeatureByFieldValue("编号", tag + "-P1", true)[0].HighLight);
             frm.Close();
             Assert.False(water.GetFeatureByFieldValue("编号", tag + "-P1", true)[0].HighLight);
+        }
+
+        [Fact]
+        public void CheckResultExportWritesRowsWithEmptyCells()
+        {
+            DataGridView grid = new DataGridView();   // its new-row placeholder is exported too
+            grid.Columns.Add("实测图层", "实测图层");
+            grid.Columns.Add("备注", "备注");
+            grid.Rows.Add("给水管线", null);
+            string file = Path.Combine(folder, tag + ".xlsx");
+            ExpEXCEL.ExpToExcel(grid, file, "检测结果");
+            Assert.Contains("给水管线", File.ReadAllText(file));
         }
 
         [Fact]
