@@ -272,9 +272,9 @@ namespace Zallavo.Form_RK
 
                     if (pFeature != null)
                     {
-                        // A source feature is skipped when its Handle value equals the name of any
-                        // feature already stored in the target dataset.
-                        if (oldfeaturelist.Contains(pFeature.GetFieldAsString("Handle").Trim()))
+                        // A source feature is skipped when its model-name value equals the name of
+                        // any feature already stored in the target dataset.
+                        if (oldfeaturelist.Contains(pFeature.GetValue(combModelName.SelectedItem.ToString()).ToString()))
                         {
                             continue;
                         }
