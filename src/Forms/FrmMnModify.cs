@@ -226,9 +226,14 @@ namespace Zallavo.Forms
             char[] cc = null;
             if (s.Contains('-'))
             {
-               // A text containing '-' is parsed before the digit check, so text that is not a
-               // number throws here rather than returning false.
-               s = Math.Abs(Convert.ToDouble(s)).ToString();
+               // A text containing '-' is parsed before the digit check, and text that is not a
+               // number returns false.
+               double parsed;
+               if (!double.TryParse(s, out parsed))
+               {
+                   return false;
+               }
+               s = Math.Abs(parsed).ToString();
                cc = s.ToCharArray();
                foreach (char c in cc)
                {
@@ -317,7 +322,7 @@ namespace Zallavo.Forms
                                 StreamWriter prj = new StreamWriter(prjpath, false);
                                 prj.Write("");
                                 prj.Close();
-                                if (!GSODataEngineUtility.ConvertProj4ToEsriPrjFile(Utility.projectStr, prjpath))
+                                if (GSODataEngineUtility.ConvertProj4ToEsriPrjFile(Utility.projectStr, prjpath))
                                 {
                                     MessageBox.Show("导出CAD完成！","提示",MessageBoxButtons.OK,MessageBoxIcon.Warning);
                                     Close();
