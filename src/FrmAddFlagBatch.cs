@@ -286,10 +286,12 @@ namespace Zallavo
                         att.Type = EnumFieldType.String;
                         att.Width = 8000;
                         break;
+                    case EnumFieldType.Short:
                     case EnumFieldType.Int:
                         att.Type = EnumFieldType.Int;
                         att.Width = 4;
                         break;
+                    case EnumFieldType.Single:
                     case EnumFieldType.Double:
                         att.Type = EnumFieldType.Double;
                         att.Width = 8;
