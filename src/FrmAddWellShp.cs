@@ -732,7 +732,7 @@ namespace Zallavo
             else
             {
                 // The schema is taken from the first feature only, with names mapped through
-                // gj_cns. Only the four listed types set a type and width.
+                // gj_cns. Only the listed types set a type and width.
                 for (int i = 0; i < features[0].GetFieldCount(); i++)
                 {
                     GeoScene.Data.GSOFieldDefn fdefn = features[0].GetFieldDefn(i);
@@ -742,6 +742,8 @@ namespace Zallavo
                     {
                         // Width 8000 is the limit enforced per value by valiFuShuWudata.
                         case GeoScene.Data.EnumFieldType.String: fieldattr.Type = GeoScene.Data.EnumFieldType.String; fieldattr.Width = 8000; break;
+                        case GeoScene.Data.EnumFieldType.Int16:
+                        case GeoScene.Data.EnumFieldType.Int32:
                         case GeoScene.Data.EnumFieldType.Int64: fieldattr.Type = GeoScene.Data.EnumFieldType.Int64; fieldattr.Width = 4; break;
                         case GeoScene.Data.EnumFieldType.Double: fieldattr.Type = GeoScene.Data.EnumFieldType.Double; fieldattr.Width = 8; break;
                         case GeoScene.Data.EnumFieldType.DateTime: fieldattr.Type = GeoScene.Data.EnumFieldType.DateTime; fieldattr.Width = 10; break;
