@@ -204,7 +204,12 @@ namespace Zallavo
             dataGridViewX1.DataSource = null;
             // The tolerance text is parsed again on every click, so edits take effect on the next
             // pick or analysis.
-            double bufferWidth = Convert.ToDouble(textBox1.Text.ToString());
+            double bufferWidth;
+            if (!double.TryParse(textBox1.Text.ToString(), out bufferWidth))
+            {
+                MessageBox.Show("请输入有效的管段偏移容差！", "提示");
+                return;
+            }
             if (srcFeature != null && dscFeature != null)
             {
                 if (srcFeature.Geometry.Type != dscFeature.Geometry.Type)
@@ -464,6 +469,7 @@ namespace Zallavo
                             {
                                 if (disH < lenDis)
                                 {
+                                    dscFeature.HighLight = false;
                                     dscFeature = features[i];
                                     features[i].HighLight = true;
                                     lenDis = disH;
@@ -574,6 +580,7 @@ namespace Zallavo
                             {
                                 if (disH < lenDis)
                                 {
+                                    srcFeature.HighLight = false;
                                     srcFeature = features[i];
                                     features[i].HighLight = true;
                                     lenDis = disH;
