@@ -117,7 +117,7 @@ namespace Zallavo
                 return;
             }
             string title = this.dbLists.SelectedItem.ToString();
-            for (int i = 0; i < Utility.listDb.Count;i++ )
+            for (int i = 0; i < dblist.Count;i++ )
             {
                 if (title == dblist[i].title)
                 {
@@ -148,9 +148,9 @@ namespace Zallavo
 
         private void btnDelete_Click(object sender, EventArgs e)
         {
-            // Only an index above 0 reaches deleteXMLNode. Both no selection (-1) and the first
-            // entry (0) show the prompt instead.
-            if (dbLists.SelectedIndex > 0)
+            // Only an index of 0 or above reaches deleteXMLNode. No selection (-1) shows the
+            // prompt instead.
+            if (dbLists.SelectedIndex >= 0)
             {
                 deleteXMLNode(@strFileName, dbLists.SelectedItem.ToString().Trim());
                 ReLoadDatabaseList();//更新数据
@@ -272,7 +272,14 @@ namespace Zallavo
         {
             //创建并加载XML文件
             XmlDocument xmlDoc = new XmlDocument();
-            xmlDoc.Load(@strFileName);
+            if (System.IO.File.Exists(@strFileName))
+            {
+                xmlDoc.Load(@strFileName);
+            }
+            else
+            {
+                xmlDoc.AppendChild(xmlDoc.CreateElement("Database"));
+            }
 
             //插入数据
             XmlNode root = xmlDoc.SelectSingleNode("Database");  //被插入节点的父节点
