@@ -421,6 +421,11 @@ namespace Zallavo
                 return;
             }
 
+            if (comboBoxEx2.SelectedIndex == -1)
+            {
+                MessageBox.Show("请选择查询条件！", "提示", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information);
+                return;
+            }
             if (textBoxX1.Text == "" || (textBoxX2.Visible && textBoxX2.Text == ""))
             {
                 MessageBox.Show("请输入管径范围！", "提示", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information);
