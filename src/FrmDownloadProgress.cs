@@ -175,8 +175,8 @@ namespace Zallavo
             float progress = 0;
             try
             {
-                progressBarX1.Maximum = (int)e.TotalBytesToReceive;
-                progressBarX1.Value = (int)e.BytesReceived;
+                progressBarX1.Maximum = 100;
+                progressBarX1.Value = Math.Max(0, Math.Min(100, e.ProgressPercentage));
                 progress = ((float)e.BytesReceived / (float)e.TotalBytesToReceive) * 100;
             }
             catch
@@ -215,7 +215,7 @@ namespace Zallavo
             string strKey = @"SOFTWARE\Microsoft\Windows\CurrentVersion\Uninstall";
             string productCode = "";
             RegistryKey rlmKey = Registry.LocalMachine;
-            RegistryKey rl = rlmKey.OpenSubKey(strKey, true);
+            RegistryKey rl = rlmKey.OpenSubKey(strKey, false);
             string[] keyArray = rl.GetSubKeyNames();
 
             foreach (string s in keyArray)
