@@ -82,7 +82,7 @@ namespace Zallavo
                 MessageBox.Show("MAC地址不能为空！", "警告", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 txtMacId.Focus();
             }
-            else if (string.IsNullOrEmpty(comboPerson.Text))
+            else if (string.IsNullOrEmpty(comboPerson.Text) || comboPerson.SelectedValue == null)
             {
                 MessageBox.Show("设备所有人不能为空！", "警告", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 comboPerson.Focus();
