@@ -327,7 +327,7 @@ namespace Zallavo
             string recordNo_sql = "select count(*) from equipment where status = 'USING' ";
             string sql = "select descirption as 设备描述,DBID as 编号,macid as MAC地址,owner as 设备所有人,case when status = 'USING' then '可用' " +
                          " when status = 'DAMAGE' then '损坏' end as 设备状态 " +
-                         "from (select t.*,rownum row_num from equipment t where status = 'USING'";
+                         "from (select a.*,rownum row_num from (select t.* from equipment t where status = 'USING'";
             if (!String.IsNullOrEmpty(this.txtMacId.Text.Trim()))
             {
                 // The trimmed text is matched as a substring anywhere in macid. The same filter is
@@ -336,7 +336,7 @@ namespace Zallavo
                 sql += " and macid like '%" + macId + "%'";
                 recordNo_sql += " and macid like '%" + macId + "%'";
             }
-            sql += " order by DBID desc)b where(b.row_num between " + mina + " and " + maxa + ")";
+            sql += " order by DBID desc) a)b where(b.row_num between " + mina + " and " + maxa + ")";
             rows = Int32.Parse(OracleUtils.ExecuteScalar(OracleUtils.ConnectionString, System.Data.CommandType.Text
                   , recordNo_sql).ToString());
             return sql;
