@@ -275,7 +275,7 @@ namespace Zallavo
             // The count and the page query get the same filters, so the pager's record count
             // matches the rows it pages through.
             string strCount = "select count(1) from 标识器 where 使用状态 = '使用中'";
-            string strSql1 = "select 编号,标识器ID号,标识器型号,round(地面高程,2) as 地面高程,round(标识器埋深,2) as 标识器埋深,所属道路,LSSYS_ID as " + LSSYS_ID_VALUE + ",X坐标,Y坐标,使用状态,权属单位,设计单位,设计人姓名,施工单位,施工责任人,施工监理,监理责任人,备注 from (select t.*,rownum row_num from 标识器 t where 使用状态 = '使用中'";
+            string strSql1 = "select 编号,标识器ID号,标识器型号,round(地面高程,2) as 地面高程,round(标识器埋深,2) as 标识器埋深,所属道路,LSSYS_ID as " + LSSYS_ID_VALUE + ",X坐标,Y坐标,使用状态,权属单位,设计单位,设计人姓名,施工单位,施工责任人,施工监理,监理责任人,备注 from (select t.*,rownum row_num from (select * from 标识器 where 使用状态 = '使用中'";
 
 
             // Number is a substring match; street below is an exact match.
@@ -294,7 +294,7 @@ namespace Zallavo
             // Filters must be appended before this closing parenthesis so they sit inside the
             // subquery whose rownum feeds row_num. Example: page 3 with size 20 gives rows 41 to
             // 60.
-            strSql1 = strSql1 + " order by 编号)b where(b.row_num between " + startRowNum + " and " + endRowNum + ")";
+            strSql1 = strSql1 + " order by 编号) t)b where(b.row_num between " + startRowNum + " and " + endRowNum + ")";
            
             // Sets rows as a side effect. InitlizeDatagrid reads it afterwards.
             rows = int.Parse(OracleUtils.ExecuteScalar(OracleUtils.ConnectionString, CommandType.Text, strCount).ToString());
