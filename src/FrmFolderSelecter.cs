@@ -58,8 +58,22 @@ namespace Zallavo
                     string subDirName = hitInfo.Item.Text.Trim();
                     // The text box holds the current folder; going up and down both rebuild from
                     // it.
-                    this.textBoxXSelectedPath.Text += "\\" + subDirName;
-                    setListViewItems(this.textBoxXSelectedPath.Text.Trim());
+                    string newPath = this.textBoxXSelectedPath.Text + "\\" + subDirName;
+                    try
+                    {
+                        setListViewItems(newPath.Trim());
+                    }
+                    catch (UnauthorizedAccessException)
+                    {
+                        MessageBox.Show("无法打开该文件夹", "提示");
+                        return;
+                    }
+                    catch (IOException)
+                    {
+                        MessageBox.Show("无法打开该文件夹", "提示");
+                        return;
+                    }
+                    this.textBoxXSelectedPath.Text = newPath;
 
                 }
             }
