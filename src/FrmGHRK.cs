@@ -151,7 +151,7 @@ namespace Zallavo
             GSODataSource ds = globeControl1.Globe.DataManager.OpenOracleDataSource(Utility.ghdbip.Trim() + "/" + Utility.ghdbname.Trim(), "", "", Utility.ghdbuser, Utility.ghdbpwd); 
             // The file, type and name are checked in that order. Each failure shows a message and
             // leaves the form open.
-            if (textBoxLayer.Text.ToString() == "")
+            if (textBoxLayer.Text.ToString() == "" || filePath == "")
             {
                  MessageBox.Show("请选择要导入的矢量数据", "提示");
             }
@@ -222,6 +222,10 @@ namespace Zallavo
                          // caption equals the file name without extension. The style, bounds and
                          // features below all come from this lookup.
                          GSOLayer currentlayer = globeControl1.Globe.Layers.GetLayerByCaption(System.IO.Path.GetFileNameWithoutExtension(filePath));
+                         if (currentlayer == null)
+                         {
+                             MessageBox.Show("图层加载失败！", "提示"); return;
+                         }
                         
                         GSOSimpleLineStyle3D lstyle=new GSOSimpleLineStyle3D();
                         
