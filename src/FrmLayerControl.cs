@@ -327,6 +327,10 @@ namespace Zallavo
             catch(Exception ex)
             {
                 LogError.PublishError(ex);
+                layerTree1.Nodes[0].Nodes.Add("基础数据");
+                layerTree2.Nodes[0].Nodes.Add("基础数据");
+                layerTree1.Nodes[0].Nodes.Add("其它");
+                layerTree2.Nodes[0].Nodes.Add("其它");
             }
                       
             RefreshLayerAndTerrainTree();
@@ -590,7 +594,7 @@ namespace Zallavo
             {
                 TreeNode node = layerNodeContexMenu.Tag as TreeNode;
                 FeatureAddLayerMenuItem.Checked = true;
-                GSOLayer layer = globeControl1.Globe.Layers.GetLayerByCaption(node.Tag.ToString().Split('|')[1]);
+                GSOLayer layer = node.Tag as GSOLayer ?? globeControl1.Globe.Layers.GetLayerByCaption(node.Tag.ToString().Split('|')[1]);
                 globeControl1.Globe.DestLayerFeatureAdd = layer;
             }
         }
@@ -598,7 +602,7 @@ namespace Zallavo
         {
             TreeNode node = layerNodeContexMenu.Tag as TreeNode;
             int index = node.Index;
-            GSOLayer layer = globeControl1.Globe.Layers[index];
+            GSOLayer layer = node.Tag as GSOLayer ?? globeControl1.Globe.Layers[index];
             // The check mark belongs to the menu item, not to a layer, so each click flips the
             // shared mark and copies it to whichever layer the menu was opened on.
             LayerSelectableMenuItem.Checked = !LayerSelectableMenuItem.Checked;
@@ -841,7 +845,7 @@ namespace Zallavo
         {
             TreeNode node = contextMenuStrip1.Tag as TreeNode;
             int index = node.Index;
-            GSOLayer layer = globeControl2.Globe.Layers[index];
+            GSOLayer layer = node.Tag as GSOLayer ?? globeControl2.Globe.Layers[index];
             toolStripMenuItem2.Checked = !toolStripMenuItem2.Checked;
             layer.Selectable = toolStripMenuItem2.Checked;
         }
