@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Globalization;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
 
@@ -68,13 +69,13 @@ namespace Zallavo
             // Single quotes are doubled so the id stays inside the quoted SQL literal. A null id
             // becomes an empty string so that Replace can be called.
             string safeMacId = (macId ?? "").Replace("'", "''");
-            string strSql = "select * from (select rownum as rowno,dbid,equipment,operate,operate_time,username from loginfo where equipment='" + safeMacId + "' ";
+            string strSql = "select * from (select rownum as rowno,t.* from (select dbid,equipment,operate,operate_time,username from loginfo where equipment='" + safeMacId + "' ";
             string strContSql = "select count(*) from loginfo where equipment='" + safeMacId + "' ";
 
             if (dateTimePicker_start.Value != null)
             {
-                strSql += "and operate_time>=to_date('" + dateTimePicker_start.Value.ToShortDateString() + "','yyyy-MM-dd') ";
-                strContSql += "and operate_time>=to_date('" + dateTimePicker_start.Value.ToShortDateString() + "','yyyy-MM-dd') ";
+                strSql += "and operate_time>=to_date('" + dateTimePicker_start.Value.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture) + "','yyyy-MM-dd') ";
+                strContSql += "and operate_time>=to_date('" + dateTimePicker_start.Value.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture) + "','yyyy-MM-dd') ";
             }
 
             if (dateTimePicker_end.Value != null)
@@ -82,15 +83,15 @@ namespace Zallavo
                 DateTime time = dateTimePicker_end.Value;
                 // The upper bound is midnight after the chosen end day, so entries logged during
                 // the end day itself are included.
-                strSql += "and operate_time<=to_date('" + time.AddDays(1).ToShortDateString() + "','yyyy-MM-dd') ";
-                strContSql += "and operate_time<=to_date('" + time.AddDays(1).ToShortDateString() + "','yyyy-MM-dd') ";
+                strSql += "and operate_time<=to_date('" + time.AddDays(1).ToString("yyyy-MM-dd", CultureInfo.InvariantCulture) + "','yyyy-MM-dd') ";
+                strContSql += "and operate_time<=to_date('" + time.AddDays(1).ToString("yyyy-MM-dd", CultureInfo.InvariantCulture) + "','yyyy-MM-dd') ";
             }
             // rownum limits the inner query to the first pagesize*pageIndex rows, and the outer
             // filter drops the earlier pages. Example: pagesize 16, page 3 gives rownum<=48 and
             // rowno>=33, which is rows 33 to 48.
-            strSql += "and rownum<=" + pagesize * pageIndex + ") table_alias where table_alias.rowno>=" + ((pageIndex - 1) * pagesize + 1) + "";
+            strSql += "order by operate_time desc, dbid desc) t where rownum<=" + pagesize * pageIndex + ") table_alias where table_alias.rowno>=" + ((pageIndex - 1) * pagesize + 1) + "";
 
-            strSql += " order by operate_time desc";
+            strSql += " order by table_alias.rowno";
           
             // The count uses the same device and date filters as the page query, so the page total
             // matches the rows it can return.
