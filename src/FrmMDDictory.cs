@@ -48,14 +48,15 @@ namespace Zallavo
         #region 图层树选择事件  
         private void layerTree_AfterSelect(object sender, TreeViewEventArgs e)
         {
-            // The node's display text, not the layer stored in Tag, is used as the table name. It
-            // is kept in layernamePub even for group nodes.
+            // The node's display text is kept in layernamePub even for group nodes. Leaves query
+            // the layer stored in Tag as the table name.
             string _name = layerTree.SelectedNode.Text;
             layernamePub = _name;
             // Only leaf nodes query the database. Group nodes leave the grid as it was.
             if (layerTree.SelectedNode.GetNodeCount(true) == 0)
             {
-                searchLayerDicInfo( _name);
+                string _tag = layerTree.SelectedNode.Tag as string;
+                searchLayerDicInfo(_tag != null && _tag.Contains("|") ? _tag.Substring(_tag.IndexOf('|') + 1) : _name);
             }
         }
         #endregion
