@@ -142,7 +142,7 @@ namespace Zallavo
                 + " when accountstate = 'OFFLINE' then '离线'"
                 + " when accountstate = 'LEAVER' then '注销'"
                 + " end as 状态"
-                + " from (select t.*,rownum row_num from patroler t where 1=1";
+                + " from (select s.*,rownum row_num from (select t.* from patroler t where 1=1";
             if (!string.IsNullOrEmpty(this.txt_username.Text.Trim()))
             {
                 // Doubling single quotes keeps the typed text inside the SQL string literal.
@@ -170,7 +170,7 @@ namespace Zallavo
             }
             // row_num is assigned inside the subquery. The outer where then keeps only this page's
             // range.
-            strSql = strSql + " order by DBID desc)b"
+            strSql = strSql + " order by DBID desc) s)b"
                 + " where(b.row_num between " + begin + " and " + end + ")";
             
             // This sets the rows field as a side effect. initlizeDatagrid copies it into

@@ -176,6 +176,21 @@ namespace Zallavo.Tests
             Assert.Equal(0, Query("select dbid from patroler where username=:p", tag + "王五").Rows.Count);
         }
 
+        [Fact]
+        public void PatrolerListFirstPageHoldsTheNewestPatrolers()
+        {
+            // one more than the list's 20 a page
+            for (int i = 0; i <= 20; i++)
+                Scalar("insert into patroler (username,sex,age,phonenum,accountstate,password) values (:p,'男',30,'1','OFFLINE','x')", new OracleParameter("p", tag + i.ToString("00")));
+            using (FrmPatrolerManager form = Shown(new FrmPatrolerManager(new GSOGlobeControl())))
+            {
+                List<string> names = Field<WinGridViewPager>(form, "winGridViewPager1").dataGridView1.Rows.Cast<DataGridViewRow>()
+                    .Select(r => r.Cells["姓名"].Value.ToString()).ToList();
+                Assert.Equal(tag + "20", names.First());
+                Assert.DoesNotContain(tag + "00", names);
+            }
+        }
+
         private int AddEvent()
         {
             Scalar("insert into ACCIDENT (ACCIDENTTIME,LOCALE,PATROLERNAME) values (sysdate,'太湖新城',:p)", new OracleParameter("p", tag));
