@@ -567,7 +567,9 @@ namespace Zallavo.GKT1_logicfile
                                 // The copied tree is recorded under the NODEID held in Redact_M at
                                 // this point.
                                 Files_List(Ddi, int.Parse(Redact_M));
-                                Redact_M = BID;//获取刚添加项目的ID
+                                // The copied folder's own row is the first one added after BID.
+                                DS = OledbHelper.getDataSet("select min(NODEID) from raldeza_gkt1 where NODEID > " + BID, "raldeza_gkt1");
+                                Redact_M = DS.Tables[0].Rows[0][0].ToString();//获取刚添加项目的ID
                                 // Last segment of dir, e.g. "D:\lib\data" gives "data".
                                 Redact_N = Files_Name(dir, 1);
                             }
@@ -645,7 +647,7 @@ namespace Zallavo.GKT1_logicfile
             // and Sdir "E:\s\data" give "D:\p\data".
             DirectoryInfo Sdi = new DirectoryInfo(Sdir);
             string NewDDir = Ddir;
-            // Any exception stops the copy with no message; files copied so far stay.
+            // Any exception stops the copy and is passed on to the caller; files copied so far stay.
             try
             {
 
@@ -683,6 +685,7 @@ namespace Zallavo.GKT1_logicfile
             }
             catch (Exception e)
             {
+                throw;
             }
         }
 
@@ -724,20 +727,20 @@ namespace Zallavo.GKT1_logicfile
         public void DFiles_CleanUp(string Olddir, string Newdir, int n)
         {
             
-            // n 1 rewrites NODEPATH from the old last segment to the new one; n 2 deletes rows by
-            // Olddir's last segment. Both compare NODEPATH with that segment only. Other n change
+            // n 1 rewrites NODEPATH from Olddir to Newdir; n 2 deletes rows whose NODEPATH is
+            // Olddir. Both compare NODEPATH with the full path. Other n change
             // nothing.
             string strCom = "";
-            string name3 = Files_Name(Newdir, n);
+            string name3 = Newdir;
             switch (n)
             {// 不同的n 获得不同的文件名
                 case 1://文件夹重命名
-                    string name1 = Files_Name(Olddir, n);
+                    string name1 = Olddir;
                     OledbHelper.getsqlcom("update raldeza_gkt1 set NODEPATH='" + SqlText(name3) + "' where NODEPATH = '" + SqlText(name1) + "'");
                     break;
 
                 case 2: // 删/增文件
-                    name3 = Files_Name(Olddir, n);
+                    name3 = Olddir;
                     strCom = "delete raldeza_gkt1 where NODEPATH = '" + SqlText(name3) + "'";
                     OledbHelper.getsqlcom(strCom);
                     break;
