@@ -587,9 +587,9 @@ namespace Zallavo.HFS_logicfile
                                 DirectoryInfo dpath = new DirectoryInfo(dir);
                                 if (dpath.Exists)
                                 {
-                                    DataSet ds = OledbHelper.getDataSet("select max(NODEID) from raldeza_hfs", "raldeza_hfs");
-                                    string Newid = ds.Tables[0].Rows[0][0].ToString();
                                     Files_List(dpath, int.Parse(Redact_M));
+                                    DataSet ds = OledbHelper.getDataSet("select max(NODEID) from raldeza_hfs where NODEPID=" + int.Parse(Redact_M) + " and NODENAME='" + SqlText(dpath.Name.Trim()) + "'", "raldeza_hfs");
+                                    string Newid = ds.Tables[0].Rows[0][0].ToString();
                                     //文件复制之后操作
                                     Redact_M = Newid;
                                     Redact_N = Files_Name(dir,1);
@@ -696,7 +696,7 @@ namespace Zallavo.HFS_logicfile
             }
             catch (Exception ex)
             {
-
+                throw;
             }
         }
         /// <summary>
