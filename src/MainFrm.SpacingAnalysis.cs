@@ -44,9 +44,10 @@ namespace Zallavo
                     if (temp.alarmValue > 0)
                     {
                         // Backticks inside the database and table names are doubled so neither
-                        // name can close its quoted identifier early. The query returns one row
-                        // per EqtID.
-                        string sql = "select *,max(CollectTime) from `" + (Utility.sensorDatabase ?? "").Replace("`", "``") + "`.`" + (temp.tableName ?? "").Replace("`", "``") + "` group by EqtID;";
+                        // name can close its quoted identifier early. The query returns the latest
+                        // row per EqtID.
+                        string fullName = "`" + (Utility.sensorDatabase ?? "").Replace("`", "``") + "`.`" + (temp.tableName ?? "").Replace("`", "``") + "`";
+                        string sql = "select t.* from " + fullName + " t inner join (select EqtID, max(CollectTime) as MaxCollectTime from " + fullName + " group by EqtID) m on t.EqtID = m.EqtID and t.CollectTime = m.MaxCollectTime;";
                         DataTable tables = MySqlHelper.queryDataTable(sql);
                         if (tables != null && tables.Rows.Count > 0)
                         {
