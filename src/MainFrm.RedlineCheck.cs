@@ -253,9 +253,9 @@ namespace Zallavo
                     String strCaption = dlg.FileNames[i];
                     sfileName = strCaption;
                     GSOLayer newLayer1 = globeControl1.Globe.Layers.Add(strCaption);
-                    redlinelayername = newLayer1.Caption;
                     if (newLayer1 != null)
                     {
+                        redlinelayername = newLayer1.Caption;
                         layerRedRegion = newLayer1;
                         GSODataset newLayerDataset = newLayer1.Dataset;
                         CheckDatasetGeoReference(newLayer1.Dataset, strCaption);
@@ -619,9 +619,9 @@ namespace Zallavo
                         }
                     }
 
-                    // This is checked after each plot. When no row exists yet, the grid is cleared
-                    // and the method returns without looking at the remaining plots.
-                    if (dt.Rows.Count == 0)
+                    // This is checked after each plot. When no row exists after the last plot, the
+                    // grid is cleared and the method returns.
+                    if (dt.Rows.Count == 0 && i == redRegions2.Length - 1)
                     {
                         MessageBox.Show("没有侵入地块红线的管线数据！", "提示");
                         dataGridViewX1.DataSource = null;
@@ -796,10 +796,10 @@ namespace Zallavo
                     String strCaption = dlg.FileNames[i];
                     sfileName = strCaption;
                     GSOLayer newLayer1 = globeControl1.Globe.Layers.Add(strCaption);
-                    GSOFeatures fs = newLayer1.GetAllFeatures();
-                    redlinelayername = newLayer1.Caption;
+                    GSOFeatures fs = newLayer1 != null ? newLayer1.GetAllFeatures() : null;
                     if (newLayer1 != null)
                     {
+                        redlinelayername = newLayer1.Caption;
                         layerRedRegion = newLayer1;
                         GSODataset newLayerDataset = newLayer1.Dataset;
                         CheckDatasetGeoReference(newLayer1.Dataset, strCaption);
