@@ -345,7 +345,7 @@ namespace Zallavo
 			this.dataGridViewLineList.ReadOnly = true;
 			this.dataGridViewLineList.RowHeadersVisible = false;
 			this.dataGridViewLineList.RowTemplate.Height = 23;
-			this.dataGridViewLineList.Size = new System.Drawing.Size(0, 92);
+			this.dataGridViewLineList.Size = new System.Drawing.Size(192, 92);
 			this.dataGridViewLineList.TabIndex = 11;
 			// 
 			// dataGridViewTextBoxColumn19
@@ -424,7 +424,7 @@ namespace Zallavo
 			this.dataGridViewAnalysisResult.ReadOnly = true;
 			this.dataGridViewAnalysisResult.RowHeadersVisible = false;
 			this.dataGridViewAnalysisResult.RowTemplate.Height = 23;
-			this.dataGridViewAnalysisResult.Size = new System.Drawing.Size(0, 127);
+			this.dataGridViewAnalysisResult.Size = new System.Drawing.Size(192, 127);
 			this.dataGridViewAnalysisResult.TabIndex = 5;
 			this.dataGridViewAnalysisResult.CellMouseDoubleClick += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.dataGridViewAnalysisResult_CellMouseDoubleClick);
 			// 
@@ -608,7 +608,7 @@ namespace Zallavo
 			this.dataGridViewX2.ReadOnly = true;
 			this.dataGridViewX2.RowHeadersVisible = false;
 			this.dataGridViewX2.RowTemplate.Height = 23;
-			this.dataGridViewX2.Size = new System.Drawing.Size(18310, 92);
+			this.dataGridViewX2.Size = new System.Drawing.Size(192, 92);
 			this.dataGridViewX2.TabIndex = 11;
 			// 
 			// dataGridViewTextBoxColumn10
@@ -686,7 +686,7 @@ namespace Zallavo
 			this.dataGridViewX3.ReadOnly = true;
 			this.dataGridViewX3.RowHeadersVisible = false;
 			this.dataGridViewX3.RowTemplate.Height = 23;
-			this.dataGridViewX3.Size = new System.Drawing.Size(18309, 127);
+			this.dataGridViewX3.Size = new System.Drawing.Size(192, 127);
 			this.dataGridViewX3.TabIndex = 5;
 			this.dataGridViewX3.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.dataGridViewX3_MouseDoubleClick);
 			// 
