@@ -216,39 +216,39 @@ namespace Zallavo
             {
                 if (Utility.userRole.IndexOf("全区域管线长度统计") < 0)
                 {
-                    绘制区域统计ToolStripMenuItem.DropDownItems.Remove(管线长度统计ToolStripMenuItem);
+                    全区域统计ToolStripMenuItem.DropDownItems.Remove(管线长度统计ToolStripMenuItem);
                 }
                 if (Utility.userRole.IndexOf("全区域阀门数量统计") < 0)
                 {
-                    绘制区域统计ToolStripMenuItem.DropDownItems.Remove(阀门数量统计ToolStripMenuItem);
+                    全区域统计ToolStripMenuItem.DropDownItems.Remove(阀门数量统计ToolStripMenuItem);
                 }
                 if (Utility.userRole.IndexOf("全区域井盖数量统计") < 0)
                 {
-                    绘制区域统计ToolStripMenuItem.DropDownItems.Remove(井盖数量统计ToolStripMenuItem);
+                    全区域统计ToolStripMenuItem.DropDownItems.Remove(井盖数量统计ToolStripMenuItem);
                 }
                 if (Utility.userRole.IndexOf("全区域管径分段统计") < 0)
                 {
-                    绘制区域统计ToolStripMenuItem.DropDownItems.Remove(管径分段统计ToolStripMenuItem);
+                    全区域统计ToolStripMenuItem.DropDownItems.Remove(管径分段统计ToolStripMenuItem);
                 }
                 if (Utility.userRole.IndexOf("全区域埋深分段统计") < 0)
                 {
-                    绘制区域统计ToolStripMenuItem.DropDownItems.Remove(埋深分段统计ToolStripMenuItem);
+                    全区域统计ToolStripMenuItem.DropDownItems.Remove(埋深分段统计ToolStripMenuItem);
                 }
                 if (Utility.userRole.IndexOf("全区域管径分类统计") < 0)
                 {
-                    绘制区域统计ToolStripMenuItem.DropDownItems.Remove(管径分类统计ToolStripMenuItem);
+                    全区域统计ToolStripMenuItem.DropDownItems.Remove(管径分类统计ToolStripMenuItem);
                 }
                 if (Utility.userRole.IndexOf("全区域材质分类统计") < 0)
                 {
-                    绘制区域统计ToolStripMenuItem.DropDownItems.Remove(材质分类统计ToolStripMenuItem);
+                    全区域统计ToolStripMenuItem.DropDownItems.Remove(材质分类统计ToolStripMenuItem);
                 }
                 if (Utility.userRole.IndexOf("全区域附属物分类统计") < 0)
                 {
-                    绘制区域统计ToolStripMenuItem.DropDownItems.Remove(附属物分类统计ToolStripMenuItem);
+                    全区域统计ToolStripMenuItem.DropDownItems.Remove(附属物分类统计ToolStripMenuItem);
                 }
                 if (Utility.userRole.IndexOf("全区域标识器分类统计") < 0)
                 {
-                    绘制区域统计ToolStripMenuItem.DropDownItems.Remove(标识器分类统计ToolStripMenuItem);
+                    全区域统计ToolStripMenuItem.DropDownItems.Remove(标识器分类统计ToolStripMenuItem);
                 }
             }
             if (Utility.userRole.IndexOf("查询") < 0)
