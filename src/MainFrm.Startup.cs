@@ -273,9 +273,10 @@ namespace Zallavo
                     }
 
                 }
-                // If no layer has this caption, the exception lands in the catch below, which
-                // skips the remaining sources and connectServer.
-                globeControl1.Globe.Layers.GetLayerByCaption("红线").Visible = false;
+                // If no layer has this caption, nothing is hidden and loading continues.
+                GSOLayer redLineLayer = globeControl1.Globe.Layers.GetLayerByCaption("红线");
+                if (redLineLayer != null)
+                    redLineLayer.Visible = false;
 
 
                 GSODataSource ghDataSource = globeControl1.Globe.DataManager.OpenOracleDataSource(Utility.ghdbip + "/" + Utility.ghdbname, "", "", Utility.ghdbuser, Utility.ghdbpwd);
@@ -317,10 +318,11 @@ namespace Zallavo
                     }
                 }
 
-              // connectServer runs synchronously on this worker thread, and only after all three
-              // sources have been read.
+              // connectServer is handed to the UI thread, and only after all three sources have
+              // been read. A main window closed meanwhile has no UI thread to run it.
               LoadDataForGlobalControl ld = new LoadDataForGlobalControl(connectServer);
-                ld.Invoke();
+                if (!IsDisposed)
+                    this.BeginInvoke(ld);
             }
             catch(Exception e)
             {
