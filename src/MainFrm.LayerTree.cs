@@ -260,19 +260,19 @@ namespace Zallavo
                 // isContainName does not care about duplicates.
                 String sql = "select raldeza_resc.\"name\" from raldeza_userstatus join raldeza_role on raldeza_userstatus.\"rid\" = raldeza_role.\"id\" join raldeza_perm on raldeza_role.\"pid\"=raldeza_perm.\"id\" join raldeza_permresc on raldeza_perm.\"id\"=raldeza_permresc.\"permid\" join raldeza_resc on raldeza_permresc.\"rescid\"=raldeza_resc.\"id\" where raldeza_userstatus.\"username\"='"+userName+"'";
                 System.Data.DataTable table=OledbHelper.QueryTable(sql);
-                // A null table or zero rows leaves visibility untouched. Hiding happens only when
-                // the user has at least one permitted resource.
+                // A null table or zero rows gives an empty list, so every item is hidden.
+                string [] array=new string[0];
                 if(table!=null&&table.Rows.Count>0)
                 {
-                    string [] array=new string[table.Rows.Count];
+                    array=new string[table.Rows.Count];
                     
                     for (int i=0;i<table.Rows.Count;i++)
                     {
                          array[i]=table.Rows[i][0].ToString().Trim();
                     }
-
-                    setControlVisilbe(array);
                 }
+
+                setControlVisilbe(array);
             }
         }
 
