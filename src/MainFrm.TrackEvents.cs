@@ -95,7 +95,7 @@ namespace Zallavo
             TreeNode node = layerTree.SelectedNode;
             if (node != null)
             {
-                if (node.Parent.Text.Trim() == "临时图层")
+                if (node.Parent != null && node.Parent.Text.Trim() == "临时图层")
                 {
                     GSOLayer layer = globeControl1.Globe.Layers.GetLayerByCaption(node.Text.ToString());
                     double centerX = layer.LatLonBounds.Center.X;
@@ -109,7 +109,7 @@ namespace Zallavo
                     }
                     globeControl1.Globe.FlyToPosition(new GSOPoint3d(centerX, centerY, 10), EnumAltitudeMode.absolute);
                 }
-                else
+                else if (node.Tag != null && node.Tag.ToString().Contains("|"))
                 {
                     // For nodes outside 临时图层 the tag is a string whose second '|' field is the
                     // layer caption.
