@@ -409,13 +409,14 @@ namespace Zallavo
             p2 = globeControl1.PointToScreen(p2);
 
 
-            int left = Screen.PrimaryScreen.Bounds.X;  //x为测定被测定对象的左上角位置  
-            int top = Screen.PrimaryScreen.Bounds.Y;   // y 为测定被测定对象的顶端  
-            int width2 = SystemInformation.WorkingArea.Width; // 测定被测对象的宽度  
-            int height2 = SystemInformation.WorkingArea.Height; // 测定被测定对象的高度  
+            Screen mapScreen = Screen.FromControl(globeControl1);
+            int left = mapScreen.Bounds.X;  //x为测定被测定对象的左上角位置  
+            int top = mapScreen.Bounds.Y;   // y 为测定被测定对象的顶端  
+            int width2 = mapScreen.WorkingArea.Right; // 测定被测对象的宽度  
+            int height2 = mapScreen.WorkingArea.Bottom; // 测定被测定对象的高度  
 
-            // The top-left is clamped to the primary screen's origin and the bottom-right to the
-            // work area's width and height counted from 0. For example, a control at screen
+            // The top-left is clamped to the origin of the screen showing the map and the
+            // bottom-right to that screen's work area edges. For example, a control at screen
             // 200,150 with corner 1200,1050 and a 1920x1040 work area gives top-left 200,150 and
             // size 1000x890.
             if (p1.X < left)
@@ -472,7 +473,7 @@ namespace Zallavo
             int height = TopLeft.Y + mapHeight;
 
             //下面开始输出
-            Image printImage = new Bitmap(mapWidth, mapHeight);
+            printImage = new Bitmap(mapWidth, mapHeight);
             Graphics graphics = System.Drawing.Graphics.FromImage(printImage);
             graphics.CopyFromScreen(TopLeft, new Point(0, 0), new Size(mapWidth, mapHeight));
             PrintDialog dlg = new PrintDialog();
@@ -600,6 +601,7 @@ namespace Zallavo
                     {
                         GSOFeature feature = features[j];
                         GSOGeoPolyline3D polyline3d = feature.Geometry as GSOGeoPolyline3D;
+                        if (polyline3d == null) continue;
                         // Lengths are summed in the unit the status bar labels as metres.
                         double length = polyline3d.GetSpaceLength(true,6378137);
                         totalLength = totalLength + length;
