@@ -540,7 +540,7 @@ namespace Zallavo
                     layerManagerNode.Nodes.Insert(0, tn);
 
                 }
-                newlayername = layer.Caption;
+                if (layer != null) newlayername = layer.Caption;
             }
             else if (GSOUtility.IsDatasetSupportTerrain(strDataPath))
             {
@@ -558,7 +558,7 @@ namespace Zallavo
                     layerManagerNode.Nodes.Insert(0, tn);
                 }
 
-                newlayername = terrain.Caption;
+                if (terrain != null) newlayername = terrain.Caption;
            }
             else if (Path.GetExtension(strDataPath).ToLower().Equals(".dxf"))
             {
@@ -579,7 +579,7 @@ namespace Zallavo
                     tn.Checked = layer.Visible;
                     layerManagerNode.Nodes.Insert(0, tn);
                 }
-                newlayername = layer.Caption;
+                if (layer != null) newlayername = layer.Caption;
             }
             else
             {
@@ -600,7 +600,7 @@ namespace Zallavo
                     tn.Checked = layer.Visible;
                     layerManagerNode.Nodes.Insert(0, tn);
                 }
-                newlayername = layer.Caption;
+                if (layer != null) newlayername = layer.Caption;
             }
 
             // Returns a GSOLayer, a GSOTerrain, or null if the load failed.
