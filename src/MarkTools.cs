@@ -208,7 +208,6 @@ namespace Zallavo
         public void showMarker(System.Collections.Generic.List<MarkInfo> marks, GSOLayer layer)
         {
             layer.Visible = true;
-            System.Windows.Forms.MessageBox.Show(layer.GetAllFeatures().Length + "");
             foreach (MarkInfo mark in marks)
             {
                 addLabel(mark, layer);
@@ -416,6 +415,10 @@ namespace Zallavo
 
         private void addLabel(MarkInfo mark, GSOLayer markLayer)
         {
+            if (mark.Point == null)
+            {
+                return;
+            }
             // Any label already at this exact position in the layer is removed first. Labelling a
             // point again therefore replaces the text instead of stacking a second label.
             System.Collections.Generic.List<GSOFeature> features = getFeaturesAtSamePos(mark, markLayer);
