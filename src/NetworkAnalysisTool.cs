@@ -160,6 +160,11 @@ namespace Zallavo
             if (line0 != null && line1 != null && line0.Style!=null &&line1.Style!=null)
             {
                 GSODataset ds = layer.Dataset;
+                if (ds == null || ds.DataSource == null)
+                {
+                    MessageBox.Show("选中管线所在图层不是数据库图层！", "提示");
+                    return;
+                }
                 string str = ds.Name;
                 GSONetworkDataset nds = ds.DataSource.GetDatasetByName(str + "Network") as GSONetworkDataset;
                 if (nds == null)
@@ -306,7 +311,10 @@ namespace Zallavo
                 position.Z = templat.Z;
                 // Lifts the emitter one diameter above the centreline; a 0.3 m radius gives +0.6
                 // m.
-                position.Z += pStyle.Radius * 2;
+                if (pStyle != null)
+                {
+                    position.Z += pStyle.Radius * 2;
+                }
                 // Layers whose caption contains "气" get fire; every other layer gets water.
                 if (sellayer.Caption.Contains("气"))
                 {
