@@ -60,8 +60,8 @@ namespace Zallavo
         //传入非查询SQL语句
         public static int ExecuteNonQuery(string cmdText)
         {
-            OleDbConnection conn = new OleDbConnection("Data Source=" + Utility.DBServer + ";Initial Catalog=" + Utility.dbdatabase + ";Persist Security Info=True;User ID=" + Utility.userID + ";pwd=" + Utility.DBPassword);
-            OleDbCommand cmd = new OleDbCommand();
+            SqlConnection conn = new SqlConnection("Data Source=" + Utility.DBServer + ";Initial Catalog=" + Utility.dbdatabase + ";Persist Security Info=True;User ID=" + Utility.userID + ";pwd=" + Utility.DBPassword);
+            SqlCommand cmd = new SqlCommand();
             cmd.Connection = conn;
 
             cmd.CommandText = cmdText;
