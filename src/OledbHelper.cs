@@ -66,10 +66,9 @@ namespace Zallavo
         /// <returns></returns>
         public static int ExecuteNonQuery(string cmdText)
         {
-            // This method uses OLE DB with a Data Source/Initial Catalog string, not the Oracle
-            // descriptor the other methods use.
-            System.Data.OleDb.OleDbConnection conn = new OleDbConnection("Data Source=" + Utility.DBServer + ";Initial Catalog=" + Utility.dbdatabase + ";Persist Security Info=True;User ID=" + Utility.userID + ";pwd=" + Utility.DBPassword);
-            OleDbCommand cmd = new OleDbCommand();
+            // This method uses the same Oracle descriptor as the other methods.
+            OracleConnection conn = sqlConnection();
+            OracleCommand cmd = new OracleCommand();
             cmd.Connection = conn;
             cmd.CommandText = cmdText;
             int r = 0;
