@@ -111,10 +111,10 @@ namespace Zallavo.PATM_Forms
                         {
                             redact_dir = LV_PATMfileDir.Items[point].Text;
                             Path_return = PATM_Affair.Redact_D + "\\" + PATMAClass.Files_Name(redact_dir, m);
-                            // Text before the first backslash: "a\b\x.jpg" gives "a". Path_return
-                            // always contains the backslash added above, so IndexOf never returns
+                            // Text before the last backslash: "a\b\x.jpg" gives "a\b". Path_return
+                            // always contains the backslash added above, so LastIndexOf never returns
                             // -1.
-                            string folderRelage_Form = Path_return.Substring(0, Path_return.IndexOf("\\"));
+                            string folderRelage_Form = Path_return.Substring(0, Path_return.LastIndexOf("\\"));
                             string str_files = Utility.uploadpath + "\\" + PATM_Affair.tablename + "\\" + Path_return;
                             FileStream fStream = File.OpenRead(redact_dir);
                             byte[] bytes = new byte[fStream.Length];
@@ -163,7 +163,7 @@ namespace Zallavo.PATM_Forms
                     string tablename = PATM_Affair.tablename;
                     // Modes 1 and 2 only build SQL here; it runs below, and only after the service
                     // call.
-                    redact_dir = "update " + tablename + " set " + tablename + ".\"NODENAME\"='" + TB_PATMfilename.Text.Replace("'", "''") + "'," + tablename + ".\"NODEPATH\"='" + PATM_Affair.Redact_D.Replace("'", "''") + "' where " + tablename + ".\"NODEID\"='" + PATM_Affair.Redact_M.Replace("'", "''") + "'";
+                    redact_dir = "update " + tablename + " set " + tablename + ".\"NODENAME\"='" + TB_PATMfilename.Text.Trim().Replace("'", "''") + "'," + tablename + ".\"NODEPATH\"='" + PATM_Affair.Redact_D.Replace("'", "''") + "' where " + tablename + ".\"NODEID\"='" + PATM_Affair.Redact_M.Replace("'", "''") + "'";
                     break;
                 case 2://确定删除
                     string table = PATM_Affair.tablename;
@@ -174,7 +174,7 @@ namespace Zallavo.PATM_Forms
             if (m > 0)
             {
                 // The file service acts first. A result of 1 leaves the database untouched and
-                // returns Cancel. The stored name is untrimmed, while the service gets the trimmed
+                // returns Cancel. The stored name and the service both get the trimmed
                 // text.
                 UpDownFile UDF1 = new UpDownFile(Utility.udserviceurl);
                 string str_files = Utility.uploadpath + "\\" + PATM_Affair.tablename + "\\" + PATM_Affair.Redact_D + "\\" + PATM_Affair.Redact_N;
@@ -186,7 +186,7 @@ namespace Zallavo.PATM_Forms
                 else
                 {
                     OledbHelper.getsqlcom(redact_dir);
-                    if (m == 1) PATM_Affair.Redact_N = TB_PATMfilename.Text;
+                    if (m == 1) PATM_Affair.Redact_N = TB_PATMfilename.Text.Trim();
                     DialogResult = DialogResult.OK;
                 }
             }
