@@ -652,7 +652,8 @@ namespace Zallavo.PATM_logicfile
                                     // run before the next line overwrites Redact_M. Redact_M must
                                     // parse as an int.
                                     Files_List(T, int.Parse(Redact_M));
-                                    Redact_M = Maxnob;
+                                    d = OledbHelper.getDataSet("select min(NODEID) from " + tablename + " where NODEID > " + Maxnob, tablename);
+                                    Redact_M = d.Tables[0].Rows[0][0].ToString();
                                     Redact_N = Files_Name(dir, 1);//文件名
                                 }
                                 #endregion
@@ -770,6 +771,7 @@ namespace Zallavo.PATM_logicfile
             }
             catch (Exception ex)
             {
+                throw;
             }
         }
         /// <summary>
