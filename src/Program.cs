@@ -34,11 +34,19 @@ namespace Zallavo
                         // The updater, its config and pdb, and Config.xml are copied to
                         // ZallaVo in the temp folder. The updater is run from there, and Main waits for it and
                         // then returns without showing the login.
-                        remoteUpDate();
+                        bool copied = true;
+                        try
+                        {
+                            remoteUpDate();
+                        }
+                        catch (Exception)
+                        {
+                            copied = false;
+                        }
                         string tmpurl = getProgramUrl(url, "programurl");
-                        // If programurl is missing, nothing is launched and startup goes on to the
-                        // login.
-                        if (tmpurl != "")
+                        // If programurl is missing, or the files could not be copied, nothing is
+                        // launched and startup goes on to the login.
+                        if (tmpurl != "" && copied)
                         {
                             System.Diagnostics.Process process = System.Diagnostics.Process.Start(ent+"/UpDateProgress.exe");
                             process.WaitForExit();
@@ -87,7 +95,10 @@ namespace Zallavo
             string localconfigPath = Application.StartupPath + "\\Config.xml";
             File.Copy(localUpdatePath, updatePath, true);
             File.Copy(localUpdateConfigPath, updateConfigPath, true);
-            File.Copy(localProgramPdbPath, programPdbPath, true);
+            if (File.Exists(localProgramPdbPath))
+            {
+                File.Copy(localProgramPdbPath, programPdbPath, true);
+            }
             File.Copy(localconfigPath, configPath, true);
         }
         private static void createFolder(string folerName)
