@@ -196,7 +196,7 @@ namespace Zallavo
                 treeNode.Remove();
             else if (treeNode.Nodes.Count > 0)
             {
-                foreach (TreeNode node in treeNode.Nodes)
+                foreach (TreeNode node in treeNode.Nodes.Cast<TreeNode>().ToList())
                 {
                     RemoveNode(node, nodeText);
                 }
