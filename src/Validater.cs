@@ -162,6 +162,7 @@ namespace Zallavo
         /// </summary>
         public override bool Match()
         {
+            uniqueFieldNames.Clear();
             foreach (FieldInfo fieldInfo in ValidateType.fieldInfos)
             {
                 if (fieldInfo.unique)
@@ -192,7 +193,9 @@ namespace Zallavo
                     Dictionary<string, int> valueCount = valueLists[fieldName];
                     // Values are compared as their ToString text, so 1 and "1" count as the same
                     // value.
-                    string value = feature.GetValue(fieldName).ToString();
+                    object rawValue = feature.GetValue(fieldName);
+                    if (rawValue == null) continue;
+                    string value = rawValue.ToString();
                     if (valueCount.ContainsKey(value))
                     {
                         valueCount[value] = valueCount[value] + 1;
