@@ -7,6 +7,7 @@ using System.ComponentModel;
 using System.Data;
 using System.Data.OracleClient;
 using System.Drawing;
+using System.Globalization;
 using System.IO;
 using System.Text;
 using System.Windows.Forms;
@@ -357,23 +358,23 @@ namespace Zallavo
 			}
 			else
 			{
-				string pageSql = "select * from (select rownum as rowno,dbid,equipment,operate,operate_time,username from loginfo where patroler_id=:patrolerid ";
+				string pageSql = "select * from (select rownum as rowno,t.* from (select dbid,equipment,operate,operate_time,username from loginfo where patroler_id=:patrolerid ";
 				string countSql = "select count(*) from loginfo where patroler_id=:patrolerid ";
 				DateTime dayAfterEnd;
-				pageSql = string.Concat(pageSql, "and operate_time>=to_date('", this.dateTimePicker_start.Value.ToShortDateString(), "','yyyy-MM-dd') ");
-				countSql = string.Concat(countSql, "and operate_time>=to_date('", this.dateTimePicker_start.Value.ToShortDateString(), "','yyyy-MM-dd') ");
+				pageSql = string.Concat(pageSql, "and operate_time>=to_date('", this.dateTimePicker_start.Value.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture), "','yyyy-MM-dd') ");
+				countSql = string.Concat(countSql, "and operate_time>=to_date('", this.dateTimePicker_start.Value.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture), "','yyyy-MM-dd') ");
 				dayAfterEnd = this.dateTimePicker_end.Value;
 				// The bound is midnight after the chosen end day, so records made during the end
 				// day are included.
 				dayAfterEnd = dayAfterEnd.AddDays(1);
-				pageSql = string.Concat(pageSql, "and operate_time<=to_date('", dayAfterEnd.ToShortDateString(), "','yyyy-MM-dd') ");
-				countSql = string.Concat(countSql, "and operate_time<=to_date('", dayAfterEnd.ToShortDateString(), "','yyyy-MM-dd') ");
+				pageSql = string.Concat(pageSql, "and operate_time<=to_date('", dayAfterEnd.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture), "','yyyy-MM-dd') ");
+				countSql = string.Concat(countSql, "and operate_time<=to_date('", dayAfterEnd.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture), "','yyyy-MM-dd') ");
 				// Oracle numbers rownum as rows are returned, so a lower bound cannot be put on
-				// rownum itself. The inner query caps rows at the page end and the outer one
-				// filters on the aliased rowno. For example, page 3 at 16 per page keeps rowno 33
+				// rownum itself. The innermost query sorts newest first, the middle one caps rows
+				// at the page end and the outer one filters on the aliased rowno. For example, page 3 at 16 per page keeps rowno 33
 				// to 48.
-				pageSql = string.Concat(new object[] { pageSql, "and rownum<=", this.pagesize * pageIndex, ") table_alias where table_alias.rowno>=", (pageIndex - 1) * this.pagesize + 1 });
-				pageSql = pageSql + " order by operate_time desc";
+				pageSql = string.Concat(new object[] { pageSql, "order by operate_time desc, dbid desc) t where rownum<=", this.pagesize * pageIndex, ") table_alias where table_alias.rowno>=", (pageIndex - 1) * this.pagesize + 1 });
+				pageSql = pageSql + " order by table_alias.rowno";
 				// The count runs before the page query so lastpage is set before the buttons are
 				// enabled.
 				int recordCount = int.Parse(OracleUtils.ExecuteScalar(OracleUtils.ConnectionString, CommandType.Text, countSql, this.CreatePatrolerIdParameter()).ToString());
