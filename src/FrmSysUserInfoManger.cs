@@ -141,17 +141,16 @@ namespace Zallavo
                 btn_page_last.Enabled = true;
                 btn_page_next.Enabled = true;
             }
-            // ROWNUM is assigned before ORDER BY runs, so the inner query keeps the first
-            // pagesize*currentpage rows and the outer query drops those before the page. For page
-            // 3 this gives rownum<=30 and rowno>=21. The "order by id" only sorts the rows already
-            // picked for the page.
-            string strsql1 = "select * from (select rownum as rowno,id,username,'删除' as btndel" +
+            // ROWNUM is assigned before ORDER BY runs, so the innermost query sorts by id first. The
+            // middle query keeps the first pagesize*currentpage rows and the outer query drops those
+            // before the page. For page 3 this gives rownum<=30 and rowno>=21.
+            string strsql1 = "select * from (select rownum as rowno,t.* from (select id,username,'删除' as btndel" +
                 " from raldeza_userinfotest where sysname='GHFX' ";
             if (!string.IsNullOrEmpty(txt_user_code.Text.Trim()))
             {
                 strsql1 = strsql1 + " and username like '%" + txt_user_code.Text.Trim().Replace("'", "''") + "%'";
             }
-            strsql1 = strsql1 + " and rownum<=" + pagesize * currentpage + ") table_alias " +
+            strsql1 = strsql1 + " order by id) t where rownum<=" + pagesize * currentpage + ") table_alias " +
                 "where table_alias.rowno>=" + ((currentpage - 1) * pagesize + 1) + " order by id ";
             DataTable dt = OracleUtils.ExecuteDataset(OracleUtils.ConnectionString, CommandType.Text, strsql1).Tables[0];
             dataGridViewX1.DataSource = dt;
