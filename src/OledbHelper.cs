@@ -1,7 +1,6 @@
 using System;
 
 using System.Data;
-using System.Data.OleDb;
 using System.Windows.Forms;
 using System.Data.OracleClient;
 using WHC.Pager.WinControl;

@@ -221,8 +221,8 @@ namespace Zallavo.EMS_Forms
                 dr = comm.ExecuteReader();
 
                 int o = GSOProjectManager.AddProject("+proj=tmerc +lat_0=0 +lon_0=120 +k=1 +x_0=499885 +y_0=6 +ellps=krass +units=m +no_defs");
-                double x = 558443.622;
-                double y = 3451941.845;
+                double x;
+                double y;
                 GSOGeoModel label = null;
                 string sFilePath;
                 GSOPoint3d vertex1 = new GSOPoint3d();
