@@ -371,8 +371,8 @@ namespace Zallavo
 				countSql = string.Concat(countSql, "and operate_time<=to_date('", dayAfterEnd.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture), "','yyyy-MM-dd') ");
 				// Oracle numbers rownum as rows are returned, so a lower bound cannot be put on
 				// rownum itself. The innermost query sorts newest first, the middle one caps rows
-				// at the page end and the outer one filters on the aliased rowno. For example, page 3 at 16 per page keeps rowno 33
-				// to 48.
+				// at the page end and the outer one filters on the aliased rowno. For example,
+				// page 3 at 16 per page keeps rowno 33 to 48.
 				pageSql = string.Concat(new object[] { pageSql, "order by operate_time desc, dbid desc) t where rownum<=", this.pagesize * pageIndex, ") table_alias where table_alias.rowno>=", (pageIndex - 1) * this.pagesize + 1 });
 				pageSql = pageSql + " order by table_alias.rowno";
 				// The count runs before the page query so lastpage is set before the buttons are

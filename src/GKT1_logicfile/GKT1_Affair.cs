@@ -731,17 +731,14 @@ namespace Zallavo.GKT1_logicfile
             // Olddir. Both compare NODEPATH with the full path. Other n change
             // nothing.
             string strCom = "";
-            string name3 = Newdir;
             switch (n)
             {// 不同的n 获得不同的文件名
                 case 1://文件夹重命名
-                    string name1 = Olddir;
-                    OledbHelper.getsqlcom("update raldeza_gkt1 set NODEPATH='" + SqlText(name3) + "' where NODEPATH = '" + SqlText(name1) + "'");
+                    OledbHelper.getsqlcom("update raldeza_gkt1 set NODEPATH='" + SqlText(Newdir) + "' where NODEPATH = '" + SqlText(Olddir) + "'");
                     break;
 
                 case 2: // 删/增文件
-                    name3 = Olddir;
-                    strCom = "delete raldeza_gkt1 where NODEPATH = '" + SqlText(name3) + "'";
+                    strCom = "delete raldeza_gkt1 where NODEPATH = '" + SqlText(Olddir) + "'";
                     OledbHelper.getsqlcom(strCom);
                     break;
             }
