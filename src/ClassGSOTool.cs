@@ -99,9 +99,6 @@ namespace Zallavo
                     }
                     double length = 0;
                     double minarea = 0;
-                    // This must run after the pipe-count loop above. CalculateMinArea drops the
-                    // fully contained lines from features, and CalculateLength below receives that
-                    // reduced collection.
                     minarea = CalculateMinArea(features, featuresTrue, featurePolygon);//求最小的侵占面积
                     length = CalculateLength(features, featuresTrue, featurePolygon);
                     // A row is written only when something encroaches. Layers with neither area
@@ -288,34 +285,35 @@ namespace Zallavo
             else
             {
                 GSOFeatures features1 = new GSOFeatures();
+                // featuresCross starts as the caller's lines and keeps those that cross the
+                // boundary; the caller's collection stays whole for CalculateLength.
+                GSOFeatures featuresCross = new GSOFeatures();
                 for (int i = 0; i < features.Length; i++)
                 {
                     // features1 is the working set for chaining; the reversals below change the
                     // geometries of these copies.
                     features1.Add(features[i].Clone());
+                    featuresCross.Add(features[i]);
                 }
 
                 for (int i = 0; i < featuresTrue.Length; i++)//去掉featuresTrue
                 {
-                    for (int j = 0; j < features.Length; j++)
+                    for (int j = 0; j < featuresCross.Length; j++)
                     {
-                        if (featuresTrue[i].ID == features[j].ID)
+                        if (featuresTrue[i].ID == featuresCross[j].ID)
                         {
-                            // This removes from the caller's features collection itself, not from
-                            // the copy in features1. Code that reads that collection after this
-                            // method sees only the lines that cross the boundary.
-                            features.Remove(j);
+                            featuresCross.Remove(j);
                             break;
                         }
                     }
                 }
 
-                if (features.Length == 0)
+                if (featuresCross.Length == 0)
                 {
                     return null;
                 }
                 // The first remaining line, which crosses the boundary, seeds every chain.
-                GSOFeature lineSelectFeature = features[0];
+                GSOFeature lineSelectFeature = featuresCross[0];
                 for (int i = 0; i < features1.Length; i++)//去掉选中线
                 {
                     if (features1[i].ID == lineSelectFeature.ID)
@@ -412,7 +410,7 @@ namespace Zallavo
                                 {
                                     ps.Add(polyline3D[0][j]);
                                 }
-                                pointsList = getFeaturesPoints(featuresSole[i], polyline3D[0][polyline3D[0].Count - 1], features1, ps, pointsList);
+                                pointsList = getFeaturesPoints(featuresSole[i], polyline3D[0][polyline3D[0].Count - 1], features1, ps, pointsList, new List<int>());
                             }
                         }
                     }
@@ -435,7 +433,7 @@ namespace Zallavo
                                 {
                                     ps.Add(polyline3D[0][j]);
                                 }
-                                pointsList = getFeaturesPoints(featuresSole1[i], polyline3D[0][polyline3D[0].Count - 1], features1, ps, pointsList);
+                                pointsList = getFeaturesPoints(featuresSole1[i], polyline3D[0][polyline3D[0].Count - 1], features1, ps, pointsList, new List<int>());
                             }
                         }
                     }
@@ -471,7 +469,7 @@ namespace Zallavo
         /// <param name="ps"></param>
         /// <param name="listPS"></param>
         /// <returns></returns>
-        private static List<GSOPoint3ds> getFeaturesPoints(GSOFeature featureSelect, GSOPoint3d lineStart, GSOFeatures selectFeatures, GSOPoint3ds ps, List<GSOPoint3ds> listPS)
+        private static List<GSOPoint3ds> getFeaturesPoints(GSOFeature featureSelect, GSOPoint3d lineStart, GSOFeatures selectFeatures, GSOPoint3ds ps, List<GSOPoint3ds> listPS, List<int> walkedIDs)
         {
             // A depth-first walk from lineStart. Each line touching that point extends the path,
             // and the walk continues from that line's far end. Each dead end adds one finished
@@ -480,9 +478,9 @@ namespace Zallavo
             GSOFeatures featuresRepeat = new GSOFeatures();//存储重线要素
             for (int i = 0; i < selectFeatures.Length; i++)
             {
-                // Only the feature just walked is skipped by ID. Features earlier on the path are
-                // still candidates.
-                if (featureSelect.ID == selectFeatures[i].ID)//去除相同的要素
+                // The feature just walked and those earlier on the path (walkedIDs) are skipped
+                // by ID, so a ring of lines ends the path instead of being walked round forever.
+                if (featureSelect.ID == selectFeatures[i].ID || walkedIDs.Contains(selectFeatures[i].ID))//去除相同的要素
                 {
                     continue;
                 }
@@ -525,7 +523,7 @@ namespace Zallavo
                         {
                             psRepeat.Add(polyline3D[0][j]);
                         }
-                        listPS = getFeaturesPoints(featuresRepeat[i], polyline3D[0][polyline3D[0].Count - 1], selectFeatures, psRepeat, listPS);
+                        listPS = getFeaturesPoints(featuresRepeat[i], polyline3D[0][polyline3D[0].Count - 1], selectFeatures, psRepeat, listPS, new List<int>(walkedIDs) { featureSelect.ID });
                     }
                 }
             }

@@ -64,7 +64,6 @@ namespace Zallavo
             {
                 LogError.PublishError(ex);
             }
-            globeControl1.Refresh();
         }
 
         private void AddProblem(MainFrm mainfrm, GSOFeature feature, string id, ClassDataTableParam p, string direction)

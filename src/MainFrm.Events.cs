@@ -572,9 +572,10 @@ namespace Zallavo
                     GSOPoint3d aPoint = new GSOPoint3d();
                     aPoint.X = tempP.X;
                     aPoint.Y = tempP.Y;
-                    // groundHeight is the ground height at the point, so tempP.Z - groundHeight is
-                    // the height above ground. For example Z 52.30 over ground 50.00 gives 2.30.
-                    aPoint.Z = tempP.Z - groundHeight;
+                    // groundHeight is the ground height at the point, so the line runs from the
+                    // ground up to the clicked point, and tempP.Z - groundHeight, its label, is the
+                    // height above ground. For example Z 52.30 over ground 50.00 gives 2.30.
+                    aPoint.Z = groundHeight;
                     aPoints.Add(aPoint);
                     aPoints.Add(tempP);
 

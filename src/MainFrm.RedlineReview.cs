@@ -19,7 +19,8 @@ namespace Zallavo
     {
         /// <summary>
         /// Adds the reviewed layer to the layer tree and opens the analysis result window once.
-        /// Tree changes and Show go through Invoke onto the UI thread.
+        /// Runs on a worker thread: tree changes, the refresh, the window's place and owner, and
+        /// Show go through Invoke onto the UI thread.
         /// </summary>
         private void doWork()
         {
@@ -55,11 +56,11 @@ namespace Zallavo
                     catch(Exception e){
                         System.Windows.Forms.MessageBox.Show(e.Message, "提示");
                     }
+                    globeControl1.Refresh();
                 }));
                 // Kept for the result and design-modification windows, which receive it as an
                 // argument.
                 shlayername = frmSh.rukuLayer.Caption;
-                globeControl1.Refresh();
             }
 
             if (frmShResult != null && !frmShResult.IsDisposed)
@@ -82,13 +83,17 @@ namespace Zallavo
             {
                 // Places the window 10 px in from the right and 50 px up from the bottom of the
                 // main form's size; with a 1280 px main form and a 300 px window, X is 970.
-                frmShResult.Location = new Point(this.Width - frmShResult.Width-10, this.Height - frmShResult.Height-50);
-                frmShResult.Owner = this;
+                this.Invoke(new EventHandler(delegate
+                {
+                    frmShResult.Location = new Point(this.Width - frmShResult.Width-10, this.Height - frmShResult.Height-50);
+                    frmShResult.Owner = this;
+                }));
                 frmShResult.analysis();
 
                 this.Invoke(new EventHandler(delegate
                 {
                     frmShResult.Show();
+                    globeControl1.Refresh();
                 }));
                 boolfrmShResult = true;
             }
@@ -245,9 +250,9 @@ namespace Zallavo
             GSOPoint2d ptZhongDian = Latlon_2_XYZ(pts.X, pts.Y);
             double b = ptZhongDian.Y - k2 * ptZhongDian.X;
             GSOPoint2d ptChuiXian = new GSOPoint2d();
-            // Second point on the segment's line, 100 projected units further along X than the
-            // start; it always lies on the +X side of the start point.
-            ptChuiXian.X = ptZhongDian.X + 100;
+            // Second point on the segment's line, 100 projected units along X from the start, on
+            // the side toward which the segment runs.
+            ptChuiXian.X = ptZhongDian.X + (Latlon_2_XYZ(ptse.X, ptse.Y).X < ptZhongDian.X ? -100 : 100);
             ptChuiXian.Y = ptChuiXian.X * k2 + b;
             ptChuiXian = XYZ_2_Latlon(ptChuiXian.X, ptChuiXian.Y);
             GSOPoint3d ptChui = new GSOPoint3d();
@@ -397,16 +402,17 @@ namespace Zallavo
         /// <summary>
         /// Walks depth first from lineStart through lines whose first or last vertex matches it
         /// exactly in X and Y, and appends one point list to listPS for each chain that cannot be
-        /// extended further. ps holds the points collected so far.
+        /// extended further. ps holds the points collected so far; walkedIDs the lines walked
+        /// before featureSelect, which are not walked again, so a ring of lines ends the chain.
         /// </summary>
-        private List<GSOPoint3ds> getFeaturesPoints(GSOFeature featureSelect, GSOPoint3d lineStart, GSOFeatures selectFeatures, GSOPoint3ds ps, List<GSOPoint3ds> listPS)
+        private List<GSOPoint3ds> getFeaturesPoints(GSOFeature featureSelect, GSOPoint3d lineStart, GSOFeatures selectFeatures, GSOPoint3ds ps, List<GSOPoint3ds> listPS, List<int> walkedIDs)
         {
 
             GSOFeatures features = new GSOFeatures();
             //遍历所有管线，方向掉头
             for (int i = 0; i < selectFeatures.Length; i++)
             {
-                if (featureSelect.ID == selectFeatures[i].ID)
+                if (featureSelect.ID == selectFeatures[i].ID || walkedIDs.Contains(selectFeatures[i].ID))
                 {
                     continue;
                 }
@@ -451,7 +457,7 @@ namespace Zallavo
                         {
                             psNext.Add(p[0][i]);
                         }
-                        listPS = getFeaturesPoints(features[j], p[0][p[0].Count - 1], selectFeatures, psNext, listPS);
+                        listPS = getFeaturesPoints(features[j], p[0][p[0].Count - 1], selectFeatures, psNext, listPS, new List<int>(walkedIDs) { featureSelect.ID });
                     }
                 }
             }
@@ -480,32 +486,34 @@ namespace Zallavo
             }
             // Clones are taken before the removal below, so the check set still includes the
             // excluded lines, and reversals made while chaining change the clones rather than the
-            // features passed in.
+            // features passed in. The removal works on featuresCross, so the caller's collection
+            // keeps the contained lines for its length count.
             GSOFeatures featuresCheck = new GSOFeatures();
+            GSOFeatures featuresCross = new GSOFeatures();
 
             for (int i = 0; i < features.Length; i++)
             {
                 featuresCheck.Add(features[i].Clone());
+                featuresCross.Add(features[i]);
             }
             //去掉重合的部分 
             for (int i = 0; i < featuresTrue.Length; i++)
             {
-                for (int k = 0; k < features.Length; k++)
+                for (int k = 0; k < featuresCross.Length; k++)
                 {
-                    if (featuresTrue[i].ID == features[k].ID)
+                    if (featuresTrue[i].ID == featuresCross[k].ID)
                     {
-                        // Removes from the caller's collection, which stays changed after return.
-                        features.Remove(k);
+                        featuresCross.Remove(k);
                         break;
                     }
                 }
             }
-            if (features.Length == 0)
+            if (featuresCross.Length == 0)
             {
                 return null;
             }
             //找到一个头 
-            GSOFeature featurefirst = features[0];
+            GSOFeature featurefirst = featuresCross[0];
             //从要核查的数组中排除一个
             for (int i = 0; i < featuresCheck.Length; i++)
             {
@@ -597,7 +605,7 @@ namespace Zallavo
                                 ps.Add(p2[0][j]);
                             }
 
-                            list_ps = getFeaturesPoints(fearring[i], p2[0][p2[0].Count - 1], featuresCheck, ps, list_ps);
+                            list_ps = getFeaturesPoints(fearring[i], p2[0][p2[0].Count - 1], featuresCheck, ps, list_ps, new List<int>());
 
                         }
                     }
@@ -621,7 +629,7 @@ namespace Zallavo
                                 ps.Add(p2[0][j]);
                             }
 
-                            list_ps = getFeaturesPoints(fearringend[i], p2[0][p2[0].Count - 1], featuresCheck, ps, list_ps);
+                            list_ps = getFeaturesPoints(fearringend[i], p2[0][p2[0].Count - 1], featuresCheck, ps, list_ps, new List<int>());
 
                         }
                     }
@@ -634,7 +642,7 @@ namespace Zallavo
             double length = 0.00;
             GSOFeature featureNew = new GSOFeature();
             // The longest chain by space length wins; a chain of length 0 never replaces the empty
-            // starting feature.
+            // starting feature, and with no chain at all null is returned.
             for (int i = 0; i < list_ps.Count; i++)
             {
                 GSOGeoPolyline3D polyLine = new GSOGeoPolyline3D();
@@ -649,7 +657,7 @@ namespace Zallavo
                     length = length2;
                 }
             }
-            return featureNew;
+            return featureNew.Geometry == null ? null : featureNew;
         }
 
 
@@ -758,6 +766,8 @@ namespace Zallavo
         private void buttonItem142_Click(object sender, EventArgs e)
         {
             GSOLayer Player = globeControl1.Globe.Layers.Add(@"D:\data\demo_shp\test.shp");
+            if (Player == null)
+                return;
             ArrayList pList = new ArrayList();
 
 

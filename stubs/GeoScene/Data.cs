@@ -14,7 +14,6 @@ namespace GeoScene.Data
         HandPan = 0, ActArrow = 0, trackpt = 0, PICK = 0,
         // pick objects
         Select = 1, SelectObject = 1, Selection = 1, agSelect = 1, SelectLine = 1, atThemeSelect = 1,
-        agDropper = 1,
         // track a polyline (TrackPolylineEndEvent)
         TrackPolyline = 2, atTrackPolyline = 2, DrawPath = 2, atDistanceMeasure = 2, atHeightMeasure = 2, atViewProfile = 2,
         // track a polygon (TrackPolygonEndEvent)
@@ -28,6 +27,8 @@ namespace GeoScene.Data
         DrawPoint = 7,
         // a drag moves the selected features, raises or lowers them, or turns them about their centre
         DrawLine3 = 8, DrawPolyline3 = 9, NodeEdit = 10,
+        // a colour picker of its own, apart from select mode (the program only compares with it)
+        agDropper = 11,
     }
     public enum EnumAlign { TopLeft, MiddleRight, BottomRight, Center }
     public enum EnumAltitudeMode

@@ -590,5 +590,54 @@ namespace Zallavo.Tests
                 Directory.Delete(dir, true);
             }
         }
+
+        [Fact]
+        public void HeightMeasureLineRunsFromTheGroundToTheClickedPoint()
+        {
+            Point c = Look(121.802, 31.5005, 300);
+            Click("buttonItemLS5");     // 高度测量
+            Click("buttonItemFX5_1");   // then select mode
+            LeftClick(c);
+            GSOFeatures drawn = Field<GSOLayer>("layerTemp").GetAllFeatures();
+            GSOPoint3ds line = ((GSOGeoPolyline3D)drawn[drawn.Length - 1].Geometry)[0];
+            Assert.Equal(0, line[0].Z, 9);   // the ground here
+            Assert.Equal(-1, line[1].Z, 9);  // pipe 2
+        }
+
+        [Fact]
+        public void RedLineCheckMeasuresEveryPipeInsideTheParcelAlsoARing()
+        {
+            // pipes 1-3 run north out of the parcel; three more, wholly inside, make a ring from where pipe 1 starts
+            GSOLayer water = globe.Globe.Layers.GetLayerByCaption("给水管线");
+            double[][] ring = { new[] { 121.801, 31.5, 121.802, 31.5 }, new[] { 121.802, 31.5, 121.8015, 31.4998 }, new[] { 121.8015, 31.4998, 121.801, 31.5 } };
+            double expected = 0;
+            for (int i = 0; i < 3; i++)
+            {
+                GSOFeature pipe = Mine("给水管线", 1).Clone();
+                pipe.ID = 0;
+                pipe.SetValue("编号", tag + "-R" + i);
+                pipe.Geometry = Line(ring[i][0], ring[i][1], ring[i][2], ring[i][3]);
+                water.AddFeature(pipe);
+                expected += ((GSOGeoPolyline3D)pipe.Geometry).GetSpaceLength(false, 6378137);
+                expected += Line(121.801 + i * 0.001, 31.5, 121.801 + i * 0.001, 31.5005).GetSpaceLength(false, 6378137);
+            }
+            GSOFeature parcel = new GSOFeature { Name = "HX-" + tag, Geometry = Line(121.8005, 31.4995, 121.8035, 31.4995, 121.8035, 31.5005, 121.8005, 31.5005, 121.8005, 31.4995) };
+            globe.Globe.SelectedObject = parcel;
+            Click("buttonItemHX2");
+            DataRow row = ((DataTable)Field<DataGridViewX>("dataGridViewX1").DataSource).Rows.Cast<DataRow>().Single(r => (string)r[1] == "给水管线");
+            Assert.Equal("HX-" + tag, row[0]);
+            Assert.InRange(double.Parse((string)row[3]), expected - 0.1, expected + 0.1);
+            Assert.Equal("6", row[4].ToString());
+        }
+
+        private static GSOGeoPolyline3D Line(params double[] lonLat)
+        {
+            GSOPoint3ds part = new GSOPoint3ds();
+            for (int i = 0; i < lonLat.Length; i += 2)
+                part.Add(new GSOPoint3d(lonLat[i], lonLat[i + 1], -1));
+            GSOGeoPolyline3D line = new GSOGeoPolyline3D();
+            line.AddPart(part);
+            return line;
+        }
     }
 }
