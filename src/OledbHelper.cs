@@ -239,15 +239,14 @@ namespace Zallavo
                 conn.Open();
                 oracleCmd = conn.CreateCommand();
                 oracleCmd.CommandText = SQLstr;
-                // Runs a command with no result. Errors are swallowed, so the caller gets no sign
-                // of failure.
+                // Runs a command with no result. An error is passed on to the caller.
                 oracleCmd.ExecuteNonQuery();
                 oracleCmd.Dispose();
                 conn.Close();
             }
             catch (Exception)
             {
-
+                throw;
             }
             finally
             {

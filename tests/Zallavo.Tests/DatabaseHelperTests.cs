@@ -82,6 +82,8 @@ namespace Zallavo.Tests
         {
             Assert.Null(OledbHelper.ExecuteDataTable("select * from no_such_table where rownum<=1"));
             Assert.Equal(-1, OledbHelper.sqlExecuteNonQuery("insert into no_such_table (a) values (1)"));
+            // a statement without a result tells its caller of the failure
+            Assert.ThrowsAny<Exception>(() => OledbHelper.getsqlcom("insert into no_such_table (a) values (1)"));
         }
 
         [Fact]
