@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Data.OracleClient;
 using System.Linq;
 using System.Windows.Forms;
 using Zallavo.GKT1_logicfile;
@@ -129,10 +130,11 @@ namespace Zallavo.DZ_Forms
                 }
                 if (int.Parse(this.Tag.ToString()) == 0)//添加项目、添文件件成功后回传其NODEID，目录路径及确定标志
                 {
-                    // After an add, the new node is taken to be the row with the largest NODEID.
-                    // Its id goes back to the caller in Redact_M and its name in Redact_N.
-                    DataSet ds1 = OledbHelper.getDataSet("select max(NODEID) from raldeza_gkt1", "raldeza_gkt1");
-                    GKT1_Affair.Redact_M = ds1.Tables[0].Rows[0][0].ToString();
+                    // After an add, the new node is read back by its parent and name. Its id goes
+                    // back to the caller in Redact_M and its name in Redact_N.
+                    DataTable ds1 = OledbHelper.ExecuteDataTable("select max(NODEID) from raldeza_gkt1 where NODEPID=:pid and NODENAME=:name",
+                        new OracleParameter("pid", NODEPID), new OracleParameter("name", TB_项目名称.Text));
+                    GKT1_Affair.Redact_M = ds1.Rows[0][0].ToString();
                     GKT1_Affair.Redact_N = TB_项目名称.Text.Trim();
                 }
                 if(int.Parse(this.Tag.ToString())==1)GKT1_Affair.Redact_N=TB_项目名称.Text.Trim();

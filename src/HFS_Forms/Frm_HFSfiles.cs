@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Data.OracleClient;
 using System.IO;
 using System.Windows.Forms;
 using Zallavo.HFS_logicfile;
@@ -130,11 +131,12 @@ namespace Zallavo.HFS_Forms
                                 // NODEPID set to the folder's id.
                                 sql = "insert into raldeza_hfs (NODEPID,NODENAME,NODEPATH,NODETYPE,NODESIGN) values(" + nodeId + ",'" + SqlText(fileName) + "','" + SqlText(nodePath) + "'," + mode + ",'" + SqlText(Utility.userName) + "')";
                                 OledbHelper.getsqlcom(sql);
-                                // The new item's Tag takes the highest NODEID in the table, read
-                                // right after the insert.
-                                DataSet ds = OledbHelper.getDataSet("select max(NODEID) from raldeza_hfs", "raldeza_hfs");
+                                // The new item's Tag is the new row's NODEID, read back by its
+                                // folder and name right after the insert.
+                                DataTable ds = OledbHelper.ExecuteDataTable("select max(NODEID) from raldeza_hfs where NODEPID=:pid and NODENAME=:name",
+                                    new OracleParameter("pid", nodeId), new OracleParameter("name", fileName));
                                 ListViewItem item = new ListViewItem(HFSAClass.Files_Name(relativePath, mode));
-                                item.Tag = int.Parse(ds.Tables[0].Rows[0][0].ToString());
+                                item.Tag = int.Parse(ds.Rows[0][0].ToString());
                                 HFS_Affair.ADD_LV.Items.Add(item);
                             }
                             else if (result == 1)

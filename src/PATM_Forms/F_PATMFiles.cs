@@ -9,6 +9,7 @@ using Zallavo.PATM_logicfile;
 using Zallavo.udfiles;
 using System.Data.OleDb;
 using System.Data;
+using System.Data.OracleClient;
 
 namespace Zallavo.PATM_Forms
 {
@@ -132,9 +133,11 @@ namespace Zallavo.PATM_Forms
                                     redact_dir = "insert into " + PATM_Affair.tablename + " (NodePID,NodeName,NodePath,NodeType,NodeSign) values(" + folder_value + ",'" + PATMAClass.Files_Name(redact_dir, m).Replace("'", "''") + "','" + folderRelage_Form.Replace("'", "''") + "'," + m + ",'" + Utility.userName.Replace("'", "''") + "')";
                                     OledbHelper.getsqlcom(redact_dir);
                                     //更新树形结构	
-                                    DataSet ds1 = OledbHelper.getDataSet("select max(NODEID) from "+ PATM_Affair.tablename, PATM_Affair.tablename);
+                                    // The new row's id is read back by its folder and name.
+                                    DataTable ds1 = OledbHelper.ExecuteDataTable("select max(NODEID) from " + PATM_Affair.tablename + " where NODEPID=:pid and NODENAME=:name",
+                                        new OracleParameter("pid", folder_value), new OracleParameter("name", PATMAClass.Files_Name(Path_return, m)));
                                     ListViewItem Lvi = new ListViewItem(PATMAClass.Files_Name(Path_return, m));
-                                    Lvi.Tag = int.Parse(ds1.Tables[0].Rows[0][0].ToString());
+                                    Lvi.Tag = int.Parse(ds1.Rows[0][0].ToString());
                                     PATM_Affair.ADD_LV.Items.Add(Lvi);
                                     break;
                                 case 1:
