@@ -291,11 +291,12 @@ namespace Zallavo.EMS_Forms
                 if (taskState == 1)
                 {
 
-                    // Only the first row POSITION returns is used, with no filter by worker or
-                    // order. If POSITION is empty, the point keeps its default coordinates.
+                    // The newest POSITION row of the task's worker is used. If there is none, the
+                    // point keeps its default coordinates.
                     connect = OledbHelper.sqlConnection();
                     connect.Open();
-                    comm = new OracleCommand("select * from POSITION", connect);
+                    comm = new OracleCommand("select * from POSITION where PATROLER_ID = (select PATROLER_ID from TASKINFO where DBID = :taskid) order by DBID desc", connect);
+                    comm.Parameters.Add(new OracleParameter("taskid", taskID));
                     dr = comm.ExecuteReader();
                     while (dr.Read())
                     {
