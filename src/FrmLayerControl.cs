@@ -872,13 +872,14 @@ namespace Zallavo
             TreeNode node = contextMenuStrip1.Tag as TreeNode;
             TreeNode parentTn = node.Parent;
             int index = node.Index;
-            if (parentTn == layerManagerNode)
+            if (parentTn == layerManagerNode || node.Tag is GSOLayer)
             {
-                // The name is read before Remove because afterwards the same index refers to the
-                // next layer, or to none. The node's sibling position is used as the position in
-                // the globe's collection, so the two orders must agree.
-                string name = globeControl2.Globe.Layers[index].Name;
-                globeControl2.Globe.Layers.Remove(index);
+                // A layer node under a category node is removed by the layer in its tag; a node
+                // straight under the root (the flat dataset list) by its sibling position, which
+                // then matches the globe's order. The name is read before the layer is removed.
+                GSOLayer layer = node.Tag as GSOLayer ?? globeControl2.Globe.Layers[index];
+                string name = layer.Name;
+                globeControl2.Globe.Layers.Remove(layer);
                 globeControl2.Globe.DataManager.DeleteDataSourceByName(name);
             }
             else
