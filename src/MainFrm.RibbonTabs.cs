@@ -154,7 +154,10 @@ namespace Zallavo
             try
             {
                 // Only this tab attaches the before-render handlers on both globes. Every other
-                // tab detaches them, and a -= on a handler that is not attached does nothing.
+                // tab detaches them, and a -= on a handler that is not attached does nothing, so
+                // each is detached first and a second click on this tab attaches it only once.
+                this.globeControl1.BeforeSceneRenderEvent -= new GeoScene.Globe.BeforeSceneRenderEventHandler(globeControl1_BeforeSceneRenderEvent);
+                this.globeControl2.BeforeSceneRenderEvent -= new GeoScene.Globe.BeforeSceneRenderEventHandler(globeControl2_BeforeSceneRenderEvent);
                 this.globeControl1.BeforeSceneRenderEvent += new GeoScene.Globe.BeforeSceneRenderEventHandler(globeControl1_BeforeSceneRenderEvent);
                 this.globeControl2.BeforeSceneRenderEvent += new GeoScene.Globe.BeforeSceneRenderEventHandler(globeControl2_BeforeSceneRenderEvent);
                 globeControl1.Globe.Action = GeoScene.Data.EnumAction3D.None;
@@ -677,8 +680,10 @@ namespace Zallavo
                     GSOFeature ofSrc = layer.GetAt(i);
                     if (ofSrc == null || ofSrc.Geometry == null)
                         continue;
-                    // Polylines and polygons get plain 3D styles before export. Other geometry
-                    // types keep their current style.
+                    // A copy is exported, so the source layer keeps its styles. Polylines and
+                    // polygons get plain 3D styles before export. Other geometry types keep their
+                    // current style.
+                    ofSrc = ofSrc.Clone();
                     if (ofSrc.Geometry.Type == EnumGSOType.Polyline)
                     {
                         ofSrc.Geometry.Style = new GSOSimpleLineStyle3D();
