@@ -148,7 +148,7 @@ namespace Zallavo
             {
                 // Tags holding '|' name a layer by caption; the checks below handle tags that hold
                 // the layer or feature object itself.
-                if (this.layerTree.SelectedNode.Tag.ToString().Contains("|"))
+                if (this.layerTree.SelectedNode.Tag != null && this.layerTree.SelectedNode.Tag.ToString().Contains("|"))
                 {
                     string Layername = this.layerTree.SelectedNode.Tag.ToString().Split('|')[1];
 
