@@ -37,7 +37,17 @@ namespace Zallavo
             Execute("insert into " + table + " (NODEPID,NODENAME,NODEPATH,NODETYPE,NODESIGN) values(:pid,:name,:path,:type,:sign)",
                 new OracleParameter("pid", parentId), new OracleParameter("name", name), new OracleParameter("path", path),
                 new OracleParameter("type", type), new OracleParameter("sign", Utility.userName ?? ""));
-            return Convert.ToInt32(Query("select max(NODEID) from " + table).Rows[0][0]);
+            return NodeId(table, parentId, name);
+        }
+
+        /// <summary>
+        /// The NODEID of the node named name under parentId, read back after its insert by its parent and name, so
+        /// that a row another client adds meanwhile is not taken for it.
+        /// </summary>
+        public static int NodeId(string table, int parentId, string name)
+        {
+            return Convert.ToInt32(Query("select max(NODEID) from " + table + " where NODEPID=:pid and NODENAME=:name",
+                new OracleParameter("pid", parentId), new OracleParameter("name", name)).Rows[0][0]);
         }
 
         /// <summary>

@@ -270,12 +270,8 @@ namespace Zallavo.DZ_Forms
                             s0 = "insert into raldeza_gkt1 (NODEPID,NODENAME,NODEPATH,NODETYPE,NODESIGN) values(" + nParent
                                    + ",'" + SqlText(GKTAClass1.Files_Name(s0, nFather)) + "','" + SqlText(s20) + "'," + nFather + ",'" + SqlText(Utility.userName) + "')";
                              OledbHelper.getsqlcom(s0);
-                            // The new row's id is read back by its folder and name, so a row that
-                            // another client adds meanwhile is not taken for it.
-                            DataTable dtfile = OledbHelper.ExecuteDataTable("select max(NODEID) from raldeza_gkt1 where NODEPID=:pid and NODENAME=:name",
-                                new OracleParameter("pid", nParent), new OracleParameter("name", GKTAClass1.Files_Name(s1, nFather)));
                             ListViewItem lvi1 = new ListViewItem(GKTAClass1.Files_Name(s1, nFather));
-                            lvi1.Tag = int.Parse(dtfile.Rows[0][0].ToString()); //保存fid
+                            lvi1.Tag = DocumentLibrary.NodeId("raldeza_gkt1", nParent, lvi1.Text); //保存fid
                             GKT1_Affair.ADD_LV.Items.Add(lvi1);
                         }
                         else if (i == 1)

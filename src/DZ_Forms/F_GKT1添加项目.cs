@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using System.Data.OracleClient;
 using System.Linq;
 using System.Windows.Forms;
 using Zallavo.GKT1_logicfile;
@@ -132,9 +131,7 @@ namespace Zallavo.DZ_Forms
                 {
                     // After an add, the new node is read back by its parent and name. Its id goes
                     // back to the caller in Redact_M and its name in Redact_N.
-                    DataTable ds1 = OledbHelper.ExecuteDataTable("select max(NODEID) from raldeza_gkt1 where NODEPID=:pid and NODENAME=:name",
-                        new OracleParameter("pid", NODEPID), new OracleParameter("name", TB_项目名称.Text));
-                    GKT1_Affair.Redact_M = ds1.Rows[0][0].ToString();
+                    GKT1_Affair.Redact_M = DocumentLibrary.NodeId("raldeza_gkt1", NODEPID, TB_项目名称.Text).ToString();
                     GKT1_Affair.Redact_N = TB_项目名称.Text.Trim();
                 }
                 if(int.Parse(this.Tag.ToString())==1)GKT1_Affair.Redact_N=TB_项目名称.Text.Trim();

@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using System.Data.OracleClient;
 using System.IO;
 using System.Windows.Forms;
 using Zallavo.HFS_logicfile;
@@ -133,10 +132,8 @@ namespace Zallavo.HFS_Forms
                                 OledbHelper.getsqlcom(sql);
                                 // The new item's Tag is the new row's NODEID, read back by its
                                 // folder and name right after the insert.
-                                DataTable ds = OledbHelper.ExecuteDataTable("select max(NODEID) from raldeza_hfs where NODEPID=:pid and NODENAME=:name",
-                                    new OracleParameter("pid", nodeId), new OracleParameter("name", fileName));
                                 ListViewItem item = new ListViewItem(HFSAClass.Files_Name(relativePath, mode));
-                                item.Tag = int.Parse(ds.Rows[0][0].ToString());
+                                item.Tag = DocumentLibrary.NodeId("raldeza_hfs", nodeId, fileName);
                                 HFS_Affair.ADD_LV.Items.Add(item);
                             }
                             else if (result == 1)

@@ -9,7 +9,6 @@ using Zallavo.PATM_logicfile;
 using Zallavo.udfiles;
 using System.Data.OleDb;
 using System.Data;
-using System.Data.OracleClient;
 
 namespace Zallavo.PATM_Forms
 {
@@ -134,10 +133,8 @@ namespace Zallavo.PATM_Forms
                                     OledbHelper.getsqlcom(redact_dir);
                                     //更新树形结构	
                                     // The new row's id is read back by its folder and name.
-                                    DataTable ds1 = OledbHelper.ExecuteDataTable("select max(NODEID) from " + PATM_Affair.tablename + " where NODEPID=:pid and NODENAME=:name",
-                                        new OracleParameter("pid", folder_value), new OracleParameter("name", PATMAClass.Files_Name(Path_return, m)));
                                     ListViewItem Lvi = new ListViewItem(PATMAClass.Files_Name(Path_return, m));
-                                    Lvi.Tag = int.Parse(ds1.Rows[0][0].ToString());
+                                    Lvi.Tag = DocumentLibrary.NodeId(PATM_Affair.tablename, folder_value, Lvi.Text);
                                     PATM_Affair.ADD_LV.Items.Add(Lvi);
                                     break;
                                 case 1:
